@@ -1,0 +1,17 @@
+#!/bin/bash
+# Builds the solution and runs the xunit tests under Mono; prints "N passed, N failed".
+set -e
+cd "$(dirname "$0")"
+dotnet build Seven.sln -nologo -v q
+RUNNER="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+set +e
+mono "$RUNNER" tests/bin/Debug/net48/Seven.Tests.dll -noshadow -parallel none | tee /tmp/seven-tests.log
+rc=${PIPESTATUS[0]}
+set -e
+line=$(grep -E "Total: [0-9]+" /tmp/seven-tests.log | tail -1)
+total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')
+failed=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
+errors=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
+skipped=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
+echo "tests: $((total - failed - skipped)) passed, $((failed + errors)) failed"
+exit $rc
