@@ -270,6 +270,11 @@ namespace Seven.DSS.Business
             return HTMLSelect.Generar(NewC, 0, false, "cbEjercicio" + Identificador, sellink, Elegir, 180);
         }
 
+        public static string EjerciciosCOM(string sellink, int Elegir, string Identificador, Identidad iden)
+        {
+            return Ejercicios(sellink, Elegir, "COM" + Identificador, iden);
+        }
+
         public static string EjerciciosAno(string sellink, int Elegir, string Identificador, Identidad iden)
         {
             DataTable ConsultarEjercicios = Logica.ConsultarEjercicios(iden);
@@ -366,6 +371,11 @@ namespace Seven.DSS.Business
 
             // Width 360 here, for the longer company names.
             return HTMLSelect.Generar(NewC, 0, false, "cbEmpresa" + Identificador, sellink, Elegir, 360);
+        }
+
+        public static string EmpresasCOM(string sellink, int Elegir, string Identificador, Identidad iden)
+        {
+            return Empresas(sellink, Elegir, "COM" + Identificador, iden);
         }
 
         public static string TipoCuentas(string sellink, int Elegir, string Identificador, Identidad iden)
@@ -1912,6 +1922,21 @@ namespace Seven.DSS.Business
             }
 
             return NewC;
+        }
+
+        public static DataTable Get_AlmacenCombo(Identidad iden)
+        {
+            return Logica.GetAlmacenCombo(iden);
+        }
+
+        public static DataTable Get_SeccionCombo(Identidad iden)
+        {
+            return Logica.GetSeccionCombo(iden);
+        }
+
+        public static DataTable GetResumenConsecutivos_TipoMovimientoCombo(Identidad iden)
+        {
+            return Logica.GetResumenConsecutivos_TipoMovimientoCombo(iden);
         }
 
         /// <summary>

@@ -108,35 +108,35 @@ namespace Seven.DSS.Business
         public static string ConsultarNombreDB(Identidad iden) {
             // Settings come from the cache entry keyed by iden.U, so every database name and id
             // below depends on that key being loaded.
-            MainCache mc = MainCache.GetCache(iden.U);
+            Cache mc = MainCache.GetCache(iden.U);
             return mc.SEVEN_DSS_DB;
         }
         public static string ConsultarNombreDBACC(Identidad iden) {
-            MainCache mc = MainCache.GetCache(iden.U);
+            Cache mc = MainCache.GetCache(iden.U);
             return mc.SEVEN_ACC_DB;
         }
         public static string ConsultarNombreDBFRONT(Identidad iden)
         {
-            MainCache mc = MainCache.GetCache(iden.U);            
+            Cache mc = MainCache.GetCache(iden.U);            
             return mc.SEVEN_FRONT_DB;
         }
         public static int ConsultarIdDatosDBFRONT(Identidad iden)
         {
-            MainCache mc = MainCache.GetCache(iden.U);
+            Cache mc = MainCache.GetCache(iden.U);
             return mc.IdDatosFRONT;
         }
         public static string ConsultarNombreDBINV(Identidad iden)
         {
-            MainCache mc = MainCache.GetCache(iden.U);
+            Cache mc = MainCache.GetCache(iden.U);
             return mc.SEVEN_INV_DB;
         }
         public static int ConsultarIdDatosDBINV(Identidad iden)
         {
-            MainCache mc = MainCache.GetCache(iden.U);
+            Cache mc = MainCache.GetCache(iden.U);
             return mc.IdDatosINV;
         }
         public static string ConsultarNombreDBPOS(Identidad iden) {
-            MainCache mc = MainCache.GetCache(iden.U);
+            Cache mc = MainCache.GetCache(iden.U);
             return mc.SEVEN_POS_DB;
         }
         public static string GetSevenServer() {
@@ -146,24 +146,24 @@ namespace Seven.DSS.Business
         }
 
         public static string GetSevenIPMDBName(Identidad iden) {
-            MainCache mc = MainCache.GetCache(iden.U);
+            Cache mc = MainCache.GetCache(iden.U);
             // Trailing spaces are trimmed, which fixed-width char columns leave; ConsultarNombreDB
             // returns the same value without trimming. A null value throws NullReferenceException.
             return mc.SEVEN_DSS_DB.TrimEnd(' ');
         }
         public static string GetSevenIPMDBUser(Identidad iden)
         {
-            MainCache mc = MainCache.GetCache(iden.U);
+            Cache mc = MainCache.GetCache(iden.U);
             return mc.DB_USER_DSS.TrimEnd(' '); 
         }
         public static string GetSevenIPMDBPass(Identidad iden)
         {
-            MainCache mc = MainCache.GetCache(iden.U);
+            Cache mc = MainCache.GetCache(iden.U);
             return mc.DB_PASS_DSS.TrimEnd(' ');
         }
         public static string GetSevenIPMODBC(Identidad iden)
         {
-            MainCache mc = MainCache.GetCache(iden.U);
+            Cache mc = MainCache.GetCache(iden.U);
             return mc.ODBC_DSS.TrimEnd(' ');
         }
 
@@ -392,7 +392,7 @@ namespace Seven.DSS.Business
         {
             try
             {
-                return Access.GetEstadoAcc(iden);
+                return Access.GetEstadoAcc(MainCache.GetCache(iden.U).AccEjercicio, MainCache.GetCache(iden.U).AccEmpresa, iden).Tables[0];
             }
             catch
             {
@@ -544,7 +544,7 @@ namespace Seven.DSS.Business
         {
             try
             {
-                return Access.GetAlmacenCombo(iden);
+                return Access.Get_AlmacenCombo(iden);
             }
             catch
             {
@@ -569,7 +569,18 @@ namespace Seven.DSS.Business
         {
             try
             {
-                return Access.GetSeccionCombo(iden);
+                return Access.Get_SeccionCombo(iden);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+        public static DataTable GetResumenConsecutivos_TipoMovimientoCombo(Identidad iden)
+        {
+            try
+            {
+                return Access.GetResumenConsecutivos_TipoMovimientoCombo(iden);
             }
             catch
             {
@@ -712,6 +723,17 @@ namespace Seven.DSS.Business
                 throw;
             }
         }
+        public static DataTable GetArticulosGrid_INV(String ArtBusqueda, String Opcion, Boolean Eliminado, Identidad iden)
+        {
+            try
+            {
+                return Access.GetArticulosGrid_INV(ArtBusqueda, Opcion, Eliminado, iden);
+            }
+            catch
+            {
+                throw;
+            }
+        }
         //--------------------
         //Articulos Grupo
         //--------------------
@@ -824,7 +846,7 @@ namespace Seven.DSS.Business
         {
             try
             {
-                return Access.GetSubmayorArticulos(elemento, Eliminado,iden);
+                return Access.GetSeccion_SubmayorGrid(elemento, Eliminado,iden);
             }
             catch
             {
@@ -893,6 +915,28 @@ namespace Seven.DSS.Business
             try
             {
                 return Access.RepCuadreCuentasInventario(elemento,iden);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+        public static DataTable GetProveedor(Identidad iden)
+        {
+            try
+            {
+                return Access.GetProveedor(iden);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+        public static DataTable GetMonReferencia(Boolean Eliminado, Identidad iden)
+        {
+            try
+            {
+                return Access.GetMonReferencia(Eliminado, iden);
             }
             catch
             {

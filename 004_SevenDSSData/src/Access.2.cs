@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using Seven.DSS.Objects;
+using Seven.DSS.Globals;
 
 namespace Seven.DSS.Data
 {
@@ -926,6 +927,75 @@ namespace Seven.DSS.Data
         }
         #endregion
 
+        #endregion
+        #endregion
+
+        #region Articulo por id
+        #region GetArticulos_INV
+        /// <summary>
+        /// One article by elemento.id_arti. Inactive articles come back only when Eliminado is
+        /// true.
+        /// </summary>
+        public static DataTable GetArticulos_INV(Articulo elemento, Boolean Eliminado, Identidad iden)
+        {
+            try
+            {
+                DataTable result = new DataTable();
+                using (SqlConnection conn = new SqlConnection(Configuracion.CONEXION_INV(iden.U)))
+                {
+                    using (SqlCommand cmd = new SqlCommand("SELECT * FROM STOKARTI WHERE id_arti = @id_arti AND (activo = 1 OR @Eliminado = 1)"))
+                    {
+                        cmd.Parameters.Add("@id_arti", SqlDbType.Int).Value = elemento.id_arti;
+                        cmd.Parameters.Add("@Eliminado", SqlDbType.Bit).Value = Eliminado;
+                        using(SqlDataAdapter adapter = new SqlDataAdapter())
+                        {
+                            adapter.SelectCommand = cmd;
+                            cmd.Connection = conn;
+                            conn.Open();
+                            adapter.Fill(result);
+                            conn.Close();
+                            return result;
+                        }
+                    }
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+        #endregion
+        #region GetArticulosAll_INV
+        /// <summary>
+        /// As GetArticulos_INV without the activo filter; Eliminado is not used.
+        /// </summary>
+        public static DataTable GetArticulosAll_INV(Articulo elemento, Boolean Eliminado, Identidad iden)
+        {
+            try
+            {
+                DataTable result = new DataTable();
+                using (SqlConnection conn = new SqlConnection(Configuracion.CONEXION_INV(iden.U)))
+                {
+                    using (SqlCommand cmd = new SqlCommand("SELECT * FROM STOKARTI WHERE id_arti = @id_arti"))
+                    {
+                        cmd.Parameters.Add("@id_arti", SqlDbType.Int).Value = elemento.id_arti;
+                        using(SqlDataAdapter adapter = new SqlDataAdapter())
+                        {
+                            adapter.SelectCommand = cmd;
+                            cmd.Connection = conn;
+                            conn.Open();
+                            adapter.Fill(result);
+                            conn.Close();
+                            return result;
+                        }
+                    }
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
         #endregion
         #endregion
     }

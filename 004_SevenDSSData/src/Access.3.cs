@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using Seven.DSS.Objects;
 using System.Data.SqlClient;
+using Seven.DSS.Globals;
 
 namespace Seven.DSS.Data
 {

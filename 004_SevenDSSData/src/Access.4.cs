@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Seven.DSS.Objects;
 using Seven.DSS.Data;
+using Seven.DSS.Globals;
 
 namespace Seven.DSS.Data
 {
@@ -685,6 +686,314 @@ namespace Seven.DSS.Data
                     SQLComm.CommandTimeout = 2000;
                     SQLCon.Open();
                     // Every result set the procedure returns goes into the DataSet, in order.
+                    SQLAdap.Fill(m_resultados);
+                    SQLCon.Close();
+                }
+                return m_resultados;
+            }
+            catch (Exception exc)
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Combos of the front-office catalogues, as GetFoliosExternosCombo and its variants: the plain
+        /// name skips deleted rows, All keeps them, Reverse sorts going down. Empresas are the agencies.
+        /// </summary>
+        public static System.Data.DataTable GetEmpresasCombo(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTEAGEN WHERE eliminado = 0 ORDER BY agencia", iden);
+        }
+
+        public static System.Data.DataTable GetEmpresasComboAll(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTEAGEN ORDER BY agencia", iden);
+        }
+
+        public static System.Data.DataTable GetContratosCombo(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTECONT WHERE eliminado = 0 ORDER BY contrato", iden);
+        }
+
+        public static System.Data.DataTable GetContratosComboAll(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTECONT ORDER BY contrato", iden);
+        }
+
+        /// <summary>
+        /// Contracts that belong to an agency (id_agen other than 0), deleted ones left out.
+        /// </summary>
+        public static System.Data.DataTable GetContratosAgenciaCombo(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTECONT WHERE eliminado = 0 AND id_agen <> 0 ORDER BY contrato", iden);
+        }
+
+        public static System.Data.DataTable GetTipoHabitacionesCombo(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTETHAB WHERE eliminado = 0 ORDER BY tipo_hab", iden);
+        }
+
+        public static System.Data.DataTable GetTipoHabitacionesComboAll(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTETHAB ORDER BY tipo_hab", iden);
+        }
+
+        public static System.Data.DataTable GetUsoHabitacionesCombo(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTEUHAB WHERE eliminado = 0 ORDER BY uso_hab", iden);
+        }
+
+        public static System.Data.DataTable GetUsoHabitacionesComboAll(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTEUHAB ORDER BY uso_hab", iden);
+        }
+
+        public static System.Data.DataTable GetMercadosCombo(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTEMERC WHERE eliminado = 0 ORDER BY desc_merc", iden);
+        }
+
+        public static System.Data.DataTable GetMercadosComboAll(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTEMERC ORDER BY desc_merc", iden);
+        }
+
+        public static System.Data.DataTable GetHabitacionesCombo(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTEHABI WHERE eliminado = 0 ORDER BY habitacion", iden);
+        }
+
+        public static System.Data.DataTable GetHabitacionesComboReverse(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTEHABI WHERE eliminado = 0 ORDER BY habitacion DESC", iden);
+        }
+
+        public static System.Data.DataTable GetHabitacionesComboAll(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTEHABI ORDER BY habitacion", iden);
+        }
+
+        public static System.Data.DataTable GetHabitacionesComboReverseAll(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTEHABI ORDER BY habitacion DESC", iden);
+        }
+
+        public static System.Data.DataTable GetAgenteVentasCombo(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTEVENT WHERE eliminado = 0 ORDER BY Nombre", iden);
+        }
+
+        public static System.Data.DataTable GetAgenteVentasComboAll(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTEVENT ORDER BY Nombre", iden);
+        }
+
+        public static System.Data.DataTable GetRegimenesAlojamientoCombo(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTERALO WHERE eliminado = 0 ORDER BY cod_ralo", iden);
+        }
+
+        public static System.Data.DataTable GetRegimenesAlojamientoComboAll(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTERALO ORDER BY cod_ralo", iden);
+        }
+
+        public static System.Data.DataTable GetOperadoresCombo(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTEOPER WHERE eliminado = 0 ORDER BY nombre", iden);
+        }
+
+        public static System.Data.DataTable GetOperadoresComboAll(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTEOPER ORDER BY nombre", iden);
+        }
+
+        public static System.Data.DataTable GetNacionalidadesCombo(Identidad iden)
+        {
+            return ConsultarFront("SELECT * FROM HOTENACI WHERE eliminado = 0 ORDER BY nacionalidad", iden);
+        }
+
+        /// <summary>
+        /// Front-office users for the daily report: the same rows as GetOperadoresCombo.
+        /// </summary>
+        public static System.Data.DataTable GetUsuariosFront(Identidad iden)
+        {
+            return GetOperadoresCombo(iden);
+        }
+
+        /// <summary>
+        /// Runs a fixed front-office query and returns its rows, as the combo methods above do.
+        /// </summary>
+        private static System.Data.DataTable ConsultarFront(String Consulta, Identidad iden)
+        {
+            try
+            {
+                System.Data.DataTable m_resultados = new System.Data.DataTable();
+
+                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
+                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                {
+                    SqlCommand SQLComm = new SqlCommand(Consulta);
+                    SqlDataAdapter SQLAdap = new SqlDataAdapter();
+                    SQLAdap.SelectCommand = SQLComm;
+                    SQLComm.Connection = SQLCon;
+                    SQLCon.Open();
+                    SQLAdap.Fill(m_resultados);
+                    SQLCon.Close();
+                }
+                return m_resultados;
+            }
+            catch (Exception exc)
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Payment types for the front-office reports. Modo 0 is for Explotación, 1 for Histórico;
+        /// id_mone 0 means every currency.
+        /// </summary>
+        public static System.Data.DataTable GetTipoCobrosCombo(int Modo, int id_mone, Identidad iden)
+        {
+            try
+            {
+                System.Data.DataTable m_resultados = new System.Data.DataTable();
+
+                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
+                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                {
+                    SqlCommand SQLComm = new SqlCommand("EXEC [WFDK_TipoCobro_GetCombo] @Modo, @id_mone");
+                    SQLComm.Parameters.Add("@Modo", SqlDbType.Int).Value = Modo;
+                    SQLComm.Parameters.Add("@id_mone", SqlDbType.Int).Value = id_mone;
+                    SqlDataAdapter SQLAdap = new SqlDataAdapter();
+                    SQLAdap.SelectCommand = SQLComm;
+                    SQLComm.Connection = SQLCon;
+                    SQLCon.Open();
+                    SQLAdap.Fill(m_resultados);
+                    SQLCon.Close();
+                }
+                return m_resultados;
+            }
+            catch (Exception exc)
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Deadlines and prepayments report. An id of 0 for the agency, market or contract means
+        /// no filter; the two flags add the pending items and the pending items of the history.
+        /// </summary>
+        public static System.Data.DataSet GetPlazosPrepagosRep(int Modo, DateTime FecIni, DateTime FecFin, int id_agen, int id_merc, int id_cont, Boolean incl_pend, Boolean incl_pend_hist, Identidad iden)
+        {
+            try
+            {
+                System.Data.DataSet m_resultados = new System.Data.DataSet();
+
+                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
+                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                {
+                    SqlCommand SQLComm = new SqlCommand("EXEC [DSS_FRONT_PlazosPrepagos] @Modo, @FecIni, @FecFin, @id_agen, @id_merc, @id_cont, @incl_pend, @incl_pend_hist");
+                    SQLComm.Parameters.Add("@Modo", SqlDbType.Int).Value = Modo;
+                    SQLComm.Parameters.Add("@FecIni", SqlDbType.Date).Value = FecIni;
+                    SQLComm.Parameters.Add("@FecFin", SqlDbType.Date).Value = FecFin;
+                    SQLComm.Parameters.Add("@id_agen", SqlDbType.Int).Value = id_agen;
+                    SQLComm.Parameters.Add("@id_merc", SqlDbType.Int).Value = id_merc;
+                    SQLComm.Parameters.Add("@id_cont", SqlDbType.Int).Value = id_cont;
+                    SQLComm.Parameters.Add("@incl_pend", SqlDbType.Bit).Value = incl_pend;
+                    SQLComm.Parameters.Add("@incl_pend_hist", SqlDbType.Bit).Value = incl_pend_hist;
+                    SqlDataAdapter SQLAdap = new SqlDataAdapter();
+                    SQLAdap.SelectCommand = SQLComm;
+                    SQLComm.Connection = SQLCon;
+                    SQLComm.CommandTimeout = 2000;
+                    SQLCon.Open();
+                    SQLAdap.Fill(m_resultados);
+                    SQLCon.Close();
+                }
+                return m_resultados;
+            }
+            catch (Exception exc)
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Operating statistics, sorted by the order IdOrden (DESYSFRONTEXPLORDEN) and converted at
+        /// tasa into id_mone. The filters go as Fil_/vFil_ pairs, as in GetHISTHabitaciones.
+        /// </summary>
+        public static System.Data.DataSet GetEstadisticasExplotacion(DateTime fecha_desde, DateTime fecha_hasta, int orden, int id_mone, float tasa, ESEXFiltro elemento, Identidad iden)
+        {
+            try
+            {
+                System.Data.DataSet m_resultados = new System.Data.DataSet();
+
+                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
+                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                {
+                    SqlCommand SQLComm = new SqlCommand("EXEC [DSS_FRONT_EstadisticasExplotacion] @fecha_desde, @fecha_hasta, @orden, @id_mone, @tasa, @Fil_id_agen, @vFil_id_agen, @Fil_id_merc, @vFil_id_merc, @Fil_id_thab, @vFil_id_thab, @Fil_id_uhab, @vFil_id_uhab, @Fil_id_cont, @vFil_id_cont, @Fil_directos, @detallar");
+                    SQLComm.Parameters.Add("@fecha_desde", SqlDbType.Date).Value = fecha_desde;
+                    SQLComm.Parameters.Add("@fecha_hasta", SqlDbType.Date).Value = fecha_hasta;
+                    SQLComm.Parameters.Add("@orden", SqlDbType.Int).Value = orden;
+                    SQLComm.Parameters.Add("@id_mone", SqlDbType.Int).Value = id_mone;
+                    SQLComm.Parameters.Add("@tasa", SqlDbType.Float).Value = tasa;
+                    SQLComm.Parameters.Add("@Fil_id_agen", SqlDbType.Bit).Value = elemento.Fil_id_agen;
+                    SQLComm.Parameters.Add("@vFil_id_agen", SqlDbType.Int).Value = elemento.vFil_id_agen;
+                    SQLComm.Parameters.Add("@Fil_id_merc", SqlDbType.Bit).Value = elemento.Fil_id_merc;
+                    SQLComm.Parameters.Add("@vFil_id_merc", SqlDbType.Int).Value = elemento.vFil_id_merc;
+                    SQLComm.Parameters.Add("@Fil_id_thab", SqlDbType.Bit).Value = elemento.Fil_id_thab;
+                    SQLComm.Parameters.Add("@vFil_id_thab", SqlDbType.Int).Value = elemento.vFil_id_thab;
+                    SQLComm.Parameters.Add("@Fil_id_uhab", SqlDbType.Bit).Value = elemento.Fil_id_uhab;
+                    SQLComm.Parameters.Add("@vFil_id_uhab", SqlDbType.Int).Value = elemento.vFil_id_uhab;
+                    SQLComm.Parameters.Add("@Fil_id_cont", SqlDbType.Bit).Value = elemento.Fil_id_cont;
+                    SQLComm.Parameters.Add("@vFil_id_cont", SqlDbType.Int).Value = elemento.vFil_id_cont;
+                    SQLComm.Parameters.Add("@Fil_directos", SqlDbType.Bit).Value = elemento.Fil_directos;
+                    SQLComm.Parameters.Add("@detallar", SqlDbType.Bit).Value = elemento.detallar;
+                    SqlDataAdapter SQLAdap = new SqlDataAdapter();
+                    SQLAdap.SelectCommand = SQLComm;
+                    SQLComm.Connection = SQLCon;
+                    SQLComm.CommandTimeout = 2000;
+                    SQLCon.Open();
+                    SQLAdap.Fill(m_resultados);
+                    SQLCon.Close();
+                }
+                return m_resultados;
+            }
+            catch (Exception exc)
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Folio history of the accounting company empresa (the value of AccEmpresas), converted at
+        /// tasa into id_mone, optionally grouped by currency.
+        /// </summary>
+        public static System.Data.DataSet RepHistoricoFolios(int modo, DateTime fec_ini, DateTime fec_fin, String empresa, HistoricoFoliosFiltro elemento2, int id_mone, float tasa, Boolean agrup_mone, Identidad iden)
+        {
+            try
+            {
+                System.Data.DataSet m_resultados = new System.Data.DataSet();
+
+                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
+                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                {
+                    SqlCommand SQLComm = new SqlCommand("EXEC [DSS_FRONT_HistoricoFolios] @modo, @fec_ini, @fec_fin, @empresa, @Fil_id_oper, @vFil_id_oper, @id_mone, @tasa, @agrup_mone");
+                    SQLComm.Parameters.Add("@modo", SqlDbType.Int).Value = modo;
+                    SQLComm.Parameters.Add("@fec_ini", SqlDbType.Date).Value = fec_ini;
+                    SQLComm.Parameters.Add("@fec_fin", SqlDbType.Date).Value = fec_fin;
+                    SQLComm.Parameters.Add("@empresa", SqlDbType.VarChar, 50).Value = empresa;
+                    SQLComm.Parameters.Add("@Fil_id_oper", SqlDbType.Bit).Value = elemento2.Fil_id_oper;
+                    SQLComm.Parameters.Add("@vFil_id_oper", SqlDbType.Int).Value = elemento2.vFil_id_oper;
+                    SQLComm.Parameters.Add("@id_mone", SqlDbType.Int).Value = id_mone;
+                    SQLComm.Parameters.Add("@tasa", SqlDbType.Float).Value = tasa;
+                    SQLComm.Parameters.Add("@agrup_mone", SqlDbType.Bit).Value = agrup_mone;
+                    SqlDataAdapter SQLAdap = new SqlDataAdapter();
+                    SQLAdap.SelectCommand = SQLComm;
+                    SQLComm.Connection = SQLCon;
+                    SQLComm.CommandTimeout = 2000;
+                    SQLCon.Open();
                     SQLAdap.Fill(m_resultados);
                     SQLCon.Close();
                 }

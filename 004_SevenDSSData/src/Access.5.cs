@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using Seven.DSS.Globals;
 
 namespace Seven.DSS.Data
 {
@@ -806,6 +807,57 @@ namespace Seven.DSS.Data
                 adapt.Fill(dt);
                 conn.Close();
                 return dt;
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        #endregion
+
+        #region Servicios para el POS JQ
+        public static DataSet GetServicioComboJQ_POS(Identidad iden)
+        {
+            try
+            {
+                DataSet ds = new DataSet();
+                SqlConnection conn = new SqlConnection(Configuracion.CONEXION_POS(iden.U));
+                SqlCommand cmd = new SqlCommand("EXEC [WPOSS_Servicio_GetCombo]");
+                SqlDataAdapter adapt = new SqlDataAdapter();
+                adapt.SelectCommand = cmd;
+                cmd.Connection = conn;
+                conn.Open();
+                adapt.Fill(ds);
+                conn.Close();
+                return ds;
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        #endregion
+
+        #region Fecha hotelera del POS
+        /// <summary>
+        /// The hotel date as the point-of-sale database keeps it, through the output parameter of
+        /// its Get_Fecha_Hotelera, as GetFechaHotelera does on the front-office database.
+        /// </summary>
+        public static DateTime GetFechaHotelera_POS(Identidad iden)
+        {
+            try
+            {
+                SqlConnection conn = new SqlConnection(Configuracion.CONEXION_POS(iden.U));
+                SqlCommand cmd = new SqlCommand("Get_Fecha_Hotelera");
+                cmd.CommandType = CommandType.StoredProcedure;
+                SqlParameter par1 = cmd.Parameters.Add("@fecha", SqlDbType.DateTime);
+                par1.Value = DateTime.Now;
+                par1.Direction = ParameterDirection.Output;
+                cmd.Connection = conn;
+                conn.Open();
+                cmd.ExecuteNonQuery();
+                conn.Close();
+                return DateTime.Parse(par1.Value.ToString());
             }
             catch (Exception)
             {

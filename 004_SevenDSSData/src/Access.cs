@@ -807,5 +807,325 @@ namespace Seven.DSS.Data
                 throw;
             }
         }
+
+        /// <summary>
+        /// Accounting companies for the Historico-Folios filter. The caller reads the columns by
+        /// position: column 0 is the caption and column 1 the value.
+        /// </summary>
+        public static DataSet AccEmpresas(Identidad iden)
+        {
+            try
+            {
+                DataSet ds = new DataSet();
+
+                SqlConnection cn = new SqlConnection(Configuracion.CONEXION_ACC(iden.U));
+                SqlCommand cmd = new SqlCommand("SELECT tit_emp, id_empr FROM CONTEMPR WHERE activa = 1 ORDER BY id_empr");
+                SqlDataAdapter da = new SqlDataAdapter();
+                da.SelectCommand = cmd;
+                cmd.Connection = cn;
+
+                cn.Open();
+                da.Fill(ds);
+                cn.Close();
+
+                return ds;
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The three management lists below read the SEVEN_MAN_DB tables through External.
+        /// </summary>
+        public static DataTable GetUsuarios(Identidad iden)
+        {
+            try
+            {
+                return External.GetOperadores();
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public static DataTable GetModulos(Identidad iden)
+        {
+            try
+            {
+                return External.GetModulos();
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public static DataTable GetAplicaciones(int IdModulo, Identidad iden)
+        {
+            try
+            {
+                return External.GetAplicaciones(IdModulo);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Menu options in the given language. User 0 gives the whole menu, any other user the
+        /// options as that user ordered and showed them. Each row carries id_opc, Padre, orden,
+        /// activo, Icono, Descripcion and Direccion.
+        /// </summary>
+        public static DataTable GetAccordion(int IdUsuario, string LangCode, Identidad iden)
+        {
+            try
+            {
+                DataTable dt = new DataTable();
+
+                SqlConnection cn = new SqlConnection(Configuracion.CONEXION_MAIN(iden.U));
+                SqlCommand cmd = new SqlCommand("EXEC [WDSS_Accordion_GetInfo] @IdUsuario, @LangCode");
+                cmd.Parameters.Add("@IdUsuario", SqlDbType.Int).Value = IdUsuario;
+                cmd.Parameters.Add("@LangCode", SqlDbType.VarChar, 10).Value = LangCode;
+                SqlDataAdapter da = new SqlDataAdapter();
+                da.SelectCommand = cmd;
+                cmd.Connection = cn;
+
+                cn.Open();
+                da.Fill(dt);
+                cn.Close();
+
+                return dt;
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Saves the order and visibility of one menu option for the user and returns the Id from
+        /// the procedure's first row.
+        /// </summary>
+        public static int PutAccordionUser(int IdUsuario, int IdOpcion, int Orden, int Activar, Identidad iden)
+        {
+            try
+            {
+                DataTable dt = new DataTable();
+
+                SqlConnection cn = new SqlConnection(Configuracion.CONEXION_MAIN(iden.U));
+                SqlCommand cmd = new SqlCommand("EXEC [WDSS_Accordion_PutInfo] @IdUsuario, @IdOpcion, @Orden, @Activar");
+                cmd.Parameters.Add("@IdUsuario", SqlDbType.Int).Value = IdUsuario;
+                cmd.Parameters.Add("@IdOpcion", SqlDbType.Int).Value = IdOpcion;
+                cmd.Parameters.Add("@Orden", SqlDbType.Int).Value = Orden;
+                cmd.Parameters.Add("@Activar", SqlDbType.Bit).Value = Activar;
+                SqlDataAdapter da = new SqlDataAdapter();
+                da.SelectCommand = cmd;
+                cmd.Connection = cn;
+
+                cn.Open();
+                da.Fill(dt);
+                cn.Close();
+
+                return int.Parse(dt.Rows[0]["Id"].ToString());
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The calling user's printer for the report type id_repo (the slot named by the report's
+        /// tipo_impresora). An empty string means no printer is set.
+        /// </summary>
+        public static string GetImpresora(int id_repo, Identidad iden)
+        {
+            try
+            {
+                DataTable dt = new DataTable();
+
+                SqlConnection cn = new SqlConnection(Configuracion.CONEXION_MAIN(iden.U));
+                SqlCommand cmd = new SqlCommand("EXEC [WDSS_Impresora_GetInfo] @id_repo, @IdOperador");
+                cmd.Parameters.Add("@id_repo", SqlDbType.Int).Value = id_repo;
+                cmd.Parameters.Add("@IdOperador", SqlDbType.Int).Value = iden.U;
+                SqlDataAdapter da = new SqlDataAdapter();
+                da.SelectCommand = cmd;
+                cmd.Connection = cn;
+
+                cn.Open();
+                da.Fill(dt);
+                cn.Close();
+
+                return dt.Rows[0]["impresora"].ToString();
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The paper of the report type id_repo, from the papers of the management database.
+        /// </summary>
+        public static DataTable GetPapeles(int id_repo, Identidad iden)
+        {
+            try
+            {
+                DataTable dt = new DataTable();
+
+                SqlConnection cn = new SqlConnection(Configuracion.CONEXION_MAIN(iden.U));
+                SqlCommand cmd = new SqlCommand("SELECT pa.id_papel, pa.descripcion, pa.ancho, pa.largo FROM DESYSREPO re INNER JOIN [" + Configuracion.SEVEN_MAN_DB + "].[dbo].[Papel] pa ON re.id_papel = pa.id_papel WHERE re.id_repo = @id_repo");
+                cmd.Parameters.Add("@id_repo", SqlDbType.Int).Value = id_repo;
+                SqlDataAdapter da = new SqlDataAdapter();
+                da.SelectCommand = cmd;
+                cmd.Connection = cn;
+
+                cn.Open();
+                da.Fill(dt);
+                cn.Close();
+
+                return dt;
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Every report type with its printer type and paper, deleted ones included.
+        /// </summary>
+        public static DataTable GetImpresoras(Identidad iden)
+        {
+            try
+            {
+                DataTable dt = new DataTable();
+
+                SqlConnection cn = new SqlConnection(Configuracion.CONEXION_MAIN(iden.U));
+                SqlCommand cmd = new SqlCommand("SELECT * FROM DESYSREPO ORDER BY id_repo");
+                SqlDataAdapter da = new SqlDataAdapter();
+                da.SelectCommand = cmd;
+                cmd.Connection = cn;
+
+                cn.Open();
+                da.Fill(dt);
+                cn.Close();
+
+                return dt;
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Saves one report type when permission 100501 is granted, with its log entry in the same
+        /// transaction. It returns the Id from the procedure's first row, or -2147483647 when the
+        /// check does not return 1.
+        /// </summary>
+        public static int PutImpresoras(Impresora elemento, Identidad iden)
+        {
+            try
+            {
+                int ok_p = Seguridad.VerficarPermiso(iden.U, 100501);
+                int id_retorno = -2147483647;
+
+                if (ok_p == 1)
+                {
+                    SqlConnection cn = new SqlConnection(Configuracion.CONEXION_MAIN(iden.U));
+                    cn.Open();
+                    SqlTransaction transaccion = cn.BeginTransaction();
+                    try
+                    {
+                        DataTable dt = new DataTable();
+                        SqlCommand cmd = new SqlCommand("EXEC [WDSS_Impresora_PutInfo] @id_repo, @descripcion, @tipo_impresora, @id_papel, @eliminado");
+                        cmd.Parameters.Add("@id_repo", SqlDbType.Int).Value = elemento.id_repo;
+                        cmd.Parameters.Add("@descripcion", SqlDbType.VarChar, 255).Value = elemento.descripcion;
+                        cmd.Parameters.Add("@tipo_impresora", SqlDbType.Int).Value = elemento.tipo_impresora;
+                        cmd.Parameters.Add("@id_papel", SqlDbType.Int).Value = elemento.id_papel;
+                        cmd.Parameters.Add("@eliminado", SqlDbType.Bit).Value = elemento.eliminado;
+                        SqlDataAdapter da = new SqlDataAdapter();
+                        da.SelectCommand = cmd;
+                        cmd.Connection = cn;
+                        cmd.Transaction = transaccion;
+                        da.Fill(dt);
+                        id_retorno = int.Parse(dt.Rows[0]["Id"].ToString());
+
+                        External.PutSevenManLogSheet(100501, "Cambiar las Impresoras", cn, transaccion, iden);
+                        transaccion.Commit();
+                        cn.Close();
+                    }
+                    catch
+                    {
+                        transaccion.Rollback();
+                        cn.Close();
+                        throw;
+                    }
+                }
+                else if (ok_p == 0) { Seven.DSS.Globals.Memoria.Error = "Usuario no autorizado para realizar la acción"; }
+
+                return id_retorno;
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Saves the four system printers of configuration row 1 when permission 100501 is
+        /// granted, with its log entry in the same transaction. It returns 1 on success and
+        /// -2147483647 when the check does not return 1.
+        /// </summary>
+        public static int PutConfigImpresoras(Config elemento, Identidad iden)
+        {
+            try
+            {
+                int ok_p = Seguridad.VerficarPermiso(iden.U, 100501);
+                int id_retorno = -2147483647;
+
+                if (ok_p == 1)
+                {
+                    SqlConnection cn = new SqlConnection(Configuracion.CONEXION_MAIN(iden.U));
+                    cn.Open();
+                    SqlTransaction transaccion = cn.BeginTransaction();
+                    try
+                    {
+                        SqlCommand cmd = new SqlCommand("UPDATE DESYSWCON SET impresora_sys = @impresora_sys, impresora_sys_cheq = @impresora_sys_cheq, impresora_sys_fact = @impresora_sys_fact, impresora_sys_rec = @impresora_sys_rec WHERE IdConfiguracion = 1");
+                        cmd.Parameters.Add("@impresora_sys", SqlDbType.VarChar, 500).Value = elemento.impresora_sys;
+                        cmd.Parameters.Add("@impresora_sys_cheq", SqlDbType.VarChar, 500).Value = elemento.impresora_sys_cheq;
+                        cmd.Parameters.Add("@impresora_sys_fact", SqlDbType.VarChar, 500).Value = elemento.impresora_sys_fact;
+                        cmd.Parameters.Add("@impresora_sys_rec", SqlDbType.VarChar, 500).Value = elemento.impresora_sys_rec;
+                        cmd.Connection = cn;
+                        cmd.Transaction = transaccion;
+                        cmd.ExecuteNonQuery();
+
+                        External.PutSevenManLogSheet(100501, "Cambiar las Impresoras del Sistema", cn, transaccion, iden);
+                        transaccion.Commit();
+                        cn.Close();
+
+                        id_retorno = 1;
+                    }
+                    catch
+                    {
+                        transaccion.Rollback();
+                        cn.Close();
+                        throw;
+                    }
+                }
+                else if (ok_p == 0) { Seven.DSS.Globals.Memoria.Error = "Usuario no autorizado para realizar la acción"; }
+
+                return id_retorno;
+            }
+            catch
+            {
+                throw;
+            }
+        }
     }
 }
