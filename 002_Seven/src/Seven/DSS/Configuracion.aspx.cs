@@ -75,7 +75,7 @@ namespace Seven.DSS
                     // to Inicio.aspx?m=3.
                     if (Seguridad.VerificarSesion(Acceso, Nombre, 100500, Datos, IP))
                     {
-                        MainCache cache = MainCache.GetCache(Int32.Parse(Enigma.Desencriptar(Acceso)));
+                        Cache cache = MainCache.GetCache(Int32.Parse(Enigma.Desencriptar(Acceso)));
 
                         // Re-issuing the cookies with a new expiry keeps the session sliding while
                         // the user works here.

@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using Microsoft.Reporting.WebForms;
 using Seven.DSS.Globals;
 using Seven.DSS.Objects;
-using Seven.DSS.Objects.Interface;
 
 using System.IO;
 using System.Web.Script.Serialization;
@@ -20,11 +19,6 @@ namespace Seven.DSS
         /// business date until something assigns it.
         /// </summary>
         public DateTime fecha_hotelera = DateTime.Now;
-        /// <summary>
-        /// Starts at zero, so page-by-page printing begins at the first stream.
-        /// </summary>
-        private int m_currentPageIndex;
-        private IList<Stream> m_streams;
         protected ScriptManager ScriptManager1;
         protected ReportViewer rpvReporte;
     }

@@ -1180,7 +1180,7 @@ namespace Seven.DSS
                         Deleted = (Int32.Parse(Eliminado) == 0 ? false : true);
                     }
                     catch { }
-                    return jqGridGenie.DataTableToJQGridJSON(Logica.GetSeccion_SubmayorGrid(new Objects.Seccion() { id_secc = 0 }, Deleted, id));
+                    return jqGridGenie.DataTableToJQGridJSON(Logica.GetSubmayorArticulos(new Objects.Seccion() { id_secc = 0 }, Deleted, id));
                 }
                 else
                 {

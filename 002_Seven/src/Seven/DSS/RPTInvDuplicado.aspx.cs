@@ -162,7 +162,7 @@ namespace Seven.DSS
                         ListaSeccion = new DataTable();
 
                         // Cargar Listas
-                        ListaTMov = Seven.DSS.Business.HTMLSelects.Get_TipoMovimiento_DLOCombo(IdUsr);
+                        ListaTMov = Seven.DSS.Business.HTMLSelects.Get_TipoMovimiento_DLOCombo_JQ(IdUsr);
                         // The warehouse, section and movement-type lists fill the report's filter
                         // selections.
                         ListaAlmacen = HTMLSelects.Get_AlmacenCombo(IdUsr);

@@ -146,8 +146,8 @@ namespace Seven.DSS
                         this.cbDatosInv = Business.HTMLSelects.BDInv("CargarBaseDatos();", "", Identidad);
                         ListaGrupos = new System.Data.DataTable();
                         ListaFamilia = new System.Data.DataTable();
-                        ListaGrupos = Business.HTMLSelects.Get_ArticuloGrupoCombo_INV(Identidad);
-                        ListaFamilia = Business.HTMLSelects.Get_ArticuloFamiliaCombo_INV(Identidad);
+                        ListaGrupos = Business.HTMLSelects.Get_ArticuloGrupoCombo_JQ_INV(Identidad);
+                        ListaFamilia = Business.HTMLSelects.Get_ArticuloFamiliaCombo_JQ_INV(Identidad);
 
                     }
                     else

@@ -160,8 +160,8 @@ namespace Seven.DSS
                         this.cbDatosInv = Business.HTMLSelects.BDInv("CargarBaseDatos();", "", Identidad);
                         ListaGrupos = new System.Data.DataTable();
                         ListaFamilia = new System.Data.DataTable();
-                        ListaGrupos = Business.HTMLSelects.Get_ArticuloGrupoCombo_INV(Identidad);
-                        ListaFamilia = Business.HTMLSelects.Get_ArticuloFamiliaCombo_INV(Identidad);
+                        ListaGrupos = Business.HTMLSelects.Get_ArticuloGrupoCombo_JQ_INV(Identidad);
+                        ListaFamilia = Business.HTMLSelects.Get_ArticuloFamiliaCombo_JQ_INV(Identidad);
                         fecha_hotelera = Business.Logica.GetFechaDia(Identidad);
                         // The literal "01" pins the day, so fecha_hotel_ini is the first of the
                         // hotel date's month, e.g. 17 March 2024 gives "01/03/2024", or

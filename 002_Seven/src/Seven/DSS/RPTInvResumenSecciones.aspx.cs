@@ -103,8 +103,8 @@ namespace Seven.DSS
 
                         ListaGrupos = new DataTable();
                         ListaFamilia = new DataTable();
-                        ListaGrupos = HTMLSelects.Get_ArticuloGrupoCombo_INV(managementIdentidad);
-                        ListaFamilia = HTMLSelects.Get_ArticuloFamiliaCombo_INV(managementIdentidad);
+                        ListaGrupos = HTMLSelects.Get_ArticuloGrupoCombo_JQ_INV(managementIdentidad);
+                        ListaFamilia = HTMLSelects.Get_ArticuloFamiliaCombo_JQ_INV(managementIdentidad);
 
                     }
                     else

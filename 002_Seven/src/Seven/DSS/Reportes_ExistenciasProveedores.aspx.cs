@@ -202,8 +202,8 @@ namespace Seven.DSS
                         ListaGrupos = new DataTable();
                         ListaFamilia = new DataTable();
                         // The empty tables created just above are replaced by these calls.
-                        ListaGrupos = HTMLSelects.Get_ArticuloGrupoCombo_INV(objIdentidad);
-                        ListaFamilia = HTMLSelects.Get_ArticuloFamiliaCombo_INV(objIdentidad);
+                        ListaGrupos = HTMLSelects.Get_ArticuloGrupoCombo_JQ_INV(objIdentidad);
+                        ListaFamilia = HTMLSelects.Get_ArticuloFamiliaCombo_JQ_INV(objIdentidad);
                     }
                     else
                     {
