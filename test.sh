@@ -1,8 +1,11 @@
 #!/bin/bash
-# Builds the solution and runs the xunit tests under Mono; prints "N passed, N failed".
+# Builds and starts the program (start.sh), runs the xunit tests under Mono against it, stops it again;
+# prints "N passed, N failed".
 set -e
 cd "$(dirname "$0")"
-dotnet build Seven.sln -nologo -v q
+./start.sh
+trap './start.sh stop' EXIT
+export MONO_REGISTRY_PATH=$PWD/run/registry MONO_IOMAP=all
 RUNNER="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 set +e
 mono "$RUNNER" tests/bin/Debug/net48/Seven.Tests.dll -noshadow -parallel none | tee /tmp/seven-tests.log

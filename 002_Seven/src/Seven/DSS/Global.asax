@@ -1,0 +1,1 @@
+<%@ Application Inherits="Seven.DSS.Global" Language="C#" %>
