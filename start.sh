@@ -1,11 +1,12 @@
 #!/bin/bash
 # Starts the program on this machine: builds, starts the SQL Server stand-in (stubs/SqlServer), writes the
 # management connection into Mono's file registry, starts fastcgi-mono-server4 and nginx on 127.0.0.1 and
-# prints the URL of the login page.  `./start.sh stop` ends what it started.
+# prints the URL of the login page.  `./start.sh stop` ends what it started. RUN (folder), WEB_PORT, SQL_PORT
+# and FCGI_PORT may be set to run a second copy beside the first.
 set -e
 cd "$(dirname "$0")"
 ROOT=$PWD
-RUN=$ROOT/run
+RUN=${RUN:-$ROOT/run}
 SITE=$ROOT/002_Seven/src/Seven/DSS
 WEB_PORT=${WEB_PORT:-8080}
 SQL_PORT=${SQL_PORT:-14330}
@@ -24,7 +25,7 @@ wait_port() {
 stop
 [ "$1" = stop ] && exit 0
 mkdir -p "$RUN/nginx"
-dotnet build Seven.sln -nologo -v q
+flock /tmp/seven-build.lock dotnet build Seven.sln -nologo -v q
 [ -d node_modules ] || npm ci --no-audit --no-fund
 
 # The SQL Server stand-in, with its catalogs built fresh from stubs/SqlServer/*.sql.

@@ -5,13 +5,13 @@ set -e
 cd "$(dirname "$0")"
 ./start.sh
 trap './start.sh stop' EXIT
-export MONO_REGISTRY_PATH=$PWD/run/registry MONO_IOMAP=all
+export MONO_REGISTRY_PATH=${RUN:-$PWD/run}/registry MONO_IOMAP=all SEVEN_URL=http://127.0.0.1:${WEB_PORT:-8080}/
 RUNNER="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 set +e
-mono "$RUNNER" tests/bin/Debug/net48/Seven.Tests.dll -noshadow -parallel none | tee /tmp/seven-tests.log
+mono "$RUNNER" tests/bin/Debug/net48/Seven.Tests.dll -noshadow -parallel none | tee ${RUN:-$PWD/run}/tests.log
 rc=${PIPESTATUS[0]}
 set -e
-line=$(grep -E "Total: [0-9]+" /tmp/seven-tests.log | tail -1)
+line=$(grep -E "Total: [0-9]+" ${RUN:-$PWD/run}/tests.log | tail -1)
 total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')
 failed=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
 errors=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')

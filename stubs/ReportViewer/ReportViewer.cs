@@ -90,7 +90,10 @@ namespace Microsoft.Reporting.WebForms
                 Control c = Owner.NamingContainer.FindControl(ds.DataSourceId) ?? Owner.Page.FindControl(ds.DataSourceId);
                 IDataSource source = c as IDataSource;
                 if (source != null)
+                {
+                    c.DataBind(); // evaluates the source's <%# %> properties (connection string, parameters)
                     source.GetView("").Select(DataSourceSelectArguments.Empty, delegate (IEnumerable data) { value = data; });
+                }
             }
             if (value is DataSet) value = ((DataSet)value).Tables.Count > 0 ? ((DataSet)value).Tables[0] : null;
             if (value is DataTable) return ((DataTable)value).DefaultView;

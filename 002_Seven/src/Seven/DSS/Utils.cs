@@ -1,5 +1,7 @@
 using System;
+using System.Web;
 using Seven.DSS.Globals;
+using Seven.DSS.Objects;
 
 namespace Seven.DSS
 {
@@ -358,6 +360,15 @@ namespace Seven.DSS
         {
             return "0:" + L.LBL("LblGENCheque") + ";1:" + L.LBL("LblGENFactura") + ";2:" + L.LBL("LblGENRecibo") + ";3:" + L.LBL("LblGENDocumento");
         }
+    
+        /// <summary>
+        /// The session's Identidad, from the three session cookies, for the report pages' data
+        /// sources (Logica.GetCSSeven* picks the module database the session selected).
+        /// </summary>
+        public static Identidad IdentidadSesion()
+        {
+            HttpRequest r = HttpContext.Current.Request;
+            return new Identidad(int.Parse(Enigma.Desencriptar(r.Cookies[Parametros.COOKIE_USR].Value)), Enigma.Desencriptar(r.Cookies[Parametros.COOKIE_NOM].Value), int.Parse(Enigma.Desencriptar(r.Cookies[Parametros.COOKIE_DAT].Value)), r.ServerVariables["REMOTE_ADDR"]);
+        }
     }
-
 }
