@@ -43,7 +43,9 @@ k.SetValue(\"database\", Seven.DSS.Data.Seguridad.PassED(\"SEVEN_MAN\"));
 k.SetValue(\"servidor\", Seven.DSS.Data.Seguridad.PassED(\"127.0.0.1,$SQL_PORT\"));
 k.Close();"
 
-fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGI_PORT > "$RUN/fastcgi.log" 2>&1 &
+# Its own temporary folder: ASP.NET compiles the pages there, and copies running side by side must not share it.
+mkdir -p "$RUN/tmp"
+TMPDIR=$RUN/tmp fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGI_PORT > "$RUN/fastcgi.log" 2>&1 &
 echo $! > "$RUN/fastcgi.pid"
 wait_port "$FCGI_PORT"
 
@@ -65,7 +67,7 @@ http {
         listen 127.0.0.1:$WEB_PORT;
         root $SITE;
         index Login.aspx;
-        location /lib/ { alias $ROOT/node_modules/; }
+        location ^~ /lib/ { alias $ROOT/node_modules/; }
         location ~* \.(js|css|png|gif|jpg|ico)\$ { try_files \$uri =404; }
         location / {
             fastcgi_split_path_info ^(.+?\.svc)(/.*)\$;

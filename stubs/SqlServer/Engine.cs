@@ -366,6 +366,8 @@ class Session : IDisposable
 
     void ExecProc(List<Tok> s, Dictionary<string, object> vars, List<object> ev)
     {
+        // EXEC ('...' + @db + '..T'): the string is run as a batch of its own (dynamic database names).
+        if (s.Count > 1 && TSql.Is(s[1], "(")) { Batch(Convert.ToString(Eval(s.Skip(1).ToList(), vars)), new(StringComparer.OrdinalIgnoreCase), ev); return; }
         int i = 1; var name = TSql.Chain(s, ref i);
         var args = new List<(string Name, object Value)>(); var outs = new List<(int Arg, string Var)>();
         foreach (var a0 in TSql.ByComma(s.Skip(i).ToList()))

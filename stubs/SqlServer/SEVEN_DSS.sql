@@ -1,0 +1,165 @@
+-- Stand-in for the DSS database that Datos.base_datos names (CONEXION_MAIN): company and web settings,
+-- the front-desk statistics orders, report types with their printers and papers, each operator's printers,
+-- the menu and each operator's menu choices, and the accounting status by month.
+
+CREATE TABLE DESYSCONFIGURACION (IdConfiguracion int PRIMARY KEY, NombreEmpresa varchar(100), ImpuestoVentas float);
+INSERT INTO DESYSCONFIGURACION VALUES (1, 'Hoteles del Pacífico S.A.', 15);
+
+-- AccCuentaEsp: the account type (ACC CONTTCTA.id_tcta) of the special accounts (bank book).
+CREATE TABLE DESYSWCON (IdConfiguracion int PRIMARY KEY, AccCuentaEsp int, impresora_sys varchar(500), impresora_sys_cheq varchar(500),
+ impresora_sys_fact varchar(500), impresora_sys_rec varchar(500));
+INSERT INTO DESYSWCON VALUES (1, 1, '', '', '', '');
+
+CREATE TABLE DESYSFRONTEXPLORDEN (IdOrden int PRIMARY KEY, Descripcion varchar(100));
+INSERT INTO DESYSFRONTEXPLORDEN VALUES (1, 'Agencia'), (2, 'Mercado'), (3, 'Tipo de habitación'), (4, 'Uso de habitación'), (5, 'Contrato');
+
+CREATE TABLE STOKTMOV (id_tmov int PRIMARY KEY, id_cmov int, descripcion varchar(50));
+INSERT INTO STOKTMOV VALUES (1, 1, 'Compra'), (2, 2, 'Traslado'), (3, 3, 'Ajuste'), (4, 4, 'Inventario físico'), (5, 5, 'Consumo');
+
+-- Report types (Informe.TipoReporte); descripcion is a resource key; tipo_impresora picks the operator's
+-- printer: 1 general, 2 cheques, 3 facturas, 4 recibos; id_papel is a paper of the management database.
+CREATE TABLE DESYSREPO (id_repo int PRIMARY KEY, descripcion varchar(255), tipo_impresora int, id_papel int, eliminado bit);
+INSERT INTO DESYSREPO VALUES
+ (1, 'LblGENFactura', 3, 1, 0), (2, 'LblGENRecibo', 4, 4, 0), (3, 'LblGENCheque', 2, 4, 0), (4, 'LblREPPreimpresionFolio', 1, 1, 0),
+ (5, 'LblFDKPCIERFacturasEmpresas', 3, 1, 0), (6, 'LblFDKProforma', 1, 1, 0), (7, 'LblREPDepAdelEF', 4, 4, 0),
+ (8, 'LblREPDepAdelTarj', 4, 4, 0), (9, 'OFCanje', 4, 4, 0), (10, 'Prepagos', 1, 1, 0), (11, 'Notas', 1, 1, 0),
+ (12, 'Reservas', 1, 1, 0), (13, 'RoomingList', 1, 2, 0), (14, 'TarjetaRegistro', 1, 4, 0), (15, 'LblGENDocumentos', 1, 1, 0);
+
+CREATE TABLE DESYSCONFUSUARIO (IdOperador int PRIMARY KEY, impresora varchar(500), impresora_cheq varchar(500), impresora_fact varchar(500), impresora_rec varchar(500));
+
+-- The menu: Padre 0 heads a section (in orden), the others are its options; Direccion is the page URL.
+CREATE TABLE DESYSMENU (id_opc int PRIMARY KEY, Padre int, orden int, activo bit, Icono varchar(50), Descripcion varchar(100), Direccion varchar(200));
+INSERT INTO DESYSMENU VALUES
+ (1, 0, 1, 1, 'carpeta.png', 'General', ''),
+ (101, 1, 1, 1, 'pagina.png', 'Inicio', 'Inicio.aspx'),
+ (102, 1, 2, 1, 'pagina.png', 'Cambiar la contraseña', 'Password.aspx'),
+ (103, 1, 3, 1, 'pagina.png', 'Hoja de registro', 'Log.aspx'),
+ (104, 1, 4, 1, 'pagina.png', 'Configuración', 'Configuracion.aspx'),
+ (105, 1, 5, 1, 'pagina.png', 'Parámetros generales', 'ParametrosGenerales.aspx'),
+ (106, 1, 6, 1, 'pagina.png', 'Configuración del usuario', 'ConfiguracionUsuario.aspx'),
+ (107, 1, 7, 1, 'pagina.png', 'Ayuda', 'Contenidos.aspx'),
+ (108, 1, 8, 1, 'pagina.png', 'Ayuda: configuración', 'HLPConfiguracion.aspx'),
+ (109, 1, 9, 1, 'pagina.png', 'Ayuda: estructura', 'HLPEstructura.aspx'),
+ (110, 1, 10, 1, 'pagina.png', 'Ayuda: informes', 'HLPInformes.aspx'),
+ (111, 1, 11, 1, 'pagina.png', 'Ayuda: listados', 'HLPListados.aspx'),
+ (112, 1, 12, 1, 'pagina.png', 'Ayuda: hoja de registro', 'HLPLog.aspx'),
+ (113, 1, 13, 1, 'pagina.png', 'Ayuda: inicio de sesión', 'HLPLogin.aspx'),
+ (114, 1, 14, 1, 'pagina.png', 'Ayuda: contraseñas', 'HLPPasswords.aspx'),
+ (115, 1, 15, 1, 'pagina.png', 'Ayuda: personalizar el menú', 'HLPPersonalizar.aspx'),
+ (116, 1, 16, 1, 'pagina.png', 'Acerca de', 'Acerca.aspx'),
+ (2, 0, 2, 1, 'carpeta.png', 'Contabilidad', ''),
+ (201, 2, 1, 1, 'pagina.png', 'Estado de la contabilidad', 'RPTAccEstado.aspx'),
+ (202, 2, 2, 1, 'pagina.png', 'Estado de resultados', 'RPTAccEstRes.aspx'),
+ (203, 2, 3, 1, 'pagina.png', 'Gráfico del estado de resultados', 'CHARTAccEstRes.aspx'),
+ (204, 2, 4, 1, 'pagina.png', 'Balance general', 'RPTAccBalGen.aspx'),
+ (205, 2, 5, 1, 'pagina.png', 'Razones financieras', 'RPTAccRatios.aspx'),
+ (206, 2, 6, 1, 'pagina.png', 'Balance de comprobación', 'RPTAccBalCom.aspx'),
+ (207, 2, 7, 1, 'pagina.png', 'Antigüedad de saldos', 'RPTAccCuXEd.aspx'),
+ (208, 2, 8, 1, 'pagina.png', 'Extracto de cuentas', 'RPTAccExtrCuentas.aspx'),
+ (3, 0, 3, 1, 'carpeta.png', 'Recepción', ''),
+ (301, 3, 1, 1, 'pagina.png', 'Estado de recepción', 'RPTFrontEstado.aspx'),
+ (302, 3, 2, 1, 'pagina.png', 'Reservas y rooming', 'RPTFrontReRo.aspx'),
+ (303, 3, 3, 1, 'pagina.png', 'Diario de ingresos', 'RPTFrontDaily.aspx'),
+ (304, 3, 4, 1, 'pagina.png', 'Diario anual', 'RPTFrontDailyAnnual.aspx'),
+ (305, 3, 5, 1, 'pagina.png', 'Gráfico del diario anual', 'CHARTFrontDailyAnnual.aspx'),
+ (306, 3, 6, 1, 'pagina.png', 'Estadísticas de explotación', 'RPTFrontExplotacion.aspx'),
+ (307, 3, 7, 1, 'pagina.png', 'Reservas realizadas', 'RPTFrontBooking.aspx'),
+ (308, 3, 8, 1, 'pagina.png', 'No shows', 'RPTFrontNoShows.aspx'),
+ (309, 3, 9, 1, 'pagina.png', 'Histórico de clientes y habitaciones', 'RPTFrontHistClieHab.aspx'),
+ (310, 3, 10, 1, 'pagina.png', 'Histórico de folios', 'RPTFrontHistFolios.aspx'),
+ (311, 3, 11, 1, 'pagina.png', 'Plazos de prepagos', 'RPTFrontPlazosPrepagos.aspx'),
+ (4, 0, 4, 1, 'carpeta.png', 'Inventario', ''),
+ (401, 4, 1, 1, 'pagina.png', 'Estado del inventario', 'RPTInvEstado.aspx'),
+ (402, 4, 2, 1, 'pagina.png', 'Submayor de inventario', 'RPTInvSubmay.aspx'),
+ (403, 4, 3, 1, 'pagina.png', 'Consumos', 'RPTInvConsumos.aspx'),
+ (404, 4, 4, 1, 'pagina.png', 'Consumos por operación', 'RPTInvConsumosO.aspx'),
+ (405, 4, 5, 1, 'pagina.png', 'Artículos con precios diferentes', 'RPTInvArtiPrecDif.aspx'),
+ (406, 4, 6, 1, 'pagina.png', 'Submayor de artículos', 'RPTInvSubmayor.aspx'),
+ (407, 4, 7, 1, 'pagina.png', 'Listados de inventario', 'RPTInvListados.aspx'),
+ (408, 4, 8, 1, 'pagina.png', 'Duplicado de operaciones', 'RPTInvDuplicado.aspx'),
+ (409, 4, 9, 1, 'pagina.png', 'Productos no consumidos', 'RPTInvNoConsumidos.aspx'),
+ (410, 4, 10, 1, 'pagina.png', 'Productos bajo mínimo', 'RPTInvProdBajoMin.aspx'),
+ (411, 4, 11, 1, 'pagina.png', 'Resumen diario por operación', 'RPTInvResumenDiario.aspx'),
+ (412, 4, 12, 1, 'pagina.png', 'Cuadre de cuentas', 'RPTInvCuadreCuentas.aspx'),
+ (413, 4, 13, 1, 'pagina.png', 'Resumen de consumos por artículo', 'Reportes_ConsumosArticulos.aspx'),
+ (414, 4, 14, 1, 'pagina.png', 'Resumen de compras', 'RPTInvResumenCompras.aspx'),
+ (415, 4, 15, 1, 'pagina.png', 'Resumen por secciones', 'RPTInvResumenSecciones.aspx'),
+ (416, 4, 16, 1, 'pagina.png', 'Existencias por proveedor', 'Reportes_ExistenciasProveedores.aspx'),
+ (417, 4, 17, 1, 'pagina.png', 'Extracto de proveedores', 'Reportes_ExtractoProveedores.aspx'),
+ (418, 4, 18, 1, 'pagina.png', 'Resumen de consecutivos', 'Reportes_ResumenConsecutivos.aspx'),
+ (5, 0, 5, 1, 'carpeta.png', 'Punto de venta', ''),
+ (501, 5, 1, 1, 'pagina.png', 'Ventas por punto de venta', 'RPTPosVentas.aspx'),
+ (502, 5, 2, 1, 'pagina.png', 'Ventas y devoluciones', 'RPTPosVentasO.aspx'),
+ (503, 5, 3, 1, 'pagina.png', 'Facturas cerradas por cliente', 'RPTPosFactCerrDetClie.aspx'),
+ (6, 0, 6, 1, 'carpeta.png', 'Administración', ''),
+ (601, 6, 1, 1, 'pagina.png', 'Menú de administración', 'MenuMAN.aspx'),
+ (602, 6, 2, 1, 'pagina.png', 'Permisos de usuarios', 'RPTManPermisos.aspx'),
+ (603, 6, 3, 1, 'pagina.png', 'Bitácora de seguridad', 'RPTManBitacoraSeguridad.aspx');
+
+-- Each operator's own menu: the options chosen, their order and whether they show.
+CREATE TABLE DESYSMENUUSUARIO (Id INTEGER PRIMARY KEY, IdUsuario int, id_opc int, orden int, activo bit, UNIQUE (IdUsuario, id_opc));
+INSERT INTO DESYSMENUUSUARIO (IdUsuario, id_opc, orden, activo) VALUES (1, 201, 1, 1), (1, 301, 2, 1), (1, 401, 3, 1), (1, 501, 4, 0);
+
+GO
+
+CREATE PROCEDURE WDSS_ConfiguracionUsuario_GetInfo @IdOperador int AS
+SELECT o.IdOperador, IFNULL(c.impresora, '') AS impresora, IFNULL(c.impresora_cheq, '') AS impresora_cheq,
+       IFNULL(c.impresora_fact, '') AS impresora_fact, IFNULL(c.impresora_rec, '') AS impresora_rec
+FROM (SELECT @IdOperador AS IdOperador) o LEFT JOIN DESYSCONFUSUARIO c ON c.IdOperador = o.IdOperador;
+GO
+
+CREATE PROCEDURE WDSS_ConfiguracionUsuario_PutInfo @IdOperador int, @impresora_sys varchar(500), @impresora_sys_cheq varchar(500),
+ @impresora_sys_fact varchar(500), @impresora_sys_rec varchar(500) AS
+INSERT INTO DESYSCONFUSUARIO (IdOperador, impresora, impresora_cheq, impresora_fact, impresora_rec)
+ VALUES (@IdOperador, @impresora_sys, @impresora_sys_cheq, @impresora_sys_fact, @impresora_sys_rec)
+ ON CONFLICT (IdOperador) DO UPDATE SET impresora = excluded.impresora, impresora_cheq = excluded.impresora_cheq,
+ impresora_fact = excluded.impresora_fact, impresora_rec = excluded.impresora_rec;
+SELECT @IdOperador AS Id;
+GO
+
+-- The operator's printer for the report type's printer kind, '' when none.
+CREATE PROCEDURE WDSS_Impresora_GetInfo @id_repo int, @IdOperador int AS
+SELECT IFNULL((SELECT CASE r.tipo_impresora WHEN 2 THEN c.impresora_cheq WHEN 3 THEN c.impresora_fact WHEN 4 THEN c.impresora_rec ELSE c.impresora END
+               FROM DESYSREPO r INNER JOIN DESYSCONFUSUARIO c ON c.IdOperador = @IdOperador WHERE r.id_repo = @id_repo), '') AS impresora;
+GO
+
+-- Saves a report type (@id_repo 0 = a new one) and returns its id.
+CREATE PROCEDURE WDSS_Impresora_PutInfo @id_repo int, @descripcion varchar(255), @tipo_impresora int, @id_papel int, @eliminado bit AS
+IF @id_repo = 0
+ SET @id_repo = (SELECT IFNULL(MAX(id_repo), 0) + 1 FROM DESYSREPO)
+INSERT INTO DESYSREPO (id_repo, descripcion, tipo_impresora, id_papel, eliminado) VALUES (@id_repo, @descripcion, @tipo_impresora, @id_papel, @eliminado)
+ ON CONFLICT (id_repo) DO UPDATE SET descripcion = excluded.descripcion, tipo_impresora = excluded.tipo_impresora,
+ id_papel = excluded.id_papel, eliminado = excluded.eliminado;
+SELECT @id_repo AS Id;
+GO
+
+-- User 0: the whole menu, sections in order each followed by its options. Another user: that user's
+-- choices in the user's order (the same text for every language).
+CREATE PROCEDURE WDSS_Accordion_GetInfo @IdUsuario int, @LangCode varchar(10) AS
+IF @IdUsuario = 0
+ SELECT m.id_opc, m.Padre, m.orden, m.activo, m.Icono, m.Descripcion, m.Direccion
+ FROM DESYSMENU m LEFT JOIN DESYSMENU p ON p.id_opc = m.Padre
+ ORDER BY IFNULL(p.orden, m.orden), m.Padre <> 0, m.orden
+ELSE
+ SELECT m.id_opc, m.Padre, u.orden, u.activo, m.Icono, m.Descripcion, m.Direccion
+ FROM DESYSMENUUSUARIO u INNER JOIN DESYSMENU m ON m.id_opc = u.id_opc
+ WHERE u.IdUsuario = @IdUsuario AND m.Padre <> 0 AND m.activo = 1
+ ORDER BY u.orden, m.id_opc
+GO
+
+CREATE PROCEDURE WDSS_Accordion_PutInfo @IdUsuario int, @IdOpcion int, @Orden int, @Activar bit AS
+INSERT INTO DESYSMENUUSUARIO (IdUsuario, id_opc, orden, activo) VALUES (@IdUsuario, @IdOpcion, @Orden, @Activar)
+ ON CONFLICT (IdUsuario, id_opc) DO UPDATE SET orden = excluded.orden, activo = excluded.activo;
+SELECT Id FROM DESYSMENUUSUARIO WHERE IdUsuario = @IdUsuario AND id_opc = @IdOpcion;
+GO
+
+-- Accounting status by month: the vouchers (CONTCOMP: id_empr, id_ejer, fecha, origen = the module that
+-- made them) of the company and year in the accounting database named by @Accounting, counted per month.
+CREATE PROCEDURE ACC_GetEstado @Accounting varchar(100), @id_ejer int, @id_empr int AS
+EXEC ('SELECT origen AS Nombre, SUM(strftime(''%m'', fecha) = ''01'') AS Ene, SUM(strftime(''%m'', fecha) = ''02'') AS Feb,'
+ + ' SUM(strftime(''%m'', fecha) = ''03'') AS Mar, SUM(strftime(''%m'', fecha) = ''04'') AS Abr, SUM(strftime(''%m'', fecha) = ''05'') AS May,'
+ + ' SUM(strftime(''%m'', fecha) = ''06'') AS Jun, SUM(strftime(''%m'', fecha) = ''07'') AS Jul, SUM(strftime(''%m'', fecha) = ''08'') AS Ago,'
+ + ' SUM(strftime(''%m'', fecha) = ''09'') AS Sep, SUM(strftime(''%m'', fecha) = ''10'') AS Oct, SUM(strftime(''%m'', fecha) = ''11'') AS Nov,'
+ + ' SUM(strftime(''%m'', fecha) = ''12'') AS Dic, COUNT(*) AS Total FROM ' + @Accounting + '..CONTCOMP'
+ + ' WHERE id_ejer = ' + CAST(@id_ejer AS varchar(10)) + ' AND id_empr = ' + CAST(@id_empr AS varchar(10)) + ' GROUP BY origen ORDER BY origen')
+GO
