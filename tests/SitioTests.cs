@@ -19,12 +19,12 @@ namespace Seven.Tests
     /// </summary>
     public class SitioTests
     {
-        const string Sitio = "http://127.0.0.1:8080/";
+        static readonly string Sitio = Environment.GetEnvironmentVariable("SEVEN_URL") ?? "http://127.0.0.1:8080/";
 
         [DataContract]
         class Respuesta { [DataMember] public string d = ""; }
 
-        static HttpClient Cliente(CookieContainer galletas)
+        internal static HttpClient Cliente(CookieContainer galletas)
         {
             return new HttpClient(new HttpClientHandler { CookieContainer = galletas }) { BaseAddress = new Uri(Sitio) };
         }
@@ -36,7 +36,7 @@ namespace Seven.Tests
         }
 
         /// <summary>Posts the login form (with the captcha shown, when there is one); answers the page reached.</summary>
-        static HttpResponseMessage Entrar(HttpClient cliente, string usuario, string clave, int datos)
+        internal static HttpResponseMessage Entrar(HttpClient cliente, string usuario, string clave, int datos)
         {
             Match captcha = Regex.Match(cliente.GetStringAsync("Login.aspx").Result, "class=\"captcha\"[^>]*>([A-Z0-9]+)<");
             return cliente.PostAsync("Login.aspx", new FormUrlEncodedContent(new Dictionary<string, string> {
@@ -44,7 +44,7 @@ namespace Seven.Tests
         }
 
         /// <summary>Calls a service operation with the session cookies and the address the page renders.</summary>
-        static string Operacion(HttpClient cliente, CookieContainer galletas, string op, string pagina, string parametros)
+        internal static string Operacion(HttpClient cliente, CookieContainer galletas, string op, string pagina, string parametros)
         {
             string I = Regex.Match(cliente.GetStringAsync(pagina).Result, "SevenI = '([^']*)'").Groups[1].Value;
             // An empty parameter (?U=) brings Mono's service host down, so a missing cookie is left out.

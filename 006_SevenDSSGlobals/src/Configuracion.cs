@@ -57,6 +57,8 @@ namespace Seven.DSS.Globals
             b.InitialCatalog = BaseDatos;
             b.UserID = Usuario;
             b.Password = Password;
+            // The program uses no distributed transactions; a connection never joins an ambient one.
+            b.Enlist = false;
             return b.ConnectionString + ";";
         }
     }
