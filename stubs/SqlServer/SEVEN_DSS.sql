@@ -17,13 +17,14 @@ CREATE TABLE STOKTMOV (id_tmov int PRIMARY KEY, id_cmov int, descripcion varchar
 INSERT INTO STOKTMOV VALUES (1, 1, 'Compra'), (2, 2, 'Traslado'), (3, 3, 'Ajuste'), (4, 4, 'Inventario físico'), (5, 5, 'Consumo');
 
 -- Report types (Informe.TipoReporte); descripcion is a resource key; tipo_impresora picks the operator's
--- printer: 1 general, 2 cheques, 3 facturas, 4 recibos; id_papel is a paper of the management database.
+-- printer as Utils.cbTipoImpresoras numbers them: 0 cheques, 1 facturas, 2 recibos, 3 documentos (general);
+-- id_papel is a paper of the management database.
 CREATE TABLE DESYSREPO (id_repo int PRIMARY KEY, descripcion varchar(255), tipo_impresora int, id_papel int, eliminado bit);
 INSERT INTO DESYSREPO VALUES
- (1, 'LblGENFactura', 3, 1, 0), (2, 'LblGENRecibo', 4, 4, 0), (3, 'LblGENCheque', 2, 4, 0), (4, 'LblREPPreimpresionFolio', 1, 1, 0),
- (5, 'LblFDKPCIERFacturasEmpresas', 3, 1, 0), (6, 'LblFDKProforma', 1, 1, 0), (7, 'LblREPDepAdelEF', 4, 4, 0),
- (8, 'LblREPDepAdelTarj', 4, 4, 0), (9, 'OFCanje', 4, 4, 0), (10, 'Prepagos', 1, 1, 0), (11, 'Notas', 1, 1, 0),
- (12, 'Reservas', 1, 1, 0), (13, 'RoomingList', 1, 2, 0), (14, 'TarjetaRegistro', 1, 4, 0), (15, 'LblGENDocumentos', 1, 1, 0);
+ (1, 'LblGENFactura', 1, 1, 0), (2, 'LblGENRecibo', 2, 4, 0), (3, 'LblGENCheque', 0, 4, 0), (4, 'LblREPPreimpresionFolio', 3, 1, 0),
+ (5, 'LblFDKPCIERFacturasEmpresas', 1, 1, 0), (6, 'LblFDKProforma', 3, 1, 0), (7, 'LblREPDepAdelEF', 2, 4, 0),
+ (8, 'LblREPDepAdelTarj', 2, 4, 0), (9, 'OFCanje', 2, 4, 0), (10, 'Prepagos', 3, 1, 0), (11, 'Notas', 3, 1, 0),
+ (12, 'Reservas', 3, 1, 0), (13, 'RoomingList', 3, 2, 0), (14, 'TarjetaRegistro', 3, 4, 0), (15, 'LblGENDocumentos', 3, 1, 0);
 
 CREATE TABLE DESYSCONFUSUARIO (IdOperador int PRIMARY KEY, impresora varchar(500), impresora_cheq varchar(500), impresora_fact varchar(500), impresora_rec varchar(500));
 
@@ -119,7 +120,7 @@ GO
 
 -- The operator's printer for the report type's printer kind, '' when none.
 CREATE PROCEDURE WDSS_Impresora_GetInfo @id_repo int, @IdOperador int AS
-SELECT IFNULL((SELECT CASE r.tipo_impresora WHEN 2 THEN c.impresora_cheq WHEN 3 THEN c.impresora_fact WHEN 4 THEN c.impresora_rec ELSE c.impresora END
+SELECT IFNULL((SELECT CASE r.tipo_impresora WHEN 0 THEN c.impresora_cheq WHEN 1 THEN c.impresora_fact WHEN 2 THEN c.impresora_rec ELSE c.impresora END
                FROM DESYSREPO r INNER JOIN DESYSCONFUSUARIO c ON c.IdOperador = @IdOperador WHERE r.id_repo = @id_repo), '') AS impresora;
 GO
 

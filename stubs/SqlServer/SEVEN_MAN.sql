@@ -6,7 +6,8 @@
 CREATE TABLE Operador (id_oper int PRIMARY KEY, nombre varchar(30), password varchar(31), descripcion varchar(100));
 INSERT INTO Operador VALUES
  (1, 'admin', char(30,27,18,22,17,78,77,76), 'Administrador'),           -- admin123
- (2, 'consulta', char(28,16,17,12,10,19,11,30,78), 'Usuario de consulta'); -- consulta1
+ (2, 'consulta', char(28,16,17,12,10,19,11,30,78), 'Usuario de consulta'), -- consulta1
+ (3, 'cajero', char(28,30,21,26,13,16,78), 'Cajero');                 -- cajero1 (the password test changes it)
 
 CREATE TABLE Juegos_Datos (id_juego int PRIMARY KEY, descripcion varchar(100));
 INSERT INTO Juegos_Datos VALUES (1, 'Hotel Central'), (2, 'Hotel Playa');
@@ -34,7 +35,7 @@ CREATE VIEW VST_Enlaces AS
  ORDER BY e.id_datos_origen, e.id_datos_destino;
 
 CREATE TABLE Acceso (id_oper int, id_datos int);
-INSERT INTO Acceso VALUES (1, 1), (1, 2), (2, 1);
+INSERT INTO Acceso VALUES (1, 1), (1, 2), (2, 1), (3, 1);
 
 CREATE TABLE Modulo (id_modulo int PRIMARY KEY, desc_modulo varchar(50));
 INSERT INTO Modulo VALUES (1, 'Recepción'), (2, 'Contabilidad'), (3, 'Punto de venta'), (4, 'Inventario'), (5, 'Seven DSS');
@@ -75,6 +76,11 @@ CREATE TABLE Log_Sheet (id_log INTEGER PRIMARY KEY, Marca datetime, id_terminal 
 INSERT INTO Log_Sheet (Marca, id_terminal, observaciones, id_oper, id_datos, id_opc) VALUES
  ('2026-01-05 09:12:00', 1, 'Cambiar la Configuracion del Usuario [admin @ 127.0.0.1]', 1, 1, 100502),
  ('2026-01-06 16:40:00', 1, '[admin @ 127.0.0.1]', 1, 1, 100501);
+-- The security log report's rows in other modules, operators and data sets (admin's log sheet in data set 1 stays as above).
+INSERT INTO Log_Sheet (Marca, id_terminal, observaciones, id_oper, id_datos, id_opc) VALUES
+ ('2026-12-10 08:30:00', 2, 'Acceso a ventas de punto de venta [consulta @ 10.0.0.21]', 2, 1, 100301),
+ ('2026-12-10 08:45:00', 2, 'Acceso al estado de resultados [consulta @ 10.0.0.21]', 2, 1, 100002),
+ ('2026-12-11 18:05:00', 1, 'Acceso a permisos de usuarios [admin @ 127.0.0.1]', 1, 2, 100601);
 
 CREATE TABLE WebConfig (IdConfigWeb int PRIMARY KEY, Captcha bit, NombreEntidad varchar(100));
 INSERT INTO WebConfig VALUES (10, 0, 'Hoteles del Pacífico');
