@@ -1,0 +1,42 @@
+<%@ Page Language="C#" MasterPageFile="~/ModelACC.Master" AutoEventWireup="true" Inherits="Seven.DSS.RPTAccCuXEd" %>
+<%@ Register Assembly="Microsoft.ReportViewer.WebForms" Namespace="Microsoft.Reporting.WebForms" TagPrefix="rsweb" %>
+<asp:Content ContentPlaceHolderID="cpHeader" runat="server">
+    <script src="js/acc.js"></script>
+    <script>var AccoIDX = <%= AccoIDX %>;</script>
+</asp:Content>
+<asp:Content ContentPlaceHolderID="cpPrincipal" runat="server">
+<h2><%= L.TIT("AntiguedadSaldos") %></h2>
+<table id="filtros">
+<!-- #include file="AccFiltros.inc" -->
+    <tr><td><%= L.LBL("LblGENPeriodo") %></td><td><select id="cbPeriodo" name="cbPeriodo" style="width: 180px;"></select></td></tr>
+    <tr><td><%= L.LBL("LblGENMonedaAbbr") %></td><td><%= cbMoneda %> <%= L.LBL("LblGENTipoCambio") %>
+        <input type="text" id="txtTasa" name="txtTasa" size="8" /><input type="hidden" id="hidTasa" name="hidTasa" value="1" /></td></tr>
+    <tr><td><%= L.LBL("LblGENType") %></td><td><select id="cbCobrar" name="cbCobrar"><option value="1"><%= L.LBL("LblGENPorCobrar") %></option>
+        <option value="0"><%= L.LBL("LblGENPorPagar") %></option></select></td></tr>
+    <tr><td><%= L.LBL("LblGENAccount") %></td><td><input type="text" id="txtCuenta" name="txtCuenta" size="20" />
+        <button type="button" onclick="pagina(1, $('#txtConsulta').val());"><%= L.LBL("LblGENPickCuentas") %></button>
+        <input type="text" id="txtConsulta" size="20" onkeypress="if (event.keyCode == 13) { pagina(1, this.value); return false; }" /></td></tr>
+    <tr><td><%= L.LBL("LblGENDetalle") %></td><td><select name="cbTipo"><option value="2"><%= L.LBL("LblGENDetallado") %></option>
+        <option value="1"><%= L.LBL("LblGENResumido") %></option></select></td></tr>
+</table>
+<div id="divCuentas" style="display: none; width: 600px;"></div>
+<input type="submit" value="<%= L.LBL("LblGENVer") %>" />
+<asp:SqlDataSource ID="DSS1" runat="server" ProviderName="System.Data.SqlClient" SelectCommandType="StoredProcedure"
+    CancelSelectOnNullParameter="false" SelectCommand="DSS_ACC_CuentasXEdades"
+    ConnectionString='<%# Seven.DSS.Business.Logica.GetCSSevenACC(Seven.DSS.Utils.IdentidadSesion()) %>'>
+    <SelectParameters>
+        <asp:Parameter Name="Modo" Type="Int32" DefaultValue="1" />
+        <asp:FormParameter Name="Tipo" FormField="cbTipo" Type="Int32" DefaultValue="2" />
+        <asp:FormParameter Name="IdEjercicio" FormField="cbEjercicio" Type="Int32" DefaultValue="0" />
+        <asp:FormParameter Name="IdPeriodo" FormField="cbPeriodo" Type="Int32" DefaultValue="0" />
+        <asp:FormParameter Name="IdEmpresa" FormField="cbEmpresa" Type="Int32" DefaultValue="0" />
+        <asp:FormParameter Name="Cuenta" FormField="txtCuenta" DefaultValue="" />
+        <asp:FormParameter Name="Cobrar" FormField="cbCobrar" Type="Int32" DefaultValue="1" />
+        <asp:FormParameter Name="IdMoneda" FormField="cbMoneda" Type="Int32" DefaultValue="0" />
+        <asp:FormParameter Name="Tasa" FormField="hidTasa" DefaultValue="1" />
+    </SelectParameters>
+</asp:SqlDataSource>
+<rsweb:ReportViewer ID="rpvReporte" runat="server"><LocalReport><DataSources>
+    <rsweb:ReportDataSource Name="AntiguedadSaldos" DataSourceId="DSS1" /></DataSources></LocalReport></rsweb:ReportViewer>
+<script>accIniciar('<%= HttpUtility.JavaScriptStringEncode(Request.Form.ToString()) %>');</script>
+</asp:Content>
