@@ -121,9 +121,14 @@ namespace Seven.DSS
 
 
                         cbDatosInv = Seven.DSS.Business.HTMLSelects.BDInv("CargarBaseDatos();", "", IdentidadCliente);
+                        // The year posted with the form (else the latest) is the one ConsultarEstadoInv
+                        // reads from the cache.
+                        try { m_Cache.InvEjercicio = int.Parse(Request.Form["cbEjercicio"]); } catch { }
+                        if (m_Cache.InvEjercicio == 0) m_Cache.InvEjercicio = int.Parse(Logica.ConsultarEjercicios(IdentidadCliente).Rows[0]["ejercicio"].ToString());
+
                         // Fiscal years are built without a client-side change handler, unlike the
                         // accounting statement page.
-                        cbEjercicio = Seven.DSS.Business.HTMLSelects.EjerciciosAno("", 0, "", IdentidadCliente);
+                        cbEjercicio = Seven.DSS.Business.HTMLSelects.EjerciciosAno("", m_Cache.InvEjercicio, "", IdentidadCliente);
 
                     }
                     else

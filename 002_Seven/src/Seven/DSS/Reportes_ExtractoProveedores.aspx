@@ -1,0 +1,34 @@
+<%@ Page Language="C#" MasterPageFile="~/ModelINV.Master" Inherits="Seven.DSS.RPTInvExtractoProveedores" %>
+<%@ Register Assembly="Microsoft.ReportViewer.WebForms" Namespace="Microsoft.Reporting.WebForms" TagPrefix="rsweb" %>
+<asp:Content ContentPlaceHolderID="cpHeader" runat="server">
+    <link rel="stylesheet" href="/lib/free-jqgrid/dist/css/ui.jqgrid.min.css" />
+    <script src="/lib/free-jqgrid/dist/jquery.jqgrid.min.js"></script>
+    <script src="js/inv.js"></script>
+    <script>var AccoIDX = <%= AccoIDX %>;</script>
+</asp:Content>
+<asp:Content ContentPlaceHolderID="cpPrincipal" runat="server">
+    <h2><%= L.TIT("ExtractoProveedores") %></h2>
+    <p><%= cbDatosInv %></p>
+    <table>
+        <tr><td><%= L.LBL("LblINVProveedor") %></td><td><input type="text" name="Lista_Proveedor" id="Lista_Proveedor" value="<%: Request.Form["Lista_Proveedor"] %>" /><button type="button" onclick="InvSelector('GetProveedor', 'Lista_Proveedor');">...</button></td></tr>
+        <tr><td><%= L.LBL("LblGENArticulo") %></td><td><%= L.LBL("LblGENFrom") %> <input type="text" name="Codigo_Desde" id="Codigo_Desde" value="<%: Request.Form["Codigo_Desde"] %>" /><button type="button" onclick="InvSelector('GetArticulosGrid_INV', 'Codigo_Desde', true);">...</button>
+            <%= L.LBL("LblGENTo") %> <input type="text" name="Codigo_Hasta" id="Codigo_Hasta" value="<%: Request.Form["Codigo_Hasta"] %>" /><button type="button" onclick="InvSelector('GetArticulosGrid_INV', 'Codigo_Hasta', true);">...</button></td></tr>
+        <tr><td><%= L.LBL("LblGENDate") %></td><td><%= L.LBL("LblGENFrom") %> <input type="text" name="Fecha_Desde" value="<%: Request.Form["Fecha_Desde"] ?? fecha_hotel_ini %>" />
+            <%= L.LBL("LblGENTo") %> <input type="text" name="Fecha_Hasta" value="<%: Request.Form["Fecha_Hasta"] ?? fecha_hotel %>" /></td></tr>
+        <tr><td><%= L.LBL("LblINVEPRConsolidarPor") %></td><td><label><input type="radio" name="OrdenadoPor" value="0" <%= Request.Form["OrdenadoPor"] != "1" ? "checked" : "" %> /><%= L.LBL("LblINVEPRProveedorProductoFecha") %></label>
+            <label><input type="radio" name="OrdenadoPor" value="1" <%= Request.Form["OrdenadoPor"] == "1" ? "checked" : "" %> /><%= L.LBL("LblINVEPRProveedorProducto") %></label></td></tr>
+    </table>
+    <button type="submit"><%= L.LBL("LblGENVer") %></button>
+    <asp:SqlDataSource ID="DSS1" runat="server" OnSelecting="DSS1_Selecting" SelectCommand="WINV_Hist_Extracto_Proveedor_RepInfo" SelectCommandType="StoredProcedure"
+        ProviderName="System.Data.SqlClient" CancelSelectOnNullParameter="false" ConnectionString='<%# Seven.DSS.Business.Logica.GetCSSevenINV(Seven.DSS.Utils.IdentidadSesion()) %>'>
+        <SelectParameters>
+            <asp:FormParameter Name="Lista_Proveedor" FormField="Lista_Proveedor" />
+            <asp:FormParameter Name="Codigo_Desde" FormField="Codigo_Desde" />
+            <asp:FormParameter Name="Codigo_Hasta" FormField="Codigo_Hasta" />
+            <asp:FormParameter Name="Fecha_Desde" FormField="Fecha_Desde" Type="DateTime" DefaultValue="2000-01-01" />
+            <asp:FormParameter Name="Fecha_Hasta" FormField="Fecha_Hasta" Type="DateTime" DefaultValue="2099-12-31" />
+            <asp:FormParameter Name="OrdenadoPor" FormField="OrdenadoPor" Type="Int32" DefaultValue="0" />
+        </SelectParameters>
+    </asp:SqlDataSource>
+    <% if (Request.HttpMethod == "POST") { %><rsweb:ReportViewer ID="rpvReporte" runat="server"><LocalReport><DataSources><rsweb:ReportDataSource Name="ExtractoProveedores" DataSourceId="DSS1" /></DataSources></LocalReport></rsweb:ReportViewer><% } %>
+</asp:Content>
