@@ -32,7 +32,7 @@ namespace Tests
         const string Fechas = "Fecha_Desde=2024-01-01&Fecha_Hasta=2025-03-15";
 
         [Theory]
-        [InlineData("RPTInvSubmay.aspx", "", "id_alma=2")]
+        [InlineData("RPTInvSubmay.aspx", "", "Fecha=2024-11-30")]
         [InlineData("RPTInvSubmayor.aspx", "radio=0&FDesde=2025-01-01&FHasta=2025-03-15", "radio=1&FHasta=2025-03-15")]
         [InlineData("RPTInvConsumos.aspx", "FecIni=2024-01-01&FecFin=2024-12-31", "FecIni=2025-01-01&FecFin=2025-12-31")]
         [InlineData("RPTInvConsumosO.aspx", "radio=0", "radio=1&resumengf=1")]

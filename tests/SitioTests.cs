@@ -121,9 +121,29 @@ namespace Seven.Tests
             }
             cliente.PostAsync("Inicio.aspx", new FormUrlEncodedContent(campos)).Wait();
             string menu = MiMenu(cliente.GetStringAsync("Inicio.aspx").Result);
+            string tactil = cliente.GetStringAsync("MenuMAN.aspx").Result;
+            tactil = tactil.Substring(tactil.IndexOf("<div id=\"M0\">"));
 
             Assert.DoesNotContain("> " + filas[0].Groups[3].Value + "</a>", menu);
             Assert.Contains("> " + filas[1].Groups[3].Value + "</a>", menu);
+            Assert.DoesNotContain(">" + filas[0].Groups[3].Value + "</td>", tactil);
+            Assert.Contains(">" + filas[1].Groups[3].Value + "</td>", tactil);
+        }
+
+        [Theory]
+        [InlineData("RPTInvResumenSecciones.aspx")]
+        [InlineData("RPTManPermisos.aspx")]
+        public void AReportPageSendsAUserWithoutItsPermissionAwayWithNothingElse(string pagina)
+        {
+            CookieContainer galletas = new CookieContainer();
+            Entrar(Cliente(galletas), "consulta", "consulta1", 1);
+            HttpClient cliente = new HttpClient(new HttpClientHandler { CookieContainer = galletas, AllowAutoRedirect = false }) { BaseAddress = new Uri(Sitio) };
+
+            HttpResponseMessage r = cliente.PostAsync(pagina, new StringContent("cbUsuario=0", Encoding.UTF8, "application/x-www-form-urlencoded")).Result;
+
+            Assert.Equal(HttpStatusCode.Found, r.StatusCode);
+            Assert.Equal("/Inicio.aspx?m=3", r.Headers.Location.OriginalString.Substring(r.Headers.Location.OriginalString.IndexOf("/Inicio")));
+            Assert.DoesNotContain("<td>", r.Content.ReadAsStringAsync().Result);
         }
 
         [Fact]

@@ -135,7 +135,7 @@ SELECT @id_repo AS Id;
 GO
 
 -- User 0: the whole menu, sections in order each followed by its options. Another user: that user's
--- choices in the user's order (the same text for every language).
+-- ticked choices in the user's order (the same text for every language).
 CREATE PROCEDURE WDSS_Accordion_GetInfo @IdUsuario int, @LangCode varchar(10) AS
 IF @IdUsuario = 0
  SELECT m.id_opc, m.Padre, m.orden, m.activo, m.Icono, m.Descripcion, m.Direccion
@@ -144,7 +144,7 @@ IF @IdUsuario = 0
 ELSE
  SELECT m.id_opc, m.Padre, u.orden, u.activo, m.Icono, m.Descripcion, m.Direccion
  FROM DESYSMENUUSUARIO u INNER JOIN DESYSMENU m ON m.id_opc = u.id_opc
- WHERE u.IdUsuario = @IdUsuario AND m.Padre <> 0 AND m.activo = 1
+ WHERE u.IdUsuario = @IdUsuario AND m.Padre <> 0 AND m.activo = 1 AND u.activo = 1
  ORDER BY u.orden, m.id_opc
 GO
 

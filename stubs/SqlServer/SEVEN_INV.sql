@@ -274,9 +274,8 @@ ORDER BY a.codigo, m.fecha;
 GO
 
 -- The ledger of each section and article. Detail: every line between the dates (@Id_TMov 0 = every kind)
--- with the running balance; summary: entries, exits and stock up to @FHasta. Each also takes the other's
--- parameters (with defaults), so that a report page can send one parameter set to either.
-CREATE PROCEDURE WINV_SubMayor_Detalle_RepInfo @Codigo_Desde varchar(50), @Codigo_Hasta varchar(50), @Lista_Almacen varchar(8000), @Lista_Seccion varchar(8000), @FDesde datetime, @FHasta datetime, @Id_TMov int, @IdTerminal int = 0, @Activo bit = 0 AS
+-- with the running balance; summary: entries, exits and stock up to @FHasta, only the active articles when @Activo.
+CREATE PROCEDURE WINV_SubMayor_Detalle_RepInfo @Codigo_Desde varchar(50), @Codigo_Hasta varchar(50), @Lista_Almacen varchar(8000), @Lista_Seccion varchar(8000), @FDesde datetime, @FHasta datetime, @Id_TMov int, @IdTerminal int AS
 SELECT s.almacen, s.seccion, a.codigo, a.descripcion, mv.fecha, t.descripcion AS operacion, mv.consecutivo,
  CASE WHEN mv.cantidad > 0 THEN mv.cantidad ELSE 0 END AS entrada, CASE WHEN mv.cantidad < 0 THEN -mv.cantidad ELSE 0 END AS salida,
  mv.precio AS costo,
@@ -290,7 +289,7 @@ WHERE mv.fecha BETWEEN date(@FDesde) AND date(@FHasta) AND IFNULL(@Id_TMov, 0) I
  AND (IFNULL(@Lista_Seccion, '') = '' OR ',' || @Lista_Seccion || ',' LIKE '%,' || s.id_secc || ',%')
 ORDER BY s.almacen, s.seccion, a.codigo, mv.fecha, mv.id_movi;
 GO
-CREATE PROCEDURE WINV_SubMayor_Resumido_RepInfo @Codigo_Desde varchar(50), @Codigo_Hasta varchar(50), @Lista_Almacen varchar(8000), @Lista_Seccion varchar(8000), @FHasta datetime, @Activo bit, @FDesde datetime = NULL, @Id_TMov int = 0, @IdTerminal int = 0 AS
+CREATE PROCEDURE WINV_SubMayor_Resumido_RepInfo @Codigo_Desde varchar(50), @Codigo_Hasta varchar(50), @Lista_Almacen varchar(8000), @Lista_Seccion varchar(8000), @FHasta datetime, @Activo bit AS
 SELECT s.almacen, s.seccion, a.codigo, a.descripcion, a.unidad,
  SUM(CASE WHEN mv.cantidad > 0 THEN mv.cantidad ELSE 0 END) AS entradas, SUM(CASE WHEN mv.cantidad < 0 THEN -mv.cantidad ELSE 0 END) AS salidas,
  SUM(mv.cantidad) AS existencia, ROUND(SUM(mv.valor), 2) AS valor

@@ -168,11 +168,11 @@ GO
 CREATE PROCEDURE WINV_Diferencia_Precio_RepInfo @comboad varchar(50), @comboah varchar(50), @ffinal datetime, @radio tinyint AS
 EXEC SEVEN_INV..WINV_Diferencia_Precio_RepInfo @comboad, @comboah, @ffinal, @radio;
 GO
-CREATE PROCEDURE WINV_SubMayor_Detalle_RepInfo @Codigo_Desde varchar(50), @Codigo_Hasta varchar(50), @Lista_Almacen varchar(8000), @Lista_Seccion varchar(8000), @FDesde datetime, @FHasta datetime, @Id_TMov int, @IdTerminal int = 0, @Activo bit = 0 AS
-EXEC SEVEN_INV..WINV_SubMayor_Detalle_RepInfo @Codigo_Desde, @Codigo_Hasta, @Lista_Almacen, @Lista_Seccion, @FDesde, @FHasta, @Id_TMov, @IdTerminal, @Activo;
+CREATE PROCEDURE WINV_SubMayor_Detalle_RepInfo @Codigo_Desde varchar(50), @Codigo_Hasta varchar(50), @Lista_Almacen varchar(8000), @Lista_Seccion varchar(8000), @FDesde datetime, @FHasta datetime, @Id_TMov int, @IdTerminal int AS
+EXEC SEVEN_INV..WINV_SubMayor_Detalle_RepInfo @Codigo_Desde, @Codigo_Hasta, @Lista_Almacen, @Lista_Seccion, @FDesde, @FHasta, @Id_TMov, @IdTerminal;
 GO
-CREATE PROCEDURE WINV_SubMayor_Resumido_RepInfo @Codigo_Desde varchar(50), @Codigo_Hasta varchar(50), @Lista_Almacen varchar(8000), @Lista_Seccion varchar(8000), @FHasta datetime, @Activo bit, @FDesde datetime = NULL, @Id_TMov int = 0, @IdTerminal int = 0 AS
-EXEC SEVEN_INV..WINV_SubMayor_Resumido_RepInfo @Codigo_Desde, @Codigo_Hasta, @Lista_Almacen, @Lista_Seccion, @FHasta, @Activo, @FDesde, @Id_TMov, @IdTerminal;
+CREATE PROCEDURE WINV_SubMayor_Resumido_RepInfo @Codigo_Desde varchar(50), @Codigo_Hasta varchar(50), @Lista_Almacen varchar(8000), @Lista_Seccion varchar(8000), @FHasta datetime, @Activo bit AS
+EXEC SEVEN_INV..WINV_SubMayor_Resumido_RepInfo @Codigo_Desde, @Codigo_Hasta, @Lista_Almacen, @Lista_Seccion, @FHasta, @Activo;
 GO
 CREATE PROCEDURE WINV_Listado_Inventario_RepInfo @Lista_Almacen varchar(8000), @Lista_Seccion varchar(8000), @Lista_Grupo varchar(100), @Lista_Familia varchar(100), @Codigo_Desde varchar(50), @Codigo_Hasta varchar(50), @Codigo_Articulo varchar(50), @Op_Articulos int, @Op_Articulo_Existencia bit, @Op_Existencia_Teorica bit, @Op_Conteo_Articulo bit, @OP_Valorado bit, @Op_ValoradoXCta bit, @OP_Valorado_TodoContab bit, @Op_Valorador_Todo_Desglosado bit, @Ordenado_Por int AS
 EXEC SEVEN_INV..WINV_Listado_Inventario_RepInfo @Lista_Almacen, @Lista_Seccion, @Lista_Grupo, @Lista_Familia, @Codigo_Desde, @Codigo_Hasta, @Codigo_Articulo, @Op_Articulos, @Op_Articulo_Existencia, @Op_Existencia_Teorica, @Op_Conteo_Articulo, @OP_Valorado, @Op_ValoradoXCta, @OP_Valorado_TodoContab, @Op_Valorador_Todo_Desglosado, @Ordenado_Por;

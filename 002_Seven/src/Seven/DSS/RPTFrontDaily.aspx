@@ -25,6 +25,8 @@
             <asp:Parameter Name="id_oper" Type="Int32" DefaultValue="0" />
         </SelectParameters>
     </asp:SqlDataSource>
+    <%-- As Access.GetFrontDailyData: the data set of the session's cache. --%>
+    <% Seven.DSS.Objects.Cache cache = Seven.DSS.Objects.MainCache.GetCache(Seven.DSS.Utils.IdentidadSesion().U); DSS1.SelectParameters["IdJuegoDatos"].DefaultValue = cache.IdJuegoDatos.ToString(); DSS1.SelectParameters["IdDatos"].DefaultValue = cache.IdDatosFRONT.ToString(); %>
     <rsweb:ReportViewer ID="rpvReporte" runat="server"><LocalReport><DataSources><rsweb:ReportDataSource Name="InformeDiario" DataSourceId="DSS1" /></DataSources></LocalReport></rsweb:ReportViewer>
 <% } %>
 </asp:Content>

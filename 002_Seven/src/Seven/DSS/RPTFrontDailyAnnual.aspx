@@ -28,6 +28,8 @@
             <asp:FormParameter Name="id_oper" FormField="cbUsuario" Type="Int32" DefaultValue="0" />
         </SelectParameters>
     </asp:SqlDataSource>
+    <%-- As Access.GetFrontDailyData: the data set of the session's cache. --%>
+    <% DSS1.SelectParameters["IdJuegoDatos"].DefaultValue = cache.IdJuegoDatos.ToString(); DSS1.SelectParameters["IdDatos"].DefaultValue = cache.IdDatosFRONT.ToString(); %>
     <rsweb:ReportViewer ID="rpvReporte" runat="server"><LocalReport><DataSources><rsweb:ReportDataSource Name="InformeDiarioAnual" DataSourceId="DSS1" /></DataSources></LocalReport></rsweb:ReportViewer>
 <% } %>
 </asp:Content>

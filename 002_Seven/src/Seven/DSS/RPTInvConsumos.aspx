@@ -10,8 +10,6 @@
     <h2><%= L.TIT("ConsumoGlobalArticulos") %></h2>
     <p><%= cbDatosInv %></p>
     <table>
-        <tr><td><%= L.LBL("LblINVCOAlmacen") %></td><td><input type="text" name="id_alma" id="id_alma" value="<%: Request.Form["id_alma"] %>" /><button type="button" onclick="InvSelector('GetAlmacenGrid', 'id_alma', true);">...</button></td></tr>
-        <tr><td><%= L.LBL("LblINVCOSeccion") %></td><td><input type="text" name="id_secc" id="id_secc" value="<%: Request.Form["id_secc"] %>" /><button type="button" onclick="InvSelector('GetSeccionGrid', 'id_secc', true);">...</button></td></tr>
         <tr><td><%= L.LBL("LblGENDate") %></td><td><%= L.LBL("LblGENFrom") %> <input type="text" name="FecIni" value="<%: Request.Form["FecIni"] %>" />
             <%= L.LBL("LblGENTo") %> <input type="text" name="FecFin" value="<%: Request.Form["FecFin"] %>" /></td></tr>
     </table>
@@ -19,12 +17,12 @@
     <asp:SqlDataSource ID="DSS1" runat="server" OnSelecting="DSS1_Selecting" SelectCommand="DSS_INV_Consumos" SelectCommandType="StoredProcedure"
         ProviderName="System.Data.SqlClient" CancelSelectOnNullParameter="false" ConnectionString='<%# Seven.DSS.Business.Logica.GetCSSevenINV(Seven.DSS.Utils.IdentidadSesion()) %>'>
         <SelectParameters>
-            <asp:FormParameter Name="id_alma" FormField="id_alma" Type="Int32" DefaultValue="0" />
-            <asp:FormParameter Name="id_secc" FormField="id_secc" Type="Int32" DefaultValue="0" />
+            <asp:Parameter Name="id_alma" />
+            <asp:Parameter Name="id_secc" />
             <asp:FormParameter Name="FecIni" FormField="FecIni" Type="DateTime" DefaultValue="2000-01-01" />
             <asp:FormParameter Name="FecFin" FormField="FecFin" Type="DateTime" DefaultValue="2099-12-31" />
-            <asp:FormParameter Name="Valorado" FormField="Valorado" Type="Int32" DefaultValue="1" />
-            <asp:FormParameter Name="Agrupado" FormField="Agrupado" Type="Int32" DefaultValue="0" />
+            <asp:Parameter Name="Valorado" Type="Int32" DefaultValue="0" />
+            <asp:Parameter Name="Agrupado" Type="Int32" DefaultValue="0" />
         </SelectParameters>
     </asp:SqlDataSource>
     <% if (Request.HttpMethod == "POST") { %><rsweb:ReportViewer ID="rpvReporte" runat="server"><LocalReport><DataSources><rsweb:ReportDataSource Name="Consumos" DataSourceId="DSS1" /></DataSources></LocalReport></rsweb:ReportViewer><% } %>

@@ -23,9 +23,10 @@
         <tr><td></td><td><label><input type="checkbox" name="Activo" value="1" <%= Request.Form["Activo"] == "1" ? "checked" : "" %> /><%= L.LBL("LblGENSoloActivos") %></label></td></tr>
     </table>
     <button type="submit"><%= L.LBL("LblGENVer") %></button>
-    <%-- Detallado o resumido, como elige RepSubmayorArticulos; cada procedimiento acepta los parámetros del otro. --%>
-    <asp:SqlDataSource ID="DSS1" runat="server" OnSelecting="DSS1_Selecting" SelectCommandType="StoredProcedure" ProviderName="System.Data.SqlClient" CancelSelectOnNullParameter="false"
-        SelectCommand='<%# Request.Form["radio"] == "1" ? "WINV_SubMayor_Resumido_RepInfo" : "WINV_SubMayor_Detalle_RepInfo" %>'
+    <%-- Detallado o resumido, cada uno con sus argumentos, como los envía RepSubmayorArticulos. --%>
+    <asp:SqlDataSource ID="DSS1" runat="server" OnSelecting="DSS1_Selecting" SelectCommandType="Text" ProviderName="System.Data.SqlClient" CancelSelectOnNullParameter="false"
+        SelectCommand='<%# Request.Form["radio"] == "1" ? "EXEC [WINV_SubMayor_Resumido_RepInfo] @Codigo_Desde, @Codigo_Hasta, @Lista_Almacen, @Lista_Seccion, @FHasta, @Activo"
+            : "DECLARE @IdTerminal INT = (SELECT TOP 1 id_terminal FROM IHSecurity..Terminales) EXEC [WINV_SubMayor_Detalle_RepInfo] @Codigo_Desde, @Codigo_Hasta, @Lista_Almacen, @Lista_Seccion, @FDesde, @FHasta, @Id_TMov, @IdTerminal" %>'
         ConnectionString='<%# Seven.DSS.Business.Logica.GetCSSevenINV(Seven.DSS.Utils.IdentidadSesion()) %>'>
         <SelectParameters>
             <asp:FormParameter Name="Codigo_Desde" FormField="Codigo_Desde" />
