@@ -146,19 +146,24 @@ namespace Seven.Tests
             Assert.DoesNotContain("<td>", r.Content.ReadAsStringAsync().Result);
         }
 
-        [Fact]
-        public void TheLanguageSwitchSetsTheCookieAndTheCulture()
+        [Theory]
+        [InlineData(2, "en-US", "Customize my menu", "/> Change password</a>")]
+        [InlineData(4, "pt-BR", "Personalizar meu menu", "/> Alterar a senha</a>")]
+        public void TheLanguageSwitchShowsTheTextsAndTheDatesInThatLanguage(int idioma, string cultura, string etiqueta, string opcion)
         {
             CookieContainer galletas = new CookieContainer();
             HttpClient cliente = Cliente(galletas);
             Entrar(cliente, "admin", "admin123", 1);
 
-            HttpResponseMessage r = cliente.GetAsync("Inicio.aspx?gl=2").Result;
+            HttpResponseMessage r = cliente.GetAsync("Inicio.aspx?gl=" + idioma).Result;
+            string pagina = WebUtility.HtmlDecode(r.Content.ReadAsStringAsync().Result);
 
             Assert.Equal("/Inicio.aspx", r.RequestMessage.RequestUri.PathAndQuery);
-            Assert.Equal("en-US", Galleta(galletas, "LAN"));
-            Assert.Contains("<html lang=\"en-US\">", r.Content.ReadAsStringAsync().Result);
-            Assert.Contains(DateTime.Today.ToString("D", new System.Globalization.CultureInfo("en-US")), r.Content.ReadAsStringAsync().Result);
+            Assert.Equal(cultura, Galleta(galletas, "LAN"));
+            Assert.Contains("<html lang=\"" + cultura + "\">", pagina);
+            Assert.Contains(DateTime.Today.ToString("D", new System.Globalization.CultureInfo(cultura)), pagina);
+            Assert.Contains(etiqueta, pagina);
+            Assert.Contains(opcion, pagina);
         }
 
         [Fact]
