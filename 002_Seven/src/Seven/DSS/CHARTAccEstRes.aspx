@@ -39,7 +39,7 @@
     </script>
 </asp:Content>
 <asp:Content ContentPlaceHolderID="cpPrincipal" runat="server">
-<% if (!Response.IsRequestBeingRedirected) { Seven.DSS.Objects.Cache cache = Seven.DSS.Objects.MainCache.GetCache(Seven.DSS.Utils.IdentidadSesion().U); %>
+<% Seven.DSS.Objects.Cache cache = Seven.DSS.Objects.MainCache.GetCache(Seven.DSS.Utils.IdentidadSesion().U); %>
 <h2><%= L.TIT("EstadoResultados") %> - <%= L.LBL("LblGENGrafico") %></h2>
 <table id="filtros">
 <!-- #include file="AccFiltros.inc" -->
@@ -85,5 +85,4 @@
         { 1: <%= UtilidadNetaCOM ? 1 : 0 %>, 2: <%= IngresosCOM ? 1 : 0 %>, 3: <%= CostosCOM ? 1 : 0 %>, 4: <%= GastosCOM ? 1 : 0 %>,
           6: <%= PresIngresosCOM ? 1 : 0 %>, 7: <%= PresCostosCOM ? 1 : 0 %>, 8: <%= PresGastosCOM ? 1 : 0 %> });
 </script>
-<% } %>
 </asp:Content>

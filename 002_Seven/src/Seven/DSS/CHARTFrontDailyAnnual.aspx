@@ -28,7 +28,7 @@
     </script>
 </asp:Content>
 <asp:Content ContentPlaceHolderID="cpPrincipal" runat="server">
-<% if (!Response.IsRequestBeingRedirected) { Seven.DSS.Objects.Cache cache = Seven.DSS.Objects.MainCache.GetCache(Seven.DSS.Utils.IdentidadSesion().U); %>
+<% Seven.DSS.Objects.Cache cache = Seven.DSS.Objects.MainCache.GetCache(Seven.DSS.Utils.IdentidadSesion().U); %>
     <h2><%= L.TIT("InformeDiarioAnual") %> - <%= L.LBL("LblGENGrafico") %></h2>
     <% if (MensajeError != "") { %><p class="SevenMsgError"><%= MensajeError %></p><% } %>
     <table>
@@ -41,5 +41,4 @@
         <tr><td></td><td><button type="button" onclick="verGrafico();"><%= L.LBL("LblGENGrafico") %></button></td></tr>
     </table>
     <div id="grafico" style="width: 800px; height: 400px;"></div>
-<% } %>
 </asp:Content>

@@ -5,7 +5,6 @@
     <script>var AccoIDX = <%= AccoIDX %>; $(function () { $('#cbMoneda').val('1'); recordarFiltros(<%= new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(System.Linq.Enumerable.ToDictionary(Request.Form.AllKeys, k => k, k => Request.Form[k])) %>); });</script>
 </asp:Content>
 <asp:Content ContentPlaceHolderID="cpPrincipal" runat="server">
-<% if (!Response.IsRequestBeingRedirected) { %>
     <h2><%= L.TIT("InformeDiario") %></h2>
     <table>
         <tr><td><%= L.LBL("LblGENDatos") %></td><td><%= cbDatosFront %></td></tr>
@@ -28,5 +27,4 @@
     <%-- As Access.GetFrontDailyData: the data set of the session's cache. --%>
     <% Seven.DSS.Objects.Cache cache = Seven.DSS.Objects.MainCache.GetCache(Seven.DSS.Utils.IdentidadSesion().U); DSS1.SelectParameters["IdJuegoDatos"].DefaultValue = cache.IdJuegoDatos.ToString(); DSS1.SelectParameters["IdDatos"].DefaultValue = cache.IdDatosFRONT.ToString(); %>
     <rsweb:ReportViewer ID="rpvReporte" runat="server"><LocalReport><DataSources><rsweb:ReportDataSource Name="InformeDiario" DataSourceId="DSS1" /></DataSources></LocalReport></rsweb:ReportViewer>
-<% } %>
 </asp:Content>

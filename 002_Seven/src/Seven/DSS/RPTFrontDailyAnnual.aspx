@@ -5,7 +5,7 @@
     <script>var AccoIDX = <%= AccoIDX %>; $(function () { $('#cbMoneda').val('1'); recordarFiltros(<%= new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(System.Linq.Enumerable.ToDictionary(Request.Form.AllKeys, k => k, k => Request.Form[k])) %>); });</script>
 </asp:Content>
 <asp:Content ContentPlaceHolderID="cpPrincipal" runat="server">
-<% if (!Response.IsRequestBeingRedirected) { Seven.DSS.Objects.Cache cache = Seven.DSS.Objects.MainCache.GetCache(Seven.DSS.Utils.IdentidadSesion().U); %>
+<% Seven.DSS.Objects.Cache cache = Seven.DSS.Objects.MainCache.GetCache(Seven.DSS.Utils.IdentidadSesion().U); %>
     <h2><%= L.TIT("InformeDiarioAnual") %></h2>
     <table>
         <tr><td><%= L.LBL("LblGENDatos") %></td><td><%= cbDatosFront %></td></tr>
@@ -31,5 +31,4 @@
     <%-- As Access.GetFrontDailyData: the data set of the session's cache. --%>
     <% DSS1.SelectParameters["IdJuegoDatos"].DefaultValue = cache.IdJuegoDatos.ToString(); DSS1.SelectParameters["IdDatos"].DefaultValue = cache.IdDatosFRONT.ToString(); %>
     <rsweb:ReportViewer ID="rpvReporte" runat="server"><LocalReport><DataSources><rsweb:ReportDataSource Name="InformeDiarioAnual" DataSourceId="DSS1" /></DataSources></LocalReport></rsweb:ReportViewer>
-<% } %>
 </asp:Content>

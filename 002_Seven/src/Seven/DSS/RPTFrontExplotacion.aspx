@@ -7,7 +7,7 @@
     <script>var AccoIDX = <%= AccoIDX %>; $(function () { $('#cbMoneda').val('1'); recordarFiltros(<%= new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(System.Linq.Enumerable.ToDictionary(Request.Form.AllKeys, k => k, k => Request.Form[k])) %>); });</script>
 </asp:Content>
 <asp:Content ContentPlaceHolderID="cpPrincipal" runat="server">
-<% if (!Response.IsRequestBeingRedirected) { Seven.DSS.Objects.Cache cache = Seven.DSS.Objects.MainCache.GetCache(Seven.DSS.Utils.IdentidadSesion().U); %>
+<% Seven.DSS.Objects.Cache cache = Seven.DSS.Objects.MainCache.GetCache(Seven.DSS.Utils.IdentidadSesion().U); %>
     <h2><%= L.TIT("EstadisticasExplotacion") %></h2>
     <table>
         <tr><td><%= L.LBL("LblGENDatos") %></td><td><%= cbDatosFront %></td></tr>
@@ -48,5 +48,4 @@
         </SelectParameters>
     </asp:SqlDataSource>
     <rsweb:ReportViewer ID="rpvReporte" runat="server"><LocalReport><DataSources><rsweb:ReportDataSource Name="EstadisticasExplotacion" DataSourceId="DSS1" /></DataSources></LocalReport></rsweb:ReportViewer>
-<% } %>
 </asp:Content>

@@ -7,7 +7,6 @@
     <script>var AccoIDX = <%= AccoIDX %>; $(function () { recordarFiltros(<%= new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(System.Linq.Enumerable.ToDictionary(Request.Form.AllKeys, k => k, k => Request.Form[k])) %>); });</script>
 </asp:Content>
 <asp:Content ContentPlaceHolderID="cpPrincipal" runat="server">
-<% if (!Response.IsRequestBeingRedirected) { %>
     <h2><%= L.TIT("HistoricoClientesHabitaciones") %></h2>
     <p><%= L.LBL("LblGENDatos") %> <%= cbDatosFront %></p>
     <h3><%= L.TIT("HistoricoHabitaciones") %></h3>
@@ -136,5 +135,4 @@
         </SelectParameters>
     </asp:SqlDataSource>
     <rsweb:ReportViewer ID="rpvReporte" runat="server"><LocalReport><DataSources><rsweb:ReportDataSource Name="HistoricoHabitaciones" DataSourceId="DSS1" /></DataSources></LocalReport></rsweb:ReportViewer>
-<% } %>
 </asp:Content>

@@ -7,7 +7,6 @@
     <script>var AccoIDX = <%= AccoIDX %>; $(function () { $('#cbMoneda').val('1'); recordarFiltros(<%= new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(System.Linq.Enumerable.ToDictionary(Request.Form.AllKeys, k => k, k => Request.Form[k])) %>); });</script>
 </asp:Content>
 <asp:Content ContentPlaceHolderID="cpPrincipal" runat="server">
-<% if (!Response.IsRequestBeingRedirected) { %>
     <h2><%= L.TIT("HistoricoFolios") %></h2>
     <%= hidMonedas %>
     <table>
@@ -37,5 +36,4 @@
         </SelectParameters>
     </asp:SqlDataSource>
     <rsweb:ReportViewer ID="rpvReporte" runat="server"><LocalReport><DataSources><rsweb:ReportDataSource Name="HistoricoFolios" DataSourceId="DSS1" /></DataSources></LocalReport></rsweb:ReportViewer>
-<% } %>
 </asp:Content>

@@ -5,7 +5,7 @@
     <script>var AccoIDX = <%= AccoIDX %>; $(function () { recordarFiltros(<%= new System.Web.Script.Serialization.JavaScriptSerializer().Serialize(System.Linq.Enumerable.ToDictionary(Request.Form.AllKeys, k => k, k => Request.Form[k])) %>); });</script>
 </asp:Content>
 <asp:Content ContentPlaceHolderID="cpPrincipal" runat="server">
-<% if (!Response.IsRequestBeingRedirected) { DateTime hoy = Seven.DSS.Business.Logica.ConsultarFechaHotelera(Seven.DSS.Utils.IdentidadSesion()); %>
+<% DateTime hoy = Seven.DSS.Business.Logica.ConsultarFechaHotelera(Seven.DSS.Utils.IdentidadSesion()); %>
     <h2><%= L.TIT("PlazosPrepagos") %></h2>
     <table>
         <tr><td><%= L.LBL("LblGENDatos") %></td><td><%= cbDatosFront %></td></tr>
@@ -33,5 +33,4 @@
         </SelectParameters>
     </asp:SqlDataSource>
     <rsweb:ReportViewer ID="rpvReporte" runat="server"><LocalReport><DataSources><rsweb:ReportDataSource Name="PlazosPrepagos" DataSourceId="DSS1" /></DataSources></LocalReport></rsweb:ReportViewer>
-<% } %>
 </asp:Content>
