@@ -62,7 +62,7 @@ namespace Maestro
                     if (columnas == idxPrimaria)
                         idprimaria = row[col].ToString();
                     if (!(columnas == idxPrimaria)| mostrarPrimaria)
-                        html += "<td>" + row[col] + "</td>\n";
+                        html += "<td>" + HttpUtility.HtmlEncode(row[col].ToString()) + "</td>\n";
                     columnas++;
                 }
 
