@@ -702,10 +702,9 @@ namespace Seven.DSS.Business
         {
             try
             {
-                // This DataTable overload calls Access.GetArticulos_INV, not
-                // Access.GetArticulosAll_INV, so it returns the same rows as
-                // GetArticulos_INV(Articulo, ...).
-                return Access.GetArticulos_INV(elemento, Eliminado, iden);
+                // This DataTable overload calls Access.GetArticulosAll_INV, so it returns the
+                // rows of the full article query.
+                return Access.GetArticulosAll_INV(elemento, Eliminado, iden);
             }
             catch
             {
