@@ -61,6 +61,7 @@ namespace Tests
             Assert.Equal("/Password.aspx?m=3", r.RequestMessage.RequestUri.PathAndQuery);
             Assert.Contains("Datos guardados", Texto(r));
             Assert.Equal(Seven.DSS.Data.Seguridad.PassED("nueva22"), ClaveGuardada(3));
+            Assert.EndsWith("/Inicio.aspx", SitioTests.Entrar(SitioTests.Cliente(new CookieContainer()), "cajero", "nueva22", 1).RequestMessage.RequestUri.AbsolutePath);
         }
 
         [Fact]

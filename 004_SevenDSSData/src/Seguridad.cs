@@ -109,7 +109,7 @@ namespace Seven.DSS.Data
                 try
                 {
                     SqlConnection cn = new SqlConnection(Configuracion.CONEXION_MAN());
-                    SqlCommand cm = new SqlCommand("UPDATE [" + Configuracion.SEVEN_MAN_DB + "].[dbo].[Operador] SET nombre = @Usuario + CHAR(12), password = @Pass WHERE id_oper = @IdUsuario");
+                    SqlCommand cm = new SqlCommand("UPDATE [" + Configuracion.SEVEN_MAN_DB + "].[dbo].[Operador] SET nombre = @Usuario, password = @Pass WHERE id_oper = @IdUsuario");
                     cm.Parameters.Add("@Usuario", SqlDbType.VarChar, 30).Value = Usuario;
                     cm.Parameters.Add("@Pass", SqlDbType.VarChar, 31).Value = PassED(Pass);
                     cm.Parameters.Add("@IdUsuario", SqlDbType.Int).Value = iden.U;
