@@ -8,6 +8,7 @@ namespace Seven.DSS.Objects
     public class MainCache
     {
         public static List<Cache> Caches = new List<Cache>();
+        private static readonly object CachesLock = new object();
 
         /// <summary>
         /// Returns the existing Cache for this user id, or creates one, adds it and returns it.
@@ -15,15 +16,18 @@ namespace Seven.DSS.Objects
         /// </summary>
         public static Cache GetCache(int IdUsuario)
         {
-            foreach (Cache cache in Caches)
+            lock (CachesLock)
             {
-                if (cache.IdUsuario == IdUsuario)
-                    return cache;
+                foreach (Cache cache in Caches)
+                {
+                    if (cache.IdUsuario == IdUsuario)
+                        return cache;
+                }
+                Cache neocache = new Cache();
+                neocache.IdUsuario = IdUsuario;
+                Caches.Add(neocache);
+                return neocache;
             }
-            Cache neocache = new Cache();
-            neocache.IdUsuario = IdUsuario;
-            Caches.Add(neocache);
-            return neocache;
         }
     }
 }
