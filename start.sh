@@ -7,7 +7,7 @@ set -e
 cd "$(dirname "$0")"
 ROOT=$PWD
 RUN=${RUN:-$ROOT/run}
-SITE=$ROOT/002_Seven/src/Seven/DSS
+SITE=$ROOT/Seven/src/Seven/DSS
 WEB_PORT=${WEB_PORT:-8080}
 SQL_PORT=${SQL_PORT:-14330}
 FCGI_PORT=${FCGI_PORT:-9010}
