@@ -363,10 +363,10 @@ namespace Seven.DSS.Business
                 #region TRACE CATCH LOG SAVE
                  vMssg = string.Format(MssgTrace.Trace_Message, DateTime.Now,
                 vModuloActual, vClaseActual, vMetodoActual, ex);
-                // The failure goes to the error log first with the fixed code 16 and severity
+                // The failure goes to the error log first with ERROR_PRIORITY and severity
                 // Error, then to the trace file. If this call throws too, the trace write and the
                 // rethrow are skipped, but finally still runs.
-                LogGenie.ErrorLogSave(ex.Message, 16, vMssg, TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, vMssg, TraceEventType.Error);
                 LogGenie.LogIntoFile(vMssg, PATCH_TRACE, TRACE_STATUS);
                 #endregion
                 // The bare throw keeps the original stack trace of the save failure, and the

@@ -108,7 +108,7 @@ namespace Seven.DSS
                 Memoria.Error = ex.Message;
                 string nombre_metodo = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string mensaje = String.Format(MssgTrace.Trace_Message_Error, nombre_metodo, ex);
-                LogGenie.ErrorLogSave(ex.Message, 16, mensaje, TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, mensaje, TraceEventType.Error);
 
                 // The database log is best effort; its failure is ignored so the redirect below
                 // still runs.
@@ -117,7 +117,7 @@ namespace Seven.DSS
                     Excepcion ierror = new Excepcion
                     {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Constantes.ERROR_PRIORITY,
                         Severity = System.Diagnostics.TraceEventType.Error,
                         Title = ex.Message,
                         Timestamp = System.DateTime.Now,
@@ -173,14 +173,14 @@ namespace Seven.DSS
             {               
                 string nombre_metodo = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string mensaje = String.Format(MssgTrace.Trace_Message_Error, nombre_metodo, ex);
-                LogGenie.ErrorLogSave(ex.Message, 16, mensaje, TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, mensaje, TraceEventType.Error);
 
                 try
                 {
                     Excepcion ierror = new Excepcion
                     {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Constantes.ERROR_PRIORITY,
                         Severity = System.Diagnostics.TraceEventType.Error,
                         Title = ex.Message,
                         Timestamp = System.DateTime.Now,

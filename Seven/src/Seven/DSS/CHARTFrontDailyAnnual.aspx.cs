@@ -264,14 +264,14 @@ namespace Seven.DSS
                                 MethodBase M = MethodInfo.GetCurrentMethod();
 
                                 string ChainTrace = String.Format(MssgTrace.Trace_Message_Error, M.Name, X.ToString());
-                                LogGenie.ErrorLogSave(X.Message, 16, ChainTrace, TraceEventType.Error);
+                                LogGenie.ErrorLogSave(X.Message, Constantes.ERROR_PRIORITY, ChainTrace, TraceEventType.Error);
 
                                 try
                                 {
                                     // INICIALIZANDO LAS PROPIEDADES DE LA EXCEPCION
                                     Excepcion EP = new Excepcion();
                                     EP.EventID = 0;
-                                    EP.Priority = 16;
+                                    EP.Priority = Constantes.ERROR_PRIORITY;
                                     EP.Severity = TraceEventType.Error;
                                     EP.Title = X.Message;
                                     EP.Timestamp = DateTime.Now;
@@ -312,14 +312,14 @@ namespace Seven.DSS
                 MethodBase M = MethodInfo.GetCurrentMethod();
 
                 string ChainTrace = String.Format(MssgTrace.Trace_Message_Error, M.Name, X.ToString());
-                LogGenie.ErrorLogSave(X.Message, 16, ChainTrace, TraceEventType.Error);
+                LogGenie.ErrorLogSave(X.Message, Constantes.ERROR_PRIORITY, ChainTrace, TraceEventType.Error);
 
                 try
                 {
                     // INICIALIZANDO LAS PROPIEDADES DE LA EXCEPCION
                     Excepcion EP = new Excepcion();
                     EP.EventID = 0;
-                    EP.Priority = 16;
+                    EP.Priority = Constantes.ERROR_PRIORITY;
                     EP.Severity = TraceEventType.Error;
                     EP.Title = X.Message;
                     EP.Timestamp = DateTime.Now;
@@ -372,14 +372,14 @@ namespace Seven.DSS
                 MethodBase M = MethodInfo.GetCurrentMethod();
 
                 string ChainTrace = String.Format(MssgTrace.Trace_Message_Error, M.Name, X.ToString());
-                LogGenie.ErrorLogSave(X.Message, 16, ChainTrace, TraceEventType.Error);
+                LogGenie.ErrorLogSave(X.Message, Constantes.ERROR_PRIORITY, ChainTrace, TraceEventType.Error);
 
                 try
                 {
                     // INICIALIZANDO LAS PROPIEDADES DE LA EXCEPCION
                     Excepcion EP = new Excepcion();
                     EP.EventID = 0;
-                    EP.Priority = 16;
+                    EP.Priority = Constantes.ERROR_PRIORITY;
                     EP.Severity = TraceEventType.Error;
                     EP.Title = X.Message;
                     EP.Timestamp = DateTime.Now;

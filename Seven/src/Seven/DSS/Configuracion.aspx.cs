@@ -168,14 +168,14 @@ namespace Seven.DSS
                                     Memoria.Error = ex.Message;
                                     string nombre = System.Reflection.MethodBase.GetCurrentMethod().Name;
                                     string mensaje = String.Format(MssgTrace.Trace_Message_Error, nombre, ex);
-                                    LogGenie.ErrorLogSave(ex.Message, 16, mensaje, TraceEventType.Error);
+                                    LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, mensaje, TraceEventType.Error);
 
                                     try
                                     {
                                         Excepcion ierror = new Excepcion
                                         {
                                             EventID = 0,
-                                            Priority = 16,
+                                            Priority = Constantes.ERROR_PRIORITY,
                                             Severity = System.Diagnostics.TraceEventType.Error,
                                             Title = ex.Message,
                                             Timestamp = System.DateTime.Now,
@@ -226,14 +226,14 @@ namespace Seven.DSS
                                 Memoria.Error = ex.Message;
                                 string nombre = System.Reflection.MethodBase.GetCurrentMethod().Name;
                                 string mensaje = String.Format(MssgTrace.Trace_Message_Error, nombre, ex);
-                                LogGenie.ErrorLogSave(ex.Message, 16, mensaje, TraceEventType.Error);
+                                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, mensaje, TraceEventType.Error);
 
                                 try
                                 {
                                     Excepcion ierror = new Excepcion
                                     {
                                         EventID = 0,
-                                        Priority = 16,
+                                        Priority = Constantes.ERROR_PRIORITY,
                                         Severity = System.Diagnostics.TraceEventType.Error,
                                         Title = ex.Message,
                                         Timestamp = System.DateTime.Now,
@@ -277,14 +277,14 @@ namespace Seven.DSS
                 Memoria.Error = ex.Message;
                 string nombre = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string mensaje = String.Format(MssgTrace.Trace_Message_Error, nombre, ex);
-                LogGenie.ErrorLogSave(ex.Message, 16, mensaje, TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, mensaje, TraceEventType.Error);
 
                 try
                 {
                     Excepcion ierror = new Excepcion
                     {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Constantes.ERROR_PRIORITY,
                         Severity = System.Diagnostics.TraceEventType.Error,
                         Title = ex.Message,
                         Timestamp = System.DateTime.Now,
@@ -336,14 +336,14 @@ namespace Seven.DSS
             {
                 string nombre_metodo = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string mensaje = String.Format(MssgTrace.Trace_Message_Error, nombre_metodo, ex);
-                LogGenie.ErrorLogSave(ex.Message, 16, mensaje, TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, mensaje, TraceEventType.Error);
 
                 try
                 {
                     Excepcion ierror = new Excepcion
                     {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Constantes.ERROR_PRIORITY,
                         Severity = System.Diagnostics.TraceEventType.Error,
                         Title = ex.Message,
                         Timestamp = System.DateTime.Now,

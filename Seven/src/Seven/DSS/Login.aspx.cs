@@ -101,7 +101,7 @@ namespace Seven.DSS
                                                , oProcName, ex.ToString());
 
                 LogGenie.ErrorLogSave(ex.Message
-                    , 16
+                    , Constantes.ERROR_PRIORITY
                     , oMessageEx
                     , TraceEventType.Error
                     );
@@ -111,7 +111,7 @@ namespace Seven.DSS
                     var oExceptions = new Excepcion();
 
                     oExceptions.EventID = 0;
-                    oExceptions.Priority = 16;
+                    oExceptions.Priority = Constantes.ERROR_PRIORITY;
                     oExceptions.Severity = TraceEventType.Error;
                     oExceptions.Title = ex.Message;
                     oExceptions.Timestamp = DateTime.Now;
@@ -176,7 +176,7 @@ namespace Seven.DSS
                     , oProcName, ex.ToString());
 
                 LogGenie.ErrorLogSave(ex.Message
-                    , 16
+                    , Constantes.ERROR_PRIORITY
                     , oMessageEx
                     , TraceEventType.Error
                     );

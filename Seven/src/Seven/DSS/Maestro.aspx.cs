@@ -78,13 +78,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -148,13 +148,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -219,13 +219,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(ex.Message, 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = ex.Message;
                     e.Timestamp = System.DateTime.Now;
@@ -283,13 +283,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(ex.Message, 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = ex.Message;
                     e.Timestamp = System.DateTime.Now;
@@ -344,13 +344,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -432,13 +432,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -494,13 +494,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -553,13 +553,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -616,13 +616,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -673,13 +673,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -734,13 +734,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -803,13 +803,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -876,13 +876,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -933,13 +933,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -1000,13 +1000,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(ex.Message, 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = ex.Message;
                     e.Timestamp = System.DateTime.Now;
@@ -1065,13 +1065,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(ex.Message, 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = ex.Message;
                     e.Timestamp = System.DateTime.Now;
@@ -1126,13 +1126,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(ex.Message, 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = ex.Message;
                     e.Timestamp = System.DateTime.Now;
@@ -1194,13 +1194,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(ex.Message, 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = ex.Message;
                     e.Timestamp = System.DateTime.Now;
@@ -1255,13 +1255,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(ex.Message, 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = ex.Message;
                     e.Timestamp = System.DateTime.Now;
@@ -1317,13 +1317,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(ex.Message, 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = ex.Message;
                     e.Timestamp = System.DateTime.Now;
@@ -1379,13 +1379,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(ex.Message, 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = ex.Message;
                     e.Timestamp = System.DateTime.Now;
@@ -1444,13 +1444,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -1503,13 +1503,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -1559,13 +1559,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -1613,13 +1613,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -1886,13 +1886,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -1962,13 +1962,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -2116,13 +2116,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -2222,13 +2222,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -2289,13 +2289,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -2358,13 +2358,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -2429,13 +2429,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(L.ERR(ex.Message).Replace("[", "").Replace("]", ""), Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = L.ERR(ex.Message).Replace("[", "").Replace("]", "");
                     e.Timestamp = System.DateTime.Now;
@@ -2499,13 +2499,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(ex.Message, 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = ex.Message;
                     e.Timestamp = System.DateTime.Now;
@@ -2571,13 +2571,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(ex.Message, 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = ex.Message;
                     e.Timestamp = System.DateTime.Now;
@@ -2640,13 +2640,13 @@ namespace Seven.DSS
                 // Formatear
                 string trace_message = string.Format(MssgTrace.Trace_Message_Error, class_name, ex);
                 // Guardar mensaje en el archivo de registro de eventos de la clase
-                LogGenie.ErrorLogSave(ex.Message, 16, trace_message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, trace_message, System.Diagnostics.TraceEventType.Error);
                 // Guardar en la base de datos
                 try
                 {
                     Excepcion e = new Excepcion();
                     e.EventID = 0;
-                    e.Priority = 16;
+                    e.Priority = Constantes.ERROR_PRIORITY;
                     e.Severity = System.Diagnostics.TraceEventType.Error;
                     e.Title = ex.Message;
                     e.Timestamp = System.DateTime.Now;

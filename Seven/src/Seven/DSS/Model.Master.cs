@@ -161,7 +161,7 @@ namespace Seven.DSS
             {
                 string nameMethod = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string TraceMessage = String.Format(MssgTrace.Trace_Message_Error, nameMethod, Ex);
-                LogGenie.ErrorLogSave(Ex.Message, 16, TraceMessage, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(Ex.Message, Constantes.ERROR_PRIORITY, TraceMessage, System.Diagnostics.TraceEventType.Error);
                 // Logging to the database may itself fail. The empty catch keeps that failure from
                 // breaking the page after the file log has already been written.
                 try
@@ -169,7 +169,7 @@ namespace Seven.DSS
                     Excepcion exc = new Excepcion
                             {
                                 EventID = 0,
-                                Priority = 16,
+                                Priority = Constantes.ERROR_PRIORITY,
                                 Severity = System.Diagnostics.TraceEventType.Error,
                                 Title = Ex.Message,
                                 Timestamp = DateTime.Now,
@@ -305,13 +305,13 @@ namespace Seven.DSS
             {
                 string nameMethod = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string TraceMessage = String.Format(MssgTrace.Trace_Message_Error, nameMethod, Ex);
-                LogGenie.ErrorLogSave(Ex.Message, 16, TraceMessage, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(Ex.Message, Constantes.ERROR_PRIORITY, TraceMessage, System.Diagnostics.TraceEventType.Error);
                 try
                 {
                     Excepcion exc = new Excepcion
                     {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Constantes.ERROR_PRIORITY,
                         Severity = System.Diagnostics.TraceEventType.Error,
                         Title = Ex.Message,
                         Timestamp = DateTime.Now,
@@ -447,13 +447,13 @@ namespace Seven.DSS
             {
                 string nameMethod = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string TraceMessage = String.Format(MssgTrace.Trace_Message_Error, nameMethod, Ex);
-                LogGenie.ErrorLogSave(Ex.Message, 16, TraceMessage, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(Ex.Message, Constantes.ERROR_PRIORITY, TraceMessage, System.Diagnostics.TraceEventType.Error);
                 try
                 {
                     Excepcion exc = new Excepcion
                     {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Constantes.ERROR_PRIORITY,
                         Severity = System.Diagnostics.TraceEventType.Error,
                         Title = Ex.Message,
                         Timestamp = DateTime.Now,
@@ -588,13 +588,13 @@ namespace Seven.DSS
             {
                 string nameMethod = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string TraceMessage = String.Format(MssgTrace.Trace_Message_Error, nameMethod, Ex);
-                LogGenie.ErrorLogSave(Ex.Message, 16, TraceMessage, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(Ex.Message, Constantes.ERROR_PRIORITY, TraceMessage, System.Diagnostics.TraceEventType.Error);
                 try
                 {
                     Excepcion exc = new Excepcion
                     {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Constantes.ERROR_PRIORITY,
                         Severity = System.Diagnostics.TraceEventType.Error,
                         Title = Ex.Message,
                         Timestamp = DateTime.Now,
@@ -668,13 +668,13 @@ namespace Seven.DSS
             {
                 string nameMethod = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string TraceMessage = String.Format(MssgTrace.Trace_Message_Error, nameMethod, Ex);
-                LogGenie.ErrorLogSave(Ex.Message, 16, TraceMessage, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(Ex.Message, Constantes.ERROR_PRIORITY, TraceMessage, System.Diagnostics.TraceEventType.Error);
                 try
                 {
                     Excepcion exc = new Excepcion
                     {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Constantes.ERROR_PRIORITY,
                         Severity = System.Diagnostics.TraceEventType.Error,
                         Title = Ex.Message,
                         Timestamp = DateTime.Now,

@@ -197,13 +197,13 @@ namespace Seven.DSS
                 Memoria.Error = Ex.Message;
                 string nameMethod = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string TraceMessage = String.Format(MssgTrace.Trace_Message_Error, nameMethod, Ex);
-                LogGenie.ErrorLogSave(Ex.Message, 16, TraceMessage, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(Ex.Message, Constantes.ERROR_PRIORITY, TraceMessage, System.Diagnostics.TraceEventType.Error);
                 try
                 {
                             Excepcion exc = new Excepcion
                             {
                                 EventID = 0,
-                                Priority = 16,
+                                Priority = Constantes.ERROR_PRIORITY,
                                 Severity = System.Diagnostics.TraceEventType.Error,
                                 Title = Ex.Message,
                                 Timestamp = DateTime.Now,
@@ -275,13 +275,13 @@ namespace Seven.DSS
             {
                 string nameMethod = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string TraceMessage = String.Format(MssgTrace.Trace_Message_Error, nameMethod, Ex);
-                LogGenie.ErrorLogSave(Ex.Message, 16, TraceMessage, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(Ex.Message, Constantes.ERROR_PRIORITY, TraceMessage, System.Diagnostics.TraceEventType.Error);
                 try
                 {
                             Excepcion exc = new Excepcion
                             {
                                 EventID = 0,
-                                Priority = 16,
+                                Priority = Constantes.ERROR_PRIORITY,
                                 Severity = System.Diagnostics.TraceEventType.Error,
                                 Title = Ex.Message,
                                 Timestamp = DateTime.Now,

@@ -179,12 +179,12 @@ namespace Seven.DSS
                 Memoria.Error = eMensaje.Message;
                 String sMetodoActual = MethodBase.GetCurrentMethod().Name;
                 String sMensaje = String.Format(MssgTrace.Trace_Message_Error, sMetodoActual, eMensaje);
-                LogGenie.ErrorLogSave(eMensaje.Message, 16, sMensaje, TraceEventType.Error);
+                LogGenie.ErrorLogSave(eMensaje.Message, Constantes.ERROR_PRIORITY, sMensaje, TraceEventType.Error);
                 try
                 {
                     Excepcion exc = new Excepcion();
                     exc.EventID = 0;
-                    exc.Priority = 16;
+                    exc.Priority = Constantes.ERROR_PRIORITY;
                     exc.Severity = TraceEventType.Error;
                     exc.Title = eMensaje.Message;
                     exc.Timestamp = System.DateTime.Now;
@@ -242,12 +242,12 @@ namespace Seven.DSS
             {
                 String sMetodoActual = MethodBase.GetCurrentMethod().Name;
                 String sMensaje = String.Format(MssgTrace.Trace_Message_Error, sMetodoActual, eMensaje);
-                LogGenie.ErrorLogSave(eMensaje.Message, 16, sMensaje, TraceEventType.Error);
+                LogGenie.ErrorLogSave(eMensaje.Message, Constantes.ERROR_PRIORITY, sMensaje, TraceEventType.Error);
                 try
                 {
                     Excepcion exc = new Excepcion();
                     exc.EventID = 0;
-                    exc.Priority = 16;
+                    exc.Priority = Constantes.ERROR_PRIORITY;
                     exc.Severity = TraceEventType.Error;
                     exc.Title = eMensaje.Message;
                     exc.Timestamp = System.DateTime.Now;

@@ -183,7 +183,7 @@ namespace Seven.DSS
                                                , oProcName, ex.ToString());
 
                 LogGenie.ErrorLogSave(ex.Message
-                    , 16
+                    , Constantes.ERROR_PRIORITY
                     , oMessageEx
                     , TraceEventType.Error
                     );
@@ -195,7 +195,7 @@ namespace Seven.DSS
                     var oExceptions = new Excepcion();
 
                     oExceptions.EventID = 0;
-                    oExceptions.Priority = 16;
+                    oExceptions.Priority = Constantes.ERROR_PRIORITY;
                     oExceptions.Severity = TraceEventType.Error;
                     oExceptions.Title = ex.Message;
                     oExceptions.Timestamp = DateTime.Now;
@@ -269,7 +269,7 @@ namespace Seven.DSS
                     , oProcName, ex.ToString());
 
                 LogGenie.ErrorLogSave(ex.Message
-                    , 16
+                    , Constantes.ERROR_PRIORITY
                     , oMessageEx
                     , TraceEventType.Error
                     );
@@ -279,7 +279,7 @@ namespace Seven.DSS
                     var oExceptions = new Excepcion();
 
                     oExceptions.EventID = 0;
-                    oExceptions.Priority = 16;
+                    oExceptions.Priority = Constantes.ERROR_PRIORITY;
                     oExceptions.Severity = TraceEventType.Error;
                     oExceptions.Title = ex.Message;
                     oExceptions.Timestamp = DateTime.Now;

@@ -151,13 +151,13 @@ namespace Seven.DSS
                 Seven.DSS.Globals.Memoria.Error = ex.Message;
                 string MethodName = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string MessageTrace = string.Format(Seven.DSS.Globals.MssgTrace.Trace_Message_Error, MethodName, ex);
-                Seven.DSS.Globals.LogGenie.ErrorLogSave(ex.Message, 16, MessageTrace, System.Diagnostics.TraceEventType.Error);
+                Seven.DSS.Globals.LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, MessageTrace, System.Diagnostics.TraceEventType.Error);
 
                 try
                 {
                     // The database log is written in its own try, so a logging failure cannot stop
                     // the redirect that follows.
-                    Excepcion HandleError = new Excepcion { EventID = 0, Priority = 16, Severity = System.Diagnostics.TraceEventType.Error, Title = ex.Message, Timestamp = DateTime.Now, MachineName = Environment.MachineName, AppDomainName = Environment.UserDomainName, ProcessID = String.Empty, ProcessName = Environment.CommandLine, ThreadName = String.Empty, Message = ex.ToString() };
+                    Excepcion HandleError = new Excepcion { EventID = 0, Priority = Constantes.ERROR_PRIORITY, Severity = System.Diagnostics.TraceEventType.Error, Title = ex.Message, Timestamp = DateTime.Now, MachineName = Environment.MachineName, AppDomainName = Environment.UserDomainName, ProcessID = String.Empty, ProcessName = Environment.CommandLine, ThreadName = String.Empty, Message = ex.ToString() };
 
                     new Logica().DataBaseLogError(HandleError);
                 }
@@ -211,11 +211,11 @@ namespace Seven.DSS
             {
                 string MethodName = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string MessageTrace = string.Format(Seven.DSS.Globals.MssgTrace.Trace_Message_Error, MethodName, ex);
-                Seven.DSS.Globals.LogGenie.ErrorLogSave(ex.Message, 16, MessageTrace, System.Diagnostics.TraceEventType.Error);
+                Seven.DSS.Globals.LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, MessageTrace, System.Diagnostics.TraceEventType.Error);
 
                 try
                 {
-                    Excepcion HandleError = new Excepcion { EventID = 0, Priority = 16, Severity = System.Diagnostics.TraceEventType.Error, Title = ex.Message, Timestamp = DateTime.Now, MachineName = Environment.MachineName, AppDomainName = Environment.UserDomainName, ProcessID = String.Empty, ProcessName = Environment.CommandLine, ThreadName = String.Empty, Message = ex.ToString() };
+                    Excepcion HandleError = new Excepcion { EventID = 0, Priority = Constantes.ERROR_PRIORITY, Severity = System.Diagnostics.TraceEventType.Error, Title = ex.Message, Timestamp = DateTime.Now, MachineName = Environment.MachineName, AppDomainName = Environment.UserDomainName, ProcessID = String.Empty, ProcessName = Environment.CommandLine, ThreadName = String.Empty, Message = ex.ToString() };
 
                     new Logica().DataBaseLogError(HandleError);
                 }

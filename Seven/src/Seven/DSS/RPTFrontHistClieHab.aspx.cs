@@ -143,13 +143,13 @@ namespace Seven.DSS
                 Memoria.Error = error.Message;
                 string NombreMetodo = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string strTrace = string.Format(MssgTrace.Trace_Message_Error, NombreMetodo, error);
-                LogGenie.ErrorLogSave(error.Message, 16, strTrace, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(error.Message, Constantes.ERROR_PRIORITY, strTrace, System.Diagnostics.TraceEventType.Error);
                 try
                 {
                     Excepcion excepcion = new Excepcion()
                     {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Constantes.ERROR_PRIORITY,
                         Severity = System.Diagnostics.TraceEventType.Error,
                         Title = error.Message,
                         Timestamp = DateTime.Now,
@@ -206,13 +206,13 @@ namespace Seven.DSS
             {
                 string NombreMetodo = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string strTrace = string.Format(MssgTrace.Trace_Message_Error, NombreMetodo, error);
-                LogGenie.ErrorLogSave(error.Message, 16, strTrace, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(error.Message, Constantes.ERROR_PRIORITY, strTrace, System.Diagnostics.TraceEventType.Error);
                 try
                 {
                     Excepcion excepcion = new Excepcion()
                     {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Constantes.ERROR_PRIORITY,
                         Severity = System.Diagnostics.TraceEventType.Error,
                         Title = error.Message,
                         Timestamp = DateTime.Now,

@@ -113,12 +113,12 @@ namespace Seven.DSS
                 Memoria.Error = ex.Message;
                 string methodName = MethodBase.GetCurrentMethod().Name;
                 string message = string.Format(MssgTrace.Trace_Message_Error, methodName, ex);
-                LogGenie.ErrorLogSave(ex.Message, 16, message, TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, message, TraceEventType.Error);
                 try
                 {
                     Seven.DSS.Globals.Excepcion mEX = new Seven.DSS.Globals.Excepcion();
                     mEX.EventID = 0;
-                    mEX.Priority = 16;
+                    mEX.Priority = Constantes.ERROR_PRIORITY;
                     mEX.Severity = TraceEventType.Error;
                     mEX.Title = ex.Message;
                     mEX.Timestamp = DateTime.Now;
@@ -174,12 +174,12 @@ namespace Seven.DSS
             {
                 string methodName = MethodBase.GetCurrentMethod().Name;
                 string message = string.Format(MssgTrace.Trace_Message_Error, methodName, ex);
-                LogGenie.ErrorLogSave(ex.Message, 16, message, TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, message, TraceEventType.Error);
                 try
                 {
                     Seven.DSS.Globals.Excepcion mEX = new Seven.DSS.Globals.Excepcion();
                     mEX.EventID = 0;
-                    mEX.Priority = 16;
+                    mEX.Priority = Constantes.ERROR_PRIORITY;
                     mEX.Severity = TraceEventType.Error;
                     mEX.Title = ex.Message;
                     mEX.Timestamp = DateTime.Now;

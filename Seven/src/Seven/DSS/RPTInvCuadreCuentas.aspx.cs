@@ -172,13 +172,13 @@ namespace Seven.DSS
                 Memoria.Error = ex.Message;
                 string CurrentMethod = System.Reflection.MethodInfo.GetCurrentMethod().Name;
                 string message = String.Format(MssgTrace.Trace_Message_Error, CurrentMethod, ex.ToString());
-                LogGenie.ErrorLogSave(ex.Message, 16, message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, message, System.Diagnostics.TraceEventType.Error);
                 // The database log is best effort; if it fails, the redirect below still happens.
                 try
                 {
                     Excepcion logentryex = new Excepcion();
                     logentryex.EventID = 0;
-                    logentryex.Priority = 16;
+                    logentryex.Priority = Constantes.ERROR_PRIORITY;
                     logentryex.Severity = System.Diagnostics.TraceEventType.Error;
                     logentryex.Title = ex.Message;
                     logentryex.Timestamp = System.DateTime.Now;
@@ -253,12 +253,12 @@ namespace Seven.DSS
             {
                 string CurrentMethod = System.Reflection.MethodInfo.GetCurrentMethod().Name;
                 string message = string.Format(MssgTrace.Trace_Message_Error, CurrentMethod, ex);
-                LogGenie.ErrorLogSave(ex.Message, 16, message, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, message, System.Diagnostics.TraceEventType.Error);
                 try
                 {
                     Excepcion logentryex = new Excepcion();
                     logentryex.EventID = 0;
-                    logentryex.Priority = 16;
+                    logentryex.Priority = Constantes.ERROR_PRIORITY;
                     logentryex.Severity = System.Diagnostics.TraceEventType.Error;
                     logentryex.Title = ex.Message;
                     logentryex.Timestamp = System.DateTime.Now;

@@ -123,13 +123,13 @@ namespace Seven.DSS
                 Memoria.Error = exc1.Message;
                 string _Method = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string _Trace = string.Format(MssgTrace.Trace_Message_Error, _Method, exc1);
-                LogGenie.ErrorLogSave(exc1.Message, 16, _Trace, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(exc1.Message, Constantes.ERROR_PRIORITY, _Trace, System.Diagnostics.TraceEventType.Error);
                 try
                 {
                     Excepcion _Excepcion = new Excepcion
                     {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Constantes.ERROR_PRIORITY,
                         Severity = System.Diagnostics.TraceEventType.Error,
                         Title = exc1.Message,
                         Timestamp = DateTime.Now,
@@ -181,13 +181,13 @@ namespace Seven.DSS
             {
                 string _Method = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string _Trace = string.Format(MssgTrace.Trace_Message_Error, _Method, exc1);
-                LogGenie.ErrorLogSave(exc1.Message, 16, _Trace, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(exc1.Message, Constantes.ERROR_PRIORITY, _Trace, System.Diagnostics.TraceEventType.Error);
                 try
                 {
                     Excepcion _Excepcion = new Excepcion
                     {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Constantes.ERROR_PRIORITY,
                         Severity = System.Diagnostics.TraceEventType.Error,
                         Title = exc1.Message,
                         Timestamp = DateTime.Now,

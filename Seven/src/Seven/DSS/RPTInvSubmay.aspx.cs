@@ -84,11 +84,11 @@ namespace Seven.DSS {
                 Memoria.Error = ex.Message;
                 String CurrentMethod = MethodBase.GetCurrentMethod().Name;
                 String Mssg = String.Format(MssgTrace.Trace_Message_Error, CurrentMethod, ex);
-                LogGenie.ErrorLogSave(ex.Message, 16, Mssg, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, Mssg, System.Diagnostics.TraceEventType.Error);
                 try {
                     Excepcion excepcion = new Excepcion {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Constantes.ERROR_PRIORITY,
                         Severity = System.Diagnostics.TraceEventType.Error,
                         Title = ex.Message,
                         Timestamp = System.DateTime.Now,
@@ -134,11 +134,11 @@ namespace Seven.DSS {
             } catch (Exception ex) {
                 String CurrentMethod = MethodBase.GetCurrentMethod().Name;
                 String Mssg = String.Format(MssgTrace.Trace_Message_Error, CurrentMethod, ex);
-                LogGenie.ErrorLogSave(ex.Message, 16, Mssg, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, Mssg, System.Diagnostics.TraceEventType.Error);
                 try {
                     Excepcion excepcion = new Excepcion {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Constantes.ERROR_PRIORITY,
                         Severity = System.Diagnostics.TraceEventType.Error,
                         Title = ex.Message,
                         Timestamp = System.DateTime.Now,

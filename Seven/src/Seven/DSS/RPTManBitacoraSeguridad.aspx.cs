@@ -128,14 +128,14 @@ namespace Seven.DSS
 
                 string _source = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string Message = string.Format(Globals.MssgTrace.Trace_Message_Error, _source, Ex);
-                Globals.LogGenie.ErrorLogSave(Ex.Message, 16, Message, System.Diagnostics.TraceEventType.Error);
+                Globals.LogGenie.ErrorLogSave(Ex.Message, Globals.Constantes.ERROR_PRIORITY, Message, System.Diagnostics.TraceEventType.Error);
                 // Logging errors are swallowed so the user is still redirected.
                 try
                 {
                     Globals.Excepcion Registro = new Globals.Excepcion()
                     {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Globals.Constantes.ERROR_PRIORITY,
                         Severity = System.Diagnostics.TraceEventType.Error,
                         Title = Ex.Message,
                         Timestamp = System.DateTime.Now,
@@ -211,13 +211,13 @@ namespace Seven.DSS
             {
                 string _source = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string Message = string.Format(Globals.MssgTrace.Trace_Message_Error, _source, Ex);
-                Globals.LogGenie.ErrorLogSave(Ex.Message, 16, Message, System.Diagnostics.TraceEventType.Error);
+                Globals.LogGenie.ErrorLogSave(Ex.Message, Globals.Constantes.ERROR_PRIORITY, Message, System.Diagnostics.TraceEventType.Error);
                 try
                 {
                     Globals.Excepcion Registro = new Globals.Excepcion()
                     {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Globals.Constantes.ERROR_PRIORITY,
                         Severity = System.Diagnostics.TraceEventType.Error,
                         Title = Ex.Message,
                         Timestamp = System.DateTime.Now,

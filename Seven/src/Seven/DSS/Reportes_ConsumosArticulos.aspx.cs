@@ -211,7 +211,7 @@ namespace Seven.DSS
                 Memoria.Error = ex.Message;
                 String strMethodName = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 String MessageTrace = String.Format(MssgTrace.Trace_Message_Error, strMethodName, ex);
-                LogGenie.ErrorLogSave(ex.Message, 16, MessageTrace, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, MessageTrace, System.Diagnostics.TraceEventType.Error);
 
                 // The database logging has its own try so that a failure there does not prevent
                 // the redirect below.
@@ -220,7 +220,7 @@ namespace Seven.DSS
                     Seven.DSS.Globals.Excepcion objError;
                     objError = new Excepcion();
                     objError.EventID = 0;
-                    objError.Priority = 16;
+                    objError.Priority = Constantes.ERROR_PRIORITY;
                     objError.Severity = System.Diagnostics.TraceEventType.Error;
                     objError.Title = ex.Message;
                     objError.Timestamp = System.DateTime.Now;
@@ -300,14 +300,14 @@ namespace Seven.DSS
             {
                 String strMethodName = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 String MessageTrace = String.Format(MssgTrace.Trace_Message_Error, strMethodName, ex);
-                LogGenie.ErrorLogSave(ex.Message, 16, MessageTrace, System.Diagnostics.TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, MessageTrace, System.Diagnostics.TraceEventType.Error);
 
                 try
                 {
                     Seven.DSS.Globals.Excepcion objError;
                     objError = new Excepcion();
                     objError.EventID = 0;
-                    objError.Priority = 16;
+                    objError.Priority = Constantes.ERROR_PRIORITY;
                     objError.Severity = System.Diagnostics.TraceEventType.Error;
                     objError.Title = ex.Message;
                     objError.Timestamp = System.DateTime.Now;

@@ -55,13 +55,13 @@ namespace Seven.DSS
                 Memoria.Error = ex.Message;
                 string MethodName = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string tracemsg = string.Format(MssgTrace.Trace_Message_Error, MethodName, ex);
-                LogGenie.ErrorLogSave(ex.Message, 16, tracemsg, TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, tracemsg, TraceEventType.Error);
                 try
                 {
                     Excepcion excepcion = new Excepcion
                     {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Constantes.ERROR_PRIORITY,
                         Severity = TraceEventType.Error,
                         Title = ex.Message,
                         Timestamp = DateTime.Now,
@@ -112,13 +112,13 @@ namespace Seven.DSS
             {
                 string MethodName = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 string tracemsg = string.Format(MssgTrace.Trace_Message_Error, MethodName, ex);
-                LogGenie.ErrorLogSave(ex.Message, 16, tracemsg, TraceEventType.Error);
+                LogGenie.ErrorLogSave(ex.Message, Constantes.ERROR_PRIORITY, tracemsg, TraceEventType.Error);
                 try
                 {
                     Excepcion e = new Excepcion
                     {
                         EventID = 0,
-                        Priority = 16,
+                        Priority = Constantes.ERROR_PRIORITY,
                         Severity = TraceEventType.Error,
                         Title = ex.Message,
                         Timestamp = DateTime.Now,
