@@ -123,7 +123,7 @@ namespace Tests
                 Assert.Equal(caso.Item3, b.UserID);
                 Assert.Equal(caso.Item4, b.Password);
             }
-            // Access.3.cs appends options to CONEXION_FRONT.
+            // Access.Reportes.cs appends options to CONEXION_FRONT.
             Assert.Equal(3000, new SqlConnectionStringBuilder(Configuracion.CONEXION_FRONT(987654) + "Connection Timeout=3000;").ConnectTimeout);
         }
 
