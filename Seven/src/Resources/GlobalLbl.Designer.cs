@@ -178,1071 +178,243 @@ namespace Resources {
             }
         }
         
-        internal static string LblFDKActivosAl {
+        internal static string LblLISINVCodigoArticulo {
             get {
-                return ResourceManager.GetString("LblFDKActivosAl", resourceCulture);
+                return ResourceManager.GetString("LblLISINVCodigoArticulo", resourceCulture);
             }
         }
         
-        internal static string LblFDKADepositar {
+        internal static string LblLISINVConteoArticulos {
             get {
-                return ResourceManager.GetString("LblFDKADepositar", resourceCulture);
+                return ResourceManager.GetString("LblLISINVConteoArticulos", resourceCulture);
             }
         }
         
-        internal static string LblFDKAdulto {
+        internal static string LblLISINVDescripcionArticulo {
             get {
-                return ResourceManager.GetString("LblFDKAdulto", resourceCulture);
+                return ResourceManager.GetString("LblLISINVDescripcionArticulo", resourceCulture);
             }
         }
         
-        internal static string LblFDKAdultosAbbr {
+        internal static string LblLISINVListarExistenciaTeorica {
             get {
-                return ResourceManager.GetString("LblFDKAdultosAbbr", resourceCulture);
+                return ResourceManager.GetString("LblLISINVListarExistenciaTeorica", resourceCulture);
             }
         }
         
-        internal static string LblFDKAgrupMeses {
+        internal static string LblLISINVListarSoloArticulosExistencia {
             get {
-                return ResourceManager.GetString("LblFDKAgrupMeses", resourceCulture);
+                return ResourceManager.GetString("LblLISINVListarSoloArticulosExistencia", resourceCulture);
             }
         }
         
-        internal static string LblFDKAMAFrecCambSabAbbr {
+        internal static string LblLISINVPorCuentas {
             get {
-                return ResourceManager.GetString("LblFDKAMAFrecCambSabAbbr", resourceCulture);
+                return ResourceManager.GetString("LblLISINVPorCuentas", resourceCulture);
             }
         }
         
-        internal static string LblFDKAmaLlaves {
+        internal static string LblLISINVTodoContabilidad {
             get {
-                return ResourceManager.GetString("LblFDKAmaLlaves", resourceCulture);
+                return ResourceManager.GetString("LblLISINVTodoContabilidad", resourceCulture);
             }
         }
         
-        internal static string LblFDKAnulacionAutomatica {
+        internal static string LblLISINVTodoDesglosado {
             get {
-                return ResourceManager.GetString("LblFDKAnulacionAutomatica", resourceCulture);
+                return ResourceManager.GetString("LblLISINVTodoDesglosado", resourceCulture);
             }
         }
         
-        internal static string LblFDKAUDAsientosDet {
+        internal static string LblLISINVUbicacionArticulo {
             get {
-                return ResourceManager.GetString("LblFDKAUDAsientosDet", resourceCulture);
+                return ResourceManager.GetString("LblLISINVUbicacionArticulo", resourceCulture);
             }
         }
         
-        internal static string LblFDKAUDConcAbon {
+        internal static string LblLISINVValorado {
             get {
-                return ResourceManager.GetString("LblFDKAUDConcAbon", resourceCulture);
+                return ResourceManager.GetString("LblLISINVValorado", resourceCulture);
             }
         }
         
-        internal static string LblFDKAUDDescGen {
+        internal static string LblMaximoDiasAbbr {
             get {
-                return ResourceManager.GetString("LblFDKAUDDescGen", resourceCulture);
+                return ResourceManager.GetString("LblMaximoDiasAbbr", resourceCulture);
             }
         }
         
-        internal static string LblFDKAUDEstadManual {
+        internal static string LblOHAceptaCambio {
             get {
-                return ResourceManager.GetString("LblFDKAUDEstadManual", resourceCulture);
+                return ResourceManager.GetString("LblOHAceptaCambio", resourceCulture);
             }
         }
         
-        internal static string LblFDKAUDHabiDirectos {
+        internal static string LblOHCambioPrecioXCont {
             get {
-                return ResourceManager.GetString("LblFDKAUDHabiDirectos", resourceCulture);
+                return ResourceManager.GetString("LblOHCambioPrecioXCont", resourceCulture);
             }
         }
         
-        internal static string LblFDKAUDParamConfig {
+        internal static string LblOHCambioPrecioXUso {
             get {
-                return ResourceManager.GetString("LblFDKAUDParamConfig", resourceCulture);
+                return ResourceManager.GetString("LblOHCambioPrecioXUso", resourceCulture);
             }
         }
         
-        internal static string LblFDKAUDUltimaPreaud {
+        internal static string LblOHCambioPrecioXUsoHuesp {
             get {
-                return ResourceManager.GetString("LblFDKAUDUltimaPreaud", resourceCulture);
+                return ResourceManager.GetString("LblOHCambioPrecioXUsoHuesp", resourceCulture);
             }
         }
         
-        internal static string LblFDKAyB {
+        internal static string LblPASSCIER {
             get {
-                return ResourceManager.GetString("LblFDKAyB", resourceCulture);
+                return ResourceManager.GetString("LblPASSCIER", resourceCulture);
             }
         }
         
-        internal static string LblFDKBHPonerOrdenMostradas {
+        internal static string LblPERClave {
             get {
-                return ResourceManager.GetString("LblFDKBHPonerOrdenMostradas", resourceCulture);
+                return ResourceManager.GetString("LblPERClave", resourceCulture);
             }
         }
         
-        internal static string LblFDKBHSacarOrdenVarias {
+        internal static string LblPERCLLugarNac {
             get {
-                return ResourceManager.GetString("LblFDKBHSacarOrdenVarias", resourceCulture);
+                return ResourceManager.GetString("LblPERCLLugarNac", resourceCulture);
             }
         }
         
-        internal static string LblFDKCAIncluirReseRoom {
+        internal static string LblPERCLProfesion {
             get {
-                return ResourceManager.GetString("LblFDKCAIncluirReseRoom", resourceCulture);
+                return ResourceManager.GetString("LblPERCLProfesion", resourceCulture);
             }
         }
         
-        internal static string LblFDKCambioHab {
+        internal static string LblPEREMSiglas {
             get {
-                return ResourceManager.GetString("LblFDKCambioHab", resourceCulture);
+                return ResourceManager.GetString("LblPEREMSiglas", resourceCulture);
             }
         }
         
-        internal static string LblFDKCambioHabi {
+        internal static string LblPERIdentFiscal {
             get {
-                return ResourceManager.GetString("LblFDKCambioHabi", resourceCulture);
+                return ResourceManager.GetString("LblPERIdentFiscal", resourceCulture);
             }
         }
         
-        internal static string LblFDKCargado {
+        internal static string LblPERPrecioEsp {
             get {
-                return ResourceManager.GetString("LblFDKCargado", resourceCulture);
+                return ResourceManager.GetString("LblPERPrecioEsp", resourceCulture);
             }
         }
         
-        internal static string LblFDKCargos {
+        /// <summary>
+        ///   Busca una cadena traducida similar a Incluir cuentas pendientes.
+        /// </summary>
+        internal static string LblRCOIncluirPendientes {
             get {
-                return ResourceManager.GetString("LblFDKCargos", resourceCulture);
+                return ResourceManager.GetString("LblRCOIncluirPendientes", resourceCulture);
             }
         }
         
-        internal static string LblFDKCCConcVenta {
+        /// <summary>
+        ///   Busca una cadena traducida similar a Saldo Máximo.
+        /// </summary>
+        internal static string LblSaldoMaximo {
             get {
-                return ResourceManager.GetString("LblFDKCCConcVenta", resourceCulture);
+                return ResourceManager.GetString("LblSaldoMaximo", resourceCulture);
             }
         }
         
-        internal static string LblFDKCCDetalleCargos {
+        /// <summary>
+        ///   Busca una cadena traducida similar a Listado Resumido.
+        /// </summary>
+        internal static string LblSUBARTListadoResumido {
             get {
-                return ResourceManager.GetString("LblFDKCCDetalleCargos", resourceCulture);
+                return ResourceManager.GetString("LblSUBARTListadoResumido", resourceCulture);
             }
         }
         
-        internal static string LblFDKCCSoloHist {
+        /// <summary>
+        ///   Busca una cadena traducida similar a Entre.
+        /// </summary>
+        internal static string OPSEntre {
             get {
-                return ResourceManager.GetString("LblFDKCCSoloHist", resourceCulture);
+                return ResourceManager.GetString("OPSEntre", resourceCulture);
             }
         }
         
-        internal static string LblFDKCCSoloVigentes {
+        /// <summary>
+        ///   Busca una cadena traducida similar a Igual.
+        /// </summary>
+        internal static string OPSIgual {
             get {
-                return ResourceManager.GetString("LblFDKCCSoloVigentes", resourceCulture);
+                return ResourceManager.GetString("OPSIgual", resourceCulture);
             }
         }
         
-        internal static string LblFDKCCVigenHist {
+        /// <summary>
+        ///   Busca una cadena traducida similar a Mayor.
+        /// </summary>
+        internal static string OPSMayor {
             get {
-                return ResourceManager.GetString("LblFDKCCVigenHist", resourceCulture);
+                return ResourceManager.GetString("OPSMayor", resourceCulture);
             }
         }
         
-        internal static string LblFDKCerrarCheqCero {
+        /// <summary>
+        ///   Busca una cadena traducida similar a Mayor o Igual.
+        /// </summary>
+        internal static string OPSMayorIgual {
             get {
-                return ResourceManager.GetString("LblFDKCerrarCheqCero", resourceCulture);
+                return ResourceManager.GetString("OPSMayorIgual", resourceCulture);
             }
         }
         
-        internal static string LblFDKCHAHabDest {
+        /// <summary>
+        ///   Busca una cadena traducida similar a Menor.
+        /// </summary>
+        internal static string OPSMenor {
             get {
-                return ResourceManager.GetString("LblFDKCHAHabDest", resourceCulture);
+                return ResourceManager.GetString("OPSMenor", resourceCulture);
             }
         }
         
-        internal static string LblFDKCHANuevoUso {
+        /// <summary>
+        ///   Busca una cadena traducida similar a Menor o Igual.
+        /// </summary>
+        internal static string OPSMenorIgual {
             get {
-                return ResourceManager.GetString("LblFDKCHANuevoUso", resourceCulture);
+                return ResourceManager.GetString("OPSMenorIgual", resourceCulture);
             }
         }
         
-        internal static string LblFDKCHAPrecioAnt {
+        /// <summary>
+        ///   Busca una cadena traducida similar a Correo enviado correctamente.
+        /// </summary>
+        internal static string PREVMailSent {
             get {
-                return ResourceManager.GetString("LblFDKCHAPrecioAnt", resourceCulture);
+                return ResourceManager.GetString("PREVMailSent", resourceCulture);
             }
         }
         
-        internal static string LblFDKCHAPrecioNuevo {
+        /// <summary>
+        ///   Busca una cadena traducida similar a Error al enviar Correo.
+        /// </summary>
+        internal static string PREVSendingError {
             get {
-                return ResourceManager.GetString("LblFDKCHAPrecioNuevo", resourceCulture);
+                return ResourceManager.GetString("PREVSendingError", resourceCulture);
             }
         }
         
-        internal static string LblFDKCheckInInmediato {
+        /// <summary>
+        ///   Busca una cadena traducida similar a Habitaciones Enlazadas.
+        /// </summary>
+        internal static string TipoHabEnlazados {
             get {
-                return ResourceManager.GetString("LblFDKCheckInInmediato", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKCheckInResRL {
-            get {
-                return ResourceManager.GetString("LblFDKCheckInResRL", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKCheckOut {
-            get {
-                return ResourceManager.GetString("LblFDKCheckOut", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKCheckOutGrupos {
-            get {
-                return ResourceManager.GetString("LblFDKCheckOutGrupos", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKCIERAplicarDescuentos {
-            get {
-                return ResourceManager.GetString("LblFDKCIERAplicarDescuentos", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKCIEREjecutando {
-            get {
-                return ResourceManager.GetString("LblFDKCIEREjecutando", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKCIERRepCierre {
-            get {
-                return ResourceManager.GetString("LblFDKCIERRepCierre", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKCiudad {
-            get {
-                return ResourceManager.GetString("LblFDKCiudad", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKCLHClientesCKINAnul {
-            get {
-                return ResourceManager.GetString("LblFDKCLHClientesCKINAnul", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKCodigoPostal {
-            get {
-                return ResourceManager.GetString("LblFDKCodigoPostal", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKConfirmadas {
-            get {
-                return ResourceManager.GetString("LblFDKConfirmadas", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKConsolidarOtrosFront {
-            get {
-                return ResourceManager.GetString("LblFDKConsolidarOtrosFront", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKCredito {
-            get {
-                return ResourceManager.GetString("LblFDKCredito", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDatosFactura {
-            get {
-                return ResourceManager.GetString("LblFDKDatosFactura", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDatosGenerales {
-            get {
-                return ResourceManager.GetString("LblFDKDatosGenerales", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDbOHCargAut {
-            get {
-                return ResourceManager.GetString("LblFDKDbOHCargAut", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDbOHHuespedes {
-            get {
-                return ResourceManager.GetString("LblFDKDbOHHuespedes", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDCamareras {
-            get {
-                return ResourceManager.GetString("LblFDKDCamareras", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDCEstadoHabi {
-            get {
-                return ResourceManager.GetString("LblFDKDCEstadoHabi", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDCInfoRangos {
-            get {
-                return ResourceManager.GetString("LblFDKDCInfoRangos", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDCVacia {
-            get {
-                return ResourceManager.GetString("LblFDKDCVacia", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDCVaciasLimpias {
-            get {
-                return ResourceManager.GetString("LblFDKDCVaciasLimpias", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDCVaciasSucias {
-            get {
-                return ResourceManager.GetString("LblFDKDCVaciasSucias", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDelDia {
-            get {
-                return ResourceManager.GetString("LblFDKDelDia", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDeseaCerrarFactura {
-            get {
-                return ResourceManager.GetString("LblFDKDeseaCerrarFactura", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDeseaContinuar {
-            get {
-                return ResourceManager.GetString("LblFDKDeseaContinuar", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDetallarDias {
-            get {
-                return ResourceManager.GetString("LblFDKDetallarDias", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDetallarEstancias {
-            get {
-                return ResourceManager.GetString("LblFDKDetallarEstancias", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDireccionCliente {
-            get {
-                return ResourceManager.GetString("LblFDKDireccionCliente", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDirectos {
-            get {
-                return ResourceManager.GetString("LblFDKDirectos", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDisponibilidad {
-            get {
-                return ResourceManager.GetString("LblFDKDisponibilidad", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDLGPR {
-            get {
-                return ResourceManager.GetString("LblFDKDLGPR", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDLGPRHabitacionINI {
-            get {
-                return ResourceManager.GetString("LblFDKDLGPRHabitacionINI", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDLGPRHabitacionIVI {
-            get {
-                return ResourceManager.GetString("LblFDKDLGPRHabitacionIVI", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDLGPRMontoNoche {
-            get {
-                return ResourceManager.GetString("LblFDKDLGPRMontoNoche", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDLGPRRegimenIVI {
-            get {
-                return ResourceManager.GetString("LblFDKDLGPRRegimenIVI", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDocumentoExt {
-            get {
-                return ResourceManager.GetString("LblFDKDocumentoExt", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDTHOcupadasReservadas {
-            get {
-                return ResourceManager.GetString("LblFDKDTHOcupadasReservadas", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDTHTotal {
-            get {
-                return ResourceManager.GetString("LblFDKDTHTotal", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKDTHTotalCupo {
-            get {
-                return ResourceManager.GetString("LblFDKDTHTotalCupo", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEHAgrupPisos {
-            get {
-                return ResourceManager.GetString("LblFDKEHAgrupPisos", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEHClientesVIP {
-            get {
-                return ResourceManager.GetString("LblFDKEHClientesVIP", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEHFueraOrden {
-            get {
-                return ResourceManager.GetString("LblFDKEHFueraOrden", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEHLibre {
-            get {
-                return ResourceManager.GetString("LblFDKEHLibre", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEHLibresLimpias {
-            get {
-                return ResourceManager.GetString("LblFDKEHLibresLimpias", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEHLibresSucias {
-            get {
-                return ResourceManager.GetString("LblFDKEHLibresSucias", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEHOcupada {
-            get {
-                return ResourceManager.GetString("LblFDKEHOcupada", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEHOcupSucias {
-            get {
-                return ResourceManager.GetString("LblFDKEHOcupSucias", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEHPreasig {
-            get {
-                return ResourceManager.GetString("LblFDKEHPreasig", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEHReservada {
-            get {
-                return ResourceManager.GetString("LblFDKEHReservada", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEHSalidaAbbr {
-            get {
-                return ResourceManager.GetString("LblFDKEHSalidaAbbr", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEntrada {
-            get {
-                return ResourceManager.GetString("LblFDKEntrada", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEntradasAbbr {
-            get {
-                return ResourceManager.GetString("LblFDKEntradasAbbr", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEntradasClie {
-            get {
-                return ResourceManager.GetString("LblFDKEntradasClie", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEntradasHab {
-            get {
-                return ResourceManager.GetString("LblFDKEntradasHab", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEnviarCorreo {
-            get {
-                return ResourceManager.GetString("LblFDKEnviarCorreo", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKESREAnulada {
-            get {
-                return ResourceManager.GetString("LblFDKESREAnulada", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKESRECheckIn {
-            get {
-                return ResourceManager.GetString("LblFDKESRECheckIn", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKESREConfirmada {
-            get {
-                return ResourceManager.GetString("LblFDKESREConfirmada", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKESREListaEspera {
-            get {
-                return ResourceManager.GetString("LblFDKESREListaEspera", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKESRERooming {
-            get {
-                return ResourceManager.GetString("LblFDKESRERooming", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKESRESolicitada {
-            get {
-                return ResourceManager.GetString("LblFDKESRESolicitada", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKESRETraslado {
-            get {
-                return ResourceManager.GetString("LblFDKESRETraslado", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEstancia {
-            get {
-                return ResourceManager.GetString("LblFDKEstancia", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEstancias {
-            get {
-                return ResourceManager.GetString("LblFDKEstancias", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEstanciasAbbr {
-            get {
-                return ResourceManager.GetString("LblFDKEstanciasAbbr", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEstanciasClie {
-            get {
-                return ResourceManager.GetString("LblFDKEstanciasClie", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKEstanciasHab {
-            get {
-                return ResourceManager.GetString("LblFDKEstanciasHab", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKExtension {
-            get {
-                return ResourceManager.GetString("LblFDKExtension", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFAACobrar {
-            get {
-                return ResourceManager.GetString("LblFDKFAACobrar", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFACierreProf {
-            get {
-                return ResourceManager.GetString("LblFDKFACierreProf", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFactEmpAbbr {
-            get {
-                return ResourceManager.GetString("LblFDKFactEmpAbbr", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFAEntrComis {
-            get {
-                return ResourceManager.GetString("LblFDKFAEntrComis", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFAHabIncl {
-            get {
-                return ResourceManager.GetString("LblFDKFAHabIncl", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFAImpInicial {
-            get {
-                return ResourceManager.GetString("LblFDKFAImpInicial", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFANoAlojIncl {
-            get {
-                return ResourceManager.GetString("LblFDKFANoAlojIncl", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFAProformaAutomatica {
-            get {
-                return ResourceManager.GetString("LblFDKFAProformaAutomatica", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFDPrepagosDerivados {
-            get {
-                return ResourceManager.GetString("LblFDKFDPrepagosDerivados", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFEAbbr {
-            get {
-                return ResourceManager.GetString("LblFDKFEAbbr", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFechaHotelera {
-            get {
-                return ResourceManager.GetString("LblFDKFechaHotelera", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFechaNac {
-            get {
-                return ResourceManager.GetString("LblFDKFechaNac", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFechaReserva {
-            get {
-                return ResourceManager.GetString("LblFDKFechaReserva", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFEDeseaFact {
-            get {
-                return ResourceManager.GetString("LblFDKFEDeseaFact", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFELimCredito {
-            get {
-                return ResourceManager.GetString("LblFDKFELimCredito", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFemenino {
-            get {
-                return ResourceManager.GetString("LblFDKFemenino", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFirma {
-            get {
-                return ResourceManager.GetString("LblFDKFirma", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFolioAbbr {
-            get {
-                return ResourceManager.GetString("LblFDKFolioAbbr", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFolioAgencia {
-            get {
-                return ResourceManager.GetString("LblFDKFolioAgencia", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFolioExt {
-            get {
-                return ResourceManager.GetString("LblFDKFolioExt", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFolioExterno {
-            get {
-                return ResourceManager.GetString("LblFDKFolioExterno", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKFueraOrden {
-            get {
-                return ResourceManager.GetString("LblFDKFueraOrden", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKGrupoDisp {
-            get {
-                return ResourceManager.GetString("LblFDKGrupoDisp", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKGrupos {
-            get {
-                return ResourceManager.GetString("LblFDKGrupos", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHabAbbr {
-            get {
-                return ResourceManager.GetString("LblFDKHabAbbr", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHabFE {
-            get {
-                return ResourceManager.GetString("LblFDKHabFE", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHabFEAbbr {
-            get {
-                return ResourceManager.GetString("LblFDKHabFEAbbr", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHabitaciones {
-            get {
-                return ResourceManager.GetString("LblFDKHabitaciones", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHFDetallado {
-            get {
-                return ResourceManager.GetString("LblFDKHFDetallado", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHFDiaActualFormaPago {
-            get {
-                return ResourceManager.GetString("LblFDKHFDiaActualFormaPago", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHFHistFoliosNotas {
-            get {
-                return ResourceManager.GetString("LblFDKHFHistFoliosNotas", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHFImpoMonCob {
-            get {
-                return ResourceManager.GetString("LblFDKHFImpoMonCob", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHFImpoMonFact {
-            get {
-                return ResourceManager.GetString("LblFDKHFImpoMonFact", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHFImpuestosD151 {
-            get {
-                return ResourceManager.GetString("LblFDKHFImpuestosD151", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHFMonedaFacturacion {
-            get {
-                return ResourceManager.GetString("LblFDKHFMonedaFacturacion", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHFNoSumarizar {
-            get {
-                return ResourceManager.GetString("LblFDKHFNoSumarizar", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHFNumHabiFETari {
-            get {
-                return ResourceManager.GetString("LblFDKHFNumHabiFETari", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHHFoliosCerrados {
-            get {
-                return ResourceManager.GetString("LblFDKHHFoliosCerrados", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHHHabCKINAnul {
-            get {
-                return ResourceManager.GetString("LblFDKHHHabCKINAnul", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHHPrecioMedioHosp {
-            get {
-                return ResourceManager.GetString("LblFDKHHPrecioMedioHosp", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHHSalidasDiaActual {
-            get {
-                return ResourceManager.GetString("LblFDKHHSalidasDiaActual", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHijosFragmentados {
-            get {
-                return ResourceManager.GetString("LblFDKHijosFragmentados", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHMHabHistoricas {
-            get {
-                return ResourceManager.GetString("LblFDKHMHabHistoricas", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHospedaje {
-            get {
-                return ResourceManager.GetString("LblFDKHospedaje", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHRRNuevaReserva {
-            get {
-                return ResourceManager.GetString("LblFDKHRRNuevaReserva", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHuesped {
-            get {
-                return ResourceManager.GetString("LblFDKHuesped", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKHuespedes {
-            get {
-                return ResourceManager.GetString("LblFDKHuespedes", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKIdentificacion {
-            get {
-                return ResourceManager.GetString("LblFDKIdentificacion", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKImporteFacturas {
-            get {
-                return ResourceManager.GetString("LblFDKImporteFacturas", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKImprCierre {
-            get {
-                return ResourceManager.GetString("LblFDKImprCierre", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKImprimirCheqCerr {
-            get {
-                return ResourceManager.GetString("LblFDKImprimirCheqCerr", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKImprimirCierre {
-            get {
-                return ResourceManager.GetString("LblFDKImprimirCierre", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKIngRealPV {
-            get {
-                return ResourceManager.GetString("LblFDKIngRealPV", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKIngresoHosp {
-            get {
-                return ResourceManager.GetString("LblFDKIngresoHosp", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKIngresoOtros {
-            get {
-                return ResourceManager.GetString("LblFDKIngresoOtros", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKIngresoReg {
-            get {
-                return ResourceManager.GetString("LblFDKIngresoReg", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLFA {
-            get {
-                return ResourceManager.GetString("LblFDKLFA", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLFAAcumNoIncl {
-            get {
-                return ResourceManager.GetString("LblFDKLFAAcumNoIncl", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLFADesgloseAcumMon {
-            get {
-                return ResourceManager.GetString("LblFDKLFADesgloseAcumMon", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLFADesgloseSaldoMon {
-            get {
-                return ResourceManager.GetString("LblFDKLFADesgloseSaldoMon", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLFAG {
-            get {
-                return ResourceManager.GetString("LblFDKLFAG", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLFAImporteFact {
-            get {
-                return ResourceManager.GetString("LblFDKLFAImporteFact", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLFAT {
-            get {
-                return ResourceManager.GetString("LblFDKLFAT", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLibres {
-            get {
-                return ResourceManager.GetString("LblFDKLibres", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLimpiarTodas {
-            get {
-                return ResourceManager.GetString("LblFDKLimpiarTodas", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLimpias {
-            get {
-                return ResourceManager.GetString("LblFDKLimpias", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKListaEspera {
-            get {
-                return ResourceManager.GetString("LblFDKListaEspera", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLLSImprEtiquetasSalida {
-            get {
-                return ResourceManager.GetString("LblFDKLLSImprEtiquetasSalida", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLLSIncluirClieNoHabi {
-            get {
-                return ResourceManager.GetString("LblFDKLLSIncluirClieNoHabi", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLLSIncluirInfoRese {
-            get {
-                return ResourceManager.GetString("LblFDKLLSIncluirInfoRese", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLLSIncluirPrecAloj {
-            get {
-                return ResourceManager.GetString("LblFDKLLSIncluirPrecAloj", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLLSLlegadasPor {
-            get {
-                return ResourceManager.GetString("LblFDKLLSLlegadasPor", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLLSPrevisionDe {
-            get {
-                return ResourceManager.GetString("LblFDKLLSPrevisionDe", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLLSTodosNombres {
-            get {
-                return ResourceManager.GetString("LblFDKLLSTodosNombres", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLOAgrupadoPisos {
-            get {
-                return ResourceManager.GetString("LblFDKLOAgrupadoPisos", resourceCulture);
-            }
-        }
-        
-        internal static string LblFDKLocalidad {
-            get {
-                return ResourceManager.GetString("LblFDKLocalidad", resourceCulture);
+                return ResourceManager.GetString("TipoHabEnlazados", resourceCulture);
             }
         }
     }

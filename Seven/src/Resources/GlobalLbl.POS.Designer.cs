@@ -1,432 +1,6 @@
 namespace Resources {
     internal partial class GlobalLbl {
         
-        internal static string LblINVSOLSolicitadopor {
-            get {
-                return ResourceManager.GetString("LblINVSOLSolicitadopor", resourceCulture);
-            }
-        }
-        
-        internal static string LblINVSOLSolicitante {
-            get {
-                return ResourceManager.GetString("LblINVSOLSolicitante", resourceCulture);
-            }
-        }
-        
-        internal static string LblINVSOLSolicitudOrdenCompraNro {
-            get {
-                return ResourceManager.GetString("LblINVSOLSolicitudOrdenCompraNro", resourceCulture);
-            }
-        }
-        
-        internal static string LblINVSUBFechaMaquina {
-            get {
-                return ResourceManager.GetString("LblINVSUBFechaMaquina", resourceCulture);
-            }
-        }
-        
-        internal static string LblINVSUBObservacion {
-            get {
-                return ResourceManager.GetString("LblINVSUBObservacion", resourceCulture);
-            }
-        }
-        
-        internal static string LblINVSUBOperador {
-            get {
-                return ResourceManager.GetString("LblINVSUBOperador", resourceCulture);
-            }
-        }
-        
-        internal static string LblINVSUBSaldoen {
-            get {
-                return ResourceManager.GetString("LblINVSUBSaldoen", resourceCulture);
-            }
-        }
-
-        internal static string LblINVSUBTotalCantidad {
-            get {
-                return ResourceManager.GetString("LblINVSUBTotalCantidad", resourceCulture);
-            }
-        }
-        
-        internal static string LblINVSUBTotalImporte {
-            get {
-                return ResourceManager.GetString("LblINVSUBTotalImporte", resourceCulture);
-            }
-        }
-
-        internal static string LblINVSUBTotalSeccion {
-            get {
-                return ResourceManager.GetString("LblINVSUBTotalSeccion", resourceCulture);
-            }
-        }
-
-        internal static string LblINVSUBUnidadMedida {
-            get {
-                return ResourceManager.GetString("LblINVSUBUnidadMedida", resourceCulture);
-            }
-        }
-        
-        internal static string LblINVSUNExistenciaActiva {
-            get {
-                return ResourceManager.GetString("LblINVSUNExistenciaActiva", resourceCulture);
-            }
-        }
-        
-        internal static string LblINVTMOCategoria {
-            get {
-                return ResourceManager.GetString("LblINVTMOCategoria", resourceCulture);
-            }
-        }
-        
-        internal static string LblINVTMOCategoriaMovimiento {
-            get {
-                return ResourceManager.GetString("LblINVTMOCategoriaMovimiento", resourceCulture);
-            }
-        }
-        
-        internal static string LblINVTMOReservado {
-            get {
-                return ResourceManager.GetString("LblINVTMOReservado", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTotalAlmacenSeccion {
-            get {
-                return ResourceManager.GetString("LblINVTotalAlmacenSeccion", resourceCulture);
-            }
-        }
-        
-        internal static string LblINVTotalConsecutivo {
-            get {
-                return ResourceManager.GetString("LblINVTotalConsecutivo", resourceCulture);
-            }
-        }
-        
-        internal static string LblINVTotalTipoMovimiento {
-            get {
-                return ResourceManager.GetString("LblINVTotalTipoMovimiento", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRAAnulados {
-            get {
-                return ResourceManager.GetString("LblINVTRAAnulados", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRAAutomatico {
-            get {
-                return ResourceManager.GetString("LblINVTRAAutomatico", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRACantidadDespachada {
-            get {
-                return ResourceManager.GetString("LblINVTRACantidadDespachada", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRACCGAbbr {
-            get {
-                return ResourceManager.GetString("LblINVTRACCGAbbr", resourceCulture);
-            }
-        }
-        
-        internal static string LblINVTRACodigoAuxiliar {
-            get {
-                return ResourceManager.GetString("LblINVTRACodigoAuxiliar", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRAComprobanteNro {
-            get {
-                return ResourceManager.GetString("LblINVTRAComprobanteNro", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRADescripcionPedido {
-            get {
-                return ResourceManager.GetString("LblINVTRADescripcionPedido", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRADespachado {
-            get {
-                return ResourceManager.GetString("LblINVTRADespachado", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRAEjercicio {
-            get {
-                return ResourceManager.GetString("LblINVTRAEjercicio", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRAEmitidopPor {
-            get {
-                return ResourceManager.GetString("LblINVTRAEmitidopPor", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRAFechaValor {
-            get {
-                return ResourceManager.GetString("LblINVTRAFechaValor", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRAImporteDesgaste {
-            get {
-                return ResourceManager.GetString("LblINVTRAImporteDesgaste", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRAManual {
-            get {
-                return ResourceManager.GetString("LblINVTRAManual", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRAModificar {
-            get {
-                return ResourceManager.GetString("LblINVTRAModificar", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRAMostrar {
-            get {
-                return ResourceManager.GetString("LblINVTRAMostrar", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRAParcial {
-            get {
-                return ResourceManager.GetString("LblINVTRAParcial", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRAPedido {
-            get {
-                return ResourceManager.GetString("LblINVTRAPedido", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRAPendientes {
-            get {
-                return ResourceManager.GetString("LblINVTRAPendientes", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRAPrecioReferencia {
-            get {
-                return ResourceManager.GetString("LblINVTRAPrecioReferencia", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRAProvieneDe {
-            get {
-                return ResourceManager.GetString("LblINVTRAProvieneDe", resourceCulture);
-            }
-        }
-        
-        internal static string LblINVTRAReversion {
-            get {
-                return ResourceManager.GetString("LblINVTRAReversion", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRAReversionOperaciones {
-            get {
-                return ResourceManager.GetString("LblINVTRAReversionOperaciones", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRARevertir {
-            get {
-                return ResourceManager.GetString("LblINVTRARevertir", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRARevierteTrasladoNro {
-            get {
-                return ResourceManager.GetString("LblINVTRARevierteTrasladoNro", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRASeleccionePedidosDeseados {
-            get {
-                return ResourceManager.GetString("LblINVTRASeleccionePedidosDeseados", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTraslado {
-            get {
-                return ResourceManager.GetString("LblINVTraslado", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTrasladosHoteles {
-            get {
-                return ResourceManager.GetString("LblINVTrasladosHoteles", resourceCulture);
-            }
-        }
-        
-        internal static string LblINVTRASoloMisOperaciones {
-            get {
-                return ResourceManager.GetString("LblINVTRASoloMisOperaciones", resourceCulture);
-            }
-        }
-
-        internal static string LblINVTRATipoReversion {
-            get {
-                return ResourceManager.GetString("LblINVTRATipoReversion", resourceCulture);
-            }
-        }
-
-        internal static string LblINVVentasBarRestaurante {
-            get {
-                return ResourceManager.GetString("LblINVVentasBarRestaurante", resourceCulture);
-            }
-        }
-
-        internal static string LblINVVentasRestaurante {
-            get {
-                return ResourceManager.GetString("LblINVVentasRestaurante", resourceCulture);
-            }
-        }
-        
-        internal static string LblLISINVCodigoArticulo {
-            get {
-                return ResourceManager.GetString("LblLISINVCodigoArticulo", resourceCulture);
-            }
-        }
-        
-        internal static string LblLISINVConteoArticulos {
-            get {
-                return ResourceManager.GetString("LblLISINVConteoArticulos", resourceCulture);
-            }
-        }
-        
-        internal static string LblLISINVDescripcionArticulo {
-            get {
-                return ResourceManager.GetString("LblLISINVDescripcionArticulo", resourceCulture);
-            }
-        }
-        
-        internal static string LblLISINVListarExistenciaTeorica {
-            get {
-                return ResourceManager.GetString("LblLISINVListarExistenciaTeorica", resourceCulture);
-            }
-        }
-        
-        internal static string LblLISINVListarSoloArticulosExistencia {
-            get {
-                return ResourceManager.GetString("LblLISINVListarSoloArticulosExistencia", resourceCulture);
-            }
-        }
-        
-        internal static string LblLISINVPorCuentas {
-            get {
-                return ResourceManager.GetString("LblLISINVPorCuentas", resourceCulture);
-            }
-        }
-        
-        internal static string LblLISINVTodoContabilidad {
-            get {
-                return ResourceManager.GetString("LblLISINVTodoContabilidad", resourceCulture);
-            }
-        }
-        
-        internal static string LblLISINVTodoDesglosado {
-            get {
-                return ResourceManager.GetString("LblLISINVTodoDesglosado", resourceCulture);
-            }
-        }
-        
-        internal static string LblLISINVUbicacionArticulo {
-            get {
-                return ResourceManager.GetString("LblLISINVUbicacionArticulo", resourceCulture);
-            }
-        }
-        
-        internal static string LblLISINVValorado {
-            get {
-                return ResourceManager.GetString("LblLISINVValorado", resourceCulture);
-            }
-        }
-        
-        internal static string LblMaximoDiasAbbr {
-            get {
-                return ResourceManager.GetString("LblMaximoDiasAbbr", resourceCulture);
-            }
-        }
-        
-        internal static string LblOHAceptaCambio {
-            get {
-                return ResourceManager.GetString("LblOHAceptaCambio", resourceCulture);
-            }
-        }
-        
-        internal static string LblOHCambioPrecioXCont {
-            get {
-                return ResourceManager.GetString("LblOHCambioPrecioXCont", resourceCulture);
-            }
-        }
-        
-        internal static string LblOHCambioPrecioXUso {
-            get {
-                return ResourceManager.GetString("LblOHCambioPrecioXUso", resourceCulture);
-            }
-        }
-        
-        internal static string LblOHCambioPrecioXUsoHuesp {
-            get {
-                return ResourceManager.GetString("LblOHCambioPrecioXUsoHuesp", resourceCulture);
-            }
-        }
-        
-        internal static string LblPASSCIER {
-            get {
-                return ResourceManager.GetString("LblPASSCIER", resourceCulture);
-            }
-        }
-        
-        internal static string LblPERClave {
-            get {
-                return ResourceManager.GetString("LblPERClave", resourceCulture);
-            }
-        }
-        
-        internal static string LblPERCLLugarNac {
-            get {
-                return ResourceManager.GetString("LblPERCLLugarNac", resourceCulture);
-            }
-        }
-        
-        internal static string LblPERCLProfesion {
-            get {
-                return ResourceManager.GetString("LblPERCLProfesion", resourceCulture);
-            }
-        }
-        
-        internal static string LblPEREMSiglas {
-            get {
-                return ResourceManager.GetString("LblPEREMSiglas", resourceCulture);
-            }
-        }
-        
-        internal static string LblPERIdentFiscal {
-            get {
-                return ResourceManager.GetString("LblPERIdentFiscal", resourceCulture);
-            }
-        }
-        
-        internal static string LblPERPrecioEsp {
-            get {
-                return ResourceManager.GetString("LblPERPrecioEsp", resourceCulture);
-            }
-        }
-        
         internal static string LblPOSAdicionarTipoCobro {
             get {
                 return ResourceManager.GetString("LblPOSAdicionarTipoCobro", resourceCulture);
@@ -1156,6 +730,300 @@ namespace Resources {
         internal static string LblPOSSVDMenosAnulados {
             get {
                 return ResourceManager.GetString("LblPOSSVDMenosAnulados", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Menos Dev.
+        /// </summary>
+        internal static string LblPOSSVDMenosDevueltos {
+            get {
+                return ResourceManager.GetString("LblPOSSVDMenosDevueltos", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Menos Vend.
+        /// </summary>
+        internal static string LblPOSSVDMenosVendidos {
+            get {
+                return ResourceManager.GetString("LblPOSSVDMenosVendidos", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Consumo Mensual.
+        /// </summary>
+        internal static string LblPOSSVDMensual {
+            get {
+                return ResourceManager.GetString("LblPOSSVDMensual", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Modificador.
+        /// </summary>
+        internal static string LblPOSSVDModificador {
+            get {
+                return ResourceManager.GetString("LblPOSSVDModificador", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a PAX.
+        /// </summary>
+        internal static string LblPOSSVDPaxAbbr {
+            get {
+                return ResourceManager.GetString("LblPOSSVDPaxAbbr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a P. de venta.
+        /// </summary>
+        internal static string LblPOSSVDPrecioVenta {
+            get {
+                return ResourceManager.GetString("LblPOSSVDPrecioVenta", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Venta Neta.
+        /// </summary>
+        internal static string LblPOSSVDPrecioVentaNeto {
+            get {
+                return ResourceManager.GetString("LblPOSSVDPrecioVentaNeto", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a P. de venta por U.M..
+        /// </summary>
+        internal static string LblPOSSVDPrecioxUnidad {
+            get {
+                return ResourceManager.GetString("LblPOSSVDPrecioxUnidad", resourceCulture);
+            }
+        }
+        
+        internal static string LblPOSSVDPuntoVentaCuentaIngreso {
+            get {
+                return ResourceManager.GetString("LblPOSSVDPuntoVentaCuentaIngreso", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Punto de Venta.
+        /// </summary>
+        internal static string LblPOSSVDPuntoVentServicio {
+            get {
+                return ResourceManager.GetString("LblPOSSVDPuntoVentServicio", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Rec.
+        /// </summary>
+        internal static string LblPOSSVDRecargos {
+            get {
+                return ResourceManager.GetString("LblPOSSVDRecargos", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Renglones Seleccionados:.
+        /// </summary>
+        internal static string LblPOSSVDSeleccionarLos {
+            get {
+                return ResourceManager.GetString("LblPOSSVDSeleccionarLos", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Seleccione un Producto en el Articulo Actual..
+        /// </summary>
+        internal static string LblPOSSVDSeleccioneProducto {
+            get {
+                return ResourceManager.GetString("LblPOSSVDSeleccioneProducto", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Servicio P.V..
+        /// </summary>
+        internal static string LblPOSSVDServicioPuntoVenta {
+            get {
+                return ResourceManager.GetString("LblPOSSVDServicioPuntoVenta", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a SecS/F.
+        /// </summary>
+        internal static string LblPOSSVDSinAsignarSubfamilia {
+            get {
+                return ResourceManager.GetString("LblPOSSVDSinAsignarSubfamilia", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Total Por Artículo.
+        /// </summary>
+        internal static string LblPOSSVDTotalArticulo {
+            get {
+                return ResourceManager.GetString("LblPOSSVDTotalArticulo", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Total Por Cajero.
+        /// </summary>
+        internal static string LblPOSSVDTotalCajero {
+            get {
+                return ResourceManager.GetString("LblPOSSVDTotalCajero", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Total por Camarero.
+        /// </summary>
+        internal static string LblPOSSVDTotalCamarero {
+            get {
+                return ResourceManager.GetString("LblPOSSVDTotalCamarero", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Total Por Crédito.
+        /// </summary>
+        internal static string LblPOSSVDTotalCredito {
+            get {
+                return ResourceManager.GetString("LblPOSSVDTotalCredito", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Total Por Día.
+        /// </summary>
+        internal static string LblPOSSVDTotalDia {
+            get {
+                return ResourceManager.GetString("LblPOSSVDTotalDia", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Total Por Familia:.
+        /// </summary>
+        internal static string LblPOSSVDTotalesFamilia {
+            get {
+                return ResourceManager.GetString("LblPOSSVDTotalesFamilia", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Total Gen.
+        /// </summary>
+        internal static string LblPOSSVDTotalGeneral {
+            get {
+                return ResourceManager.GetString("LblPOSSVDTotalGeneral", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Total por Tip. Ingreso.
+        /// </summary>
+        internal static string LblPOSSVDTotalIngreso {
+            get {
+                return ResourceManager.GetString("LblPOSSVDTotalIngreso", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Total Por Punto Venta.
+        /// </summary>
+        internal static string LblPOSSVDTotalPuntoVenta {
+            get {
+                return ResourceManager.GetString("LblPOSSVDTotalPuntoVenta", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Total Por Salonero.
+        /// </summary>
+        internal static string LblPOSSVDTotalSalonero {
+            get {
+                return ResourceManager.GetString("LblPOSSVDTotalSalonero", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Total por Tipo de Servicio.
+        /// </summary>
+        internal static string LblPOSSVDTotalServicio {
+            get {
+                return ResourceManager.GetString("LblPOSSVDTotalServicio", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Total por SubFamilia:.
+        /// </summary>
+        internal static string LblPOSSVDTotalSubFamilia {
+            get {
+                return ResourceManager.GetString("LblPOSSVDTotalSubFamilia", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a U.M..
+        /// </summary>
+        internal static string LblPOSSVDUnidadMedida {
+            get {
+                return ResourceManager.GetString("LblPOSSVDUnidadMedida", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Utilidad (%).
+        /// </summary>
+        internal static string LblPOSSVDUtilidad {
+            get {
+                return ResourceManager.GetString("LblPOSSVDUtilidad", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Totales Filtrados V.Brutas.
+        /// </summary>
+        internal static string LblPOSSVDVBrutas {
+            get {
+                return ResourceManager.GetString("LblPOSSVDVBrutas", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Ventas.
+        /// </summary>
+        internal static string LblPOSSVDVentas {
+            get {
+                return ResourceManager.GetString("LblPOSSVDVentas", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a V. Netas.
+        /// </summary>
+        internal static string LblPOSSVDVNetas {
+            get {
+                return ResourceManager.GetString("LblPOSSVDVNetas", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Busca una cadena traducida similar a Turno.
+        /// </summary>
+        internal static string LblPOSTurno {
+            get {
+                return ResourceManager.GetString("LblPOSTurno", resourceCulture);
             }
         }
     }

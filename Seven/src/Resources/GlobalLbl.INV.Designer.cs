@@ -1,8 +1,809 @@
 namespace Resources {
-    /// <summary>
-    ///   A strongly-typed resource class, for looking up localized strings, etc.
-    /// </summary>
     internal partial class GlobalLbl {
+        
+        internal static string LblINVAJUNuevoValor {
+            get {
+                return ResourceManager.GetString("LblINVAJUNuevoValor", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVAJURevierteAjusteNro {
+            get {
+                return ResourceManager.GetString("LblINVAJURevierteAjusteNro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVAjuste {
+            get {
+                return ResourceManager.GetString("LblINVAjuste", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVAjusteAutomatico {
+            get {
+                return ResourceManager.GetString("LblINVAjusteAutomatico", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVAJUValorActual {
+            get {
+                return ResourceManager.GetString("LblINVAJUValorActual", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVAnular {
+            get {
+                return ResourceManager.GetString("LblINVAnular", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCambiocodigo {
+            get {
+                return ResourceManager.GetString("LblINVCambiocodigo", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCambioUnidadMedida {
+            get {
+                return ResourceManager.GetString("LblINVCambioUnidadMedida", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCCICuentaCosto {
+            get {
+                return ResourceManager.GetString("LblINVCCICuentaCosto", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCCITotalFecha {
+            get {
+                return ResourceManager.GetString("LblINVCCITotalFecha", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCCITotalFinal {
+            get {
+                return ResourceManager.GetString("LblINVCCITotalFinal", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCCIVariacion {
+            get {
+                return ResourceManager.GetString("LblINVCCIVariacion", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOAlmacen {
+            get {
+                return ResourceManager.GetString("LblINVCOAlmacen", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOGlobalArticulo {
+            get {
+                return ResourceManager.GetString("LblINVCOGlobalArticulo", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMCantExtAbbr {
+            get {
+                return ResourceManager.GetString("LblINVCOMCantExtAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMCantidadOrdenada {
+            get {
+                return ResourceManager.GetString("LblINVCOMCantidadOrdenada", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMCantTotalAbbr {
+            get {
+                return ResourceManager.GetString("LblINVCOMCantTotalAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMCantXUMAbbr {
+            get {
+                return ResourceManager.GetString("LblINVCOMCantXUMAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMComprado {
+            get {
+                return ResourceManager.GetString("LblINVCOMComprado", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMConsignacion {
+            get {
+                return ResourceManager.GetString("LblINVCOMConsignacion", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMDctoAbbr {
+            get {
+                return ResourceManager.GetString("LblINVCOMDctoAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LBLINVCOMDctoGralAbbr {
+            get {
+                return ResourceManager.GetString("LBLINVCOMDctoGralAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMDctoLinAbbr {
+            get {
+                return ResourceManager.GetString("LblINVCOMDctoLinAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMDescripcionOrden {
+            get {
+                return ResourceManager.GetString("LblINVCOMDescripcionOrden", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMExistenciaReal {
+            get {
+                return ResourceManager.GetString("LblINVCOMExistenciaReal", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMExtraTotal {
+            get {
+                return ResourceManager.GetString("LblINVCOMExtraTotal", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMImpBrutoAbbr {
+            get {
+                return ResourceManager.GetString("LblINVCOMImpBrutoAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMImpNetoAbbr {
+            get {
+                return ResourceManager.GetString("LblINVCOMImpNetoAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMImporteBruto {
+            get {
+                return ResourceManager.GetString("LblINVCOMImporteBruto", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMImporteNeto {
+            get {
+                return ResourceManager.GetString("LblINVCOMImporteNeto", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMImptoAbbr {
+            get {
+                return ResourceManager.GetString("LblINVCOMImptoAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMImpuestoIncluido {
+            get {
+                return ResourceManager.GetString("LblINVCOMImpuestoIncluido", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMImpuestosAplicados {
+            get {
+                return ResourceManager.GetString("LblINVCOMImpuestosAplicados", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMNoImpuestos {
+            get {
+                return ResourceManager.GetString("LblINVCOMNoImpuestos", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMNumeroOrden {
+            get {
+                return ResourceManager.GetString("LblINVCOMNumeroOrden", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMOrdenCompra {
+            get {
+                return ResourceManager.GetString("LblINVCOMOrdenCompra", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMOrdenes {
+            get {
+                return ResourceManager.GetString("LblINVCOMOrdenes", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCompra {
+            get {
+                return ResourceManager.GetString("LblINVCompra", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMReverteCompraNro {
+            get {
+                return ResourceManager.GetString("LblINVCOMReverteCompraNro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOMSeleccionLíneasOrdenesCompra {
+            get {
+                return ResourceManager.GetString("LblINVCOMSeleccionLíneasOrdenesCompra", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCONAsientos {
+            get {
+                return ResourceManager.GetString("LblINVCONAsientos", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCONAsocCompraAbbr {
+            get {
+                return ResourceManager.GetString("LblINVCONAsocCompraAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCONAsocOrdenAbbr {
+            get {
+                return ResourceManager.GetString("LblINVCONAsocOrdenAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCONAsocSolicitudAbbr {
+            get {
+                return ResourceManager.GetString("LblINVCONAsocSolicitudAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCONConLineasCantidadPendiente {
+            get {
+                return ResourceManager.GetString("LblINVCONConLineasCantidadPendiente", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCONContabilizacionPedido {
+            get {
+                return ResourceManager.GetString("LblINVCONContabilizacionPedido", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCONContabilizar {
+            get {
+                return ResourceManager.GetString("LblINVCONContabilizar", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCONEnProceso {
+            get {
+                return ResourceManager.GetString("LblINVCONEnProceso", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCONFechaCierre {
+            get {
+                return ResourceManager.GetString("LblINVCONFechaCierre", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCONFechaLotes {
+            get {
+                return ResourceManager.GetString("LblINVCONFechaLotes", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCONLote {
+            get {
+                return ResourceManager.GetString("LblINVCONLote", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCONLotesComprobantes {
+            get {
+                return ResourceManager.GetString("LblINVCONLotesComprobantes", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCONNoLote {
+            get {
+                return ResourceManager.GetString("LblINVCONNoLote", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCONSinLineasPendientes {
+            get {
+                return ResourceManager.GetString("LblINVCONSinLineasPendientes", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVConsumoDiario {
+            get {
+                return ResourceManager.GetString("LblINVConsumoDiario", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVConsumoEmpleados {
+            get {
+                return ResourceManager.GetString("LblINVConsumoEmpleados", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVConsumoInterno {
+            get {
+                return ResourceManager.GetString("LblINVConsumoInterno", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOPorAlmacenSeccion {
+            get {
+                return ResourceManager.GetString("LblINVCOPorAlmacenSeccion", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOResumidoGrupoFamilia {
+            get {
+                return ResourceManager.GetString("LblINVCOResumidoGrupoFamilia", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOSeccion {
+            get {
+                return ResourceManager.GetString("LblINVCOSeccion", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOSeleccioneProducto {
+            get {
+                return ResourceManager.GetString("LblINVCOSeleccioneProducto", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCOSoloArtículosConsumo {
+            get {
+                return ResourceManager.GetString("LblINVCOSoloArtículosConsumo", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCTIAcumMesAbbr {
+            get {
+                return ResourceManager.GetString("LblINVCTIAcumMesAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCTIAcumuladoMensual {
+            get {
+                return ResourceManager.GetString("LblINVCTIAcumuladoMensual", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCTIComparativoClientes {
+            get {
+                return ResourceManager.GetString("LblINVCTIComparativoClientes", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCTICostoGeneral {
+            get {
+                return ResourceManager.GetString("LblINVCTICostoGeneral", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCTIDesglosadoPor {
+            get {
+                return ResourceManager.GetString("LblINVCTIDesglosadoPor", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCTIDia {
+            get {
+                return ResourceManager.GetString("LblINVCTIDia", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCTIIncluirCantidades {
+            get {
+                return ResourceManager.GetString("LblINVCTIIncluirCantidades", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCTIParaDia {
+            get {
+                return ResourceManager.GetString("LblINVCTIParaDia", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCTIParaMes {
+            get {
+                return ResourceManager.GetString("LblINVCTIParaMes", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCTIResumenCobro {
+            get {
+                return ResourceManager.GetString("LblINVCTIResumenCobro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVCTIXPaxAbbr {
+            get {
+                return ResourceManager.GetString("LblINVCTIXPaxAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDespiece {
+            get {
+                return ResourceManager.GetString("LblINVDespiece", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDEVCantidadDevolver {
+            get {
+                return ResourceManager.GetString("LblINVDEVCantidadDevolver", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDEVCantidadRebajar {
+            get {
+                return ResourceManager.GetString("LblINVDEVCantidadRebajar", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDevolucionCompraProveedor {
+            get {
+                return ResourceManager.GetString("LblINVDevolucionCompraProveedor", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDevolucionComprasProveedor {
+            get {
+                return ResourceManager.GetString("LblINVDevolucionComprasProveedor", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDevoluciones {
+            get {
+                return ResourceManager.GetString("LblINVDevoluciones", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDiasExistencia {
+            get {
+                return ResourceManager.GetString("LblINVDiasExistencia", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPAjusteNro {
+            get {
+                return ResourceManager.GetString("LblINVDUPAjusteNro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPAprovAbbr {
+            get {
+                return ResourceManager.GetString("LblINVDUPAprovAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPCambioCodigoNro {
+            get {
+                return ResourceManager.GetString("LblINVDUPCambioCodigoNro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPCambioUnidadMedidaNro {
+            get {
+                return ResourceManager.GetString("LblINVDUPCambioUnidadMedidaNro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPCantidadExtra {
+            get {
+                return ResourceManager.GetString("LblINVDUPCantidadExtra", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPCantidadOriginal {
+            get {
+                return ResourceManager.GetString("LblINVDUPCantidadOriginal", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPCantidadReal {
+            get {
+                return ResourceManager.GetString("LblINVDUPCantidadReal", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPCantidadUMActual {
+            get {
+                return ResourceManager.GetString("LblINVDUPCantidadUMActual", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPCantidadUMNueva {
+            get {
+                return ResourceManager.GetString("LblINVDUPCantidadUMNueva", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPCantPedida {
+            get {
+                return ResourceManager.GetString("LblINVDUPCantPedida", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPCierreNro {
+            get {
+                return ResourceManager.GetString("LblINVDUPCierreNro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPCompraMercaConsigna {
+            get {
+                return ResourceManager.GetString("LblINVDUPCompraMercaConsigna", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPCompraNro {
+            get {
+                return ResourceManager.GetString("LblINVDUPCompraNro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPConfeccion {
+            get {
+                return ResourceManager.GetString("LblINVDUPConfeccion", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPConImpuestoIncluidoPrecio {
+            get {
+                return ResourceManager.GetString("LblINVDUPConImpuestoIncluidoPrecio", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPConImpuestoPrecio {
+            get {
+                return ResourceManager.GetString("LblINVDUPConImpuestoPrecio", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPConsecutivo {
+            get {
+                return ResourceManager.GetString("LblINVDUPConsecutivo", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPDescuento {
+            get {
+                return ResourceManager.GetString("LblINVDUPDescuento", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPDescuentoGeneral {
+            get {
+                return ResourceManager.GetString("LblINVDUPDescuentoGeneral", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPDesgaste {
+            get {
+                return ResourceManager.GetString("LblINVDUPDesgaste", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPDesviacion {
+            get {
+                return ResourceManager.GetString("LblINVDUPDesviacion", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPDevolucionMercaderiaConsignacion {
+            get {
+                return ResourceManager.GetString("LblINVDUPDevolucionMercaderiaConsignacion", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPDevolucionNro {
+            get {
+                return ResourceManager.GetString("LblINVDUPDevolucionNro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPDuplicado {
+            get {
+                return ResourceManager.GetString("LblINVDUPDuplicado", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPElaboracionNro {
+            get {
+                return ResourceManager.GetString("LblINVDUPElaboracionNro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPFacturaNro {
+            get {
+                return ResourceManager.GetString("LblINVDUPFacturaNro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPFechaOperacion {
+            get {
+                return ResourceManager.GetString("LblINVDUPFechaOperacion", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPFechaOperación {
+            get {
+                return ResourceManager.GetString("LblINVDUPFechaOperación", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPImporteBruto {
+            get {
+                return ResourceManager.GetString("LblINVDUPImporteBruto", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPImpuestoNoIncluidoPrecio {
+            get {
+                return ResourceManager.GetString("LblINVDUPImpuestoNoIncluidoPrecio", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPInventarioMenosExistencia {
+            get {
+                return ResourceManager.GetString("LblINVDUPInventarioMenosExistencia", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPNumeroInventario {
+            get {
+                return ResourceManager.GetString("LblINVDUPNumeroInventario", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPNumeroRebajaEscandalloVentas {
+            get {
+                return ResourceManager.GetString("LblINVDUPNumeroRebajaEscandalloVentas", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPNumeroSeparacion {
+            get {
+                return ResourceManager.GetString("LblINVDUPNumeroSeparacion", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPNumeroTotalTraslado {
+            get {
+                return ResourceManager.GetString("LblINVDUPNumeroTotalTraslado", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPParaProducto {
+            get {
+                return ResourceManager.GetString("LblINVDUPParaProducto", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPPedidoNro {
+            get {
+                return ResourceManager.GetString("LblINVDUPPedidoNro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPPuntos {
+            get {
+                return ResourceManager.GetString("LblINVDUPPuntos", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPRebajado {
+            get {
+                return ResourceManager.GetString("LblINVDUPRebajado", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPReversionAjusteNumero {
+            get {
+                return ResourceManager.GetString("LblINVDUPReversionAjusteNumero", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPReversionCompraNro {
+            get {
+                return ResourceManager.GetString("LblINVDUPReversionCompraNro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPReversionTrasladoNro {
+            get {
+                return ResourceManager.GetString("LblINVDUPReversionTrasladoNro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPRevierte {
+            get {
+                return ResourceManager.GetString("LblINVDUPRevierte", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPRevierteA {
+            get {
+                return ResourceManager.GetString("LblINVDUPRevierteA", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPSinImpuestoPrecio {
+            get {
+                return ResourceManager.GetString("LblINVDUPSinImpuestoPrecio", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPTerminal {
+            get {
+                return ResourceManager.GetString("LblINVDUPTerminal", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPTotalFactura {
+            get {
+                return ResourceManager.GetString("LblINVDUPTotalFactura", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPTrasladoNro {
+            get {
+                return ResourceManager.GetString("LblINVDUPTrasladoNro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPUMActualAbbr {
+            get {
+                return ResourceManager.GetString("LblINVDUPUMActualAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPUMNuevaAbbr {
+            get {
+                return ResourceManager.GetString("LblINVDUPUMNuevaAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPValorCosto {
+            get {
+                return ResourceManager.GetString("LblINVDUPValorCosto", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVDUPValorInventario {
+            get {
+                return ResourceManager.GetString("LblINVDUPValorInventario", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVENLTipoCuenta {
+            get {
+                return ResourceManager.GetString("LblINVENLTipoCuenta", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVEntradasAumentos {
+            get {
+                return ResourceManager.GetString("LblINVEntradasAumentos", resourceCulture);
+            }
+        }
         
         internal static string LblINVEPRConsolidarPor {
             get {
@@ -1171,6 +1972,300 @@ namespace Resources {
         internal static string LblINVSOLSolicitadaPor {
             get {
                 return ResourceManager.GetString("LblINVSOLSolicitadaPor", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVSOLSolicitadopor {
+            get {
+                return ResourceManager.GetString("LblINVSOLSolicitadopor", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVSOLSolicitante {
+            get {
+                return ResourceManager.GetString("LblINVSOLSolicitante", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVSOLSolicitudOrdenCompraNro {
+            get {
+                return ResourceManager.GetString("LblINVSOLSolicitudOrdenCompraNro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVSUBFechaMaquina {
+            get {
+                return ResourceManager.GetString("LblINVSUBFechaMaquina", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVSUBObservacion {
+            get {
+                return ResourceManager.GetString("LblINVSUBObservacion", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVSUBOperador {
+            get {
+                return ResourceManager.GetString("LblINVSUBOperador", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVSUBSaldoen {
+            get {
+                return ResourceManager.GetString("LblINVSUBSaldoen", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVSUBTotalCantidad {
+            get {
+                return ResourceManager.GetString("LblINVSUBTotalCantidad", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVSUBTotalImporte {
+            get {
+                return ResourceManager.GetString("LblINVSUBTotalImporte", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVSUBTotalSeccion {
+            get {
+                return ResourceManager.GetString("LblINVSUBTotalSeccion", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVSUBUnidadMedida {
+            get {
+                return ResourceManager.GetString("LblINVSUBUnidadMedida", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVSUNExistenciaActiva {
+            get {
+                return ResourceManager.GetString("LblINVSUNExistenciaActiva", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTMOCategoria {
+            get {
+                return ResourceManager.GetString("LblINVTMOCategoria", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTMOCategoriaMovimiento {
+            get {
+                return ResourceManager.GetString("LblINVTMOCategoriaMovimiento", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTMOReservado {
+            get {
+                return ResourceManager.GetString("LblINVTMOReservado", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTotalAlmacenSeccion {
+            get {
+                return ResourceManager.GetString("LblINVTotalAlmacenSeccion", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTotalConsecutivo {
+            get {
+                return ResourceManager.GetString("LblINVTotalConsecutivo", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTotalTipoMovimiento {
+            get {
+                return ResourceManager.GetString("LblINVTotalTipoMovimiento", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRAAnulados {
+            get {
+                return ResourceManager.GetString("LblINVTRAAnulados", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRAAutomatico {
+            get {
+                return ResourceManager.GetString("LblINVTRAAutomatico", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRACantidadDespachada {
+            get {
+                return ResourceManager.GetString("LblINVTRACantidadDespachada", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRACCGAbbr {
+            get {
+                return ResourceManager.GetString("LblINVTRACCGAbbr", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRACodigoAuxiliar {
+            get {
+                return ResourceManager.GetString("LblINVTRACodigoAuxiliar", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRAComprobanteNro {
+            get {
+                return ResourceManager.GetString("LblINVTRAComprobanteNro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRADescripcionPedido {
+            get {
+                return ResourceManager.GetString("LblINVTRADescripcionPedido", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRADespachado {
+            get {
+                return ResourceManager.GetString("LblINVTRADespachado", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRAEjercicio {
+            get {
+                return ResourceManager.GetString("LblINVTRAEjercicio", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRAEmitidopPor {
+            get {
+                return ResourceManager.GetString("LblINVTRAEmitidopPor", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRAFechaValor {
+            get {
+                return ResourceManager.GetString("LblINVTRAFechaValor", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRAImporteDesgaste {
+            get {
+                return ResourceManager.GetString("LblINVTRAImporteDesgaste", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRAManual {
+            get {
+                return ResourceManager.GetString("LblINVTRAManual", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRAModificar {
+            get {
+                return ResourceManager.GetString("LblINVTRAModificar", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRAMostrar {
+            get {
+                return ResourceManager.GetString("LblINVTRAMostrar", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRAParcial {
+            get {
+                return ResourceManager.GetString("LblINVTRAParcial", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRAPedido {
+            get {
+                return ResourceManager.GetString("LblINVTRAPedido", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRAPendientes {
+            get {
+                return ResourceManager.GetString("LblINVTRAPendientes", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRAPrecioReferencia {
+            get {
+                return ResourceManager.GetString("LblINVTRAPrecioReferencia", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRAProvieneDe {
+            get {
+                return ResourceManager.GetString("LblINVTRAProvieneDe", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRAReversion {
+            get {
+                return ResourceManager.GetString("LblINVTRAReversion", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRAReversionOperaciones {
+            get {
+                return ResourceManager.GetString("LblINVTRAReversionOperaciones", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRARevertir {
+            get {
+                return ResourceManager.GetString("LblINVTRARevertir", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRARevierteTrasladoNro {
+            get {
+                return ResourceManager.GetString("LblINVTRARevierteTrasladoNro", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRASeleccionePedidosDeseados {
+            get {
+                return ResourceManager.GetString("LblINVTRASeleccionePedidosDeseados", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTraslado {
+            get {
+                return ResourceManager.GetString("LblINVTraslado", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTrasladosHoteles {
+            get {
+                return ResourceManager.GetString("LblINVTrasladosHoteles", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRASoloMisOperaciones {
+            get {
+                return ResourceManager.GetString("LblINVTRASoloMisOperaciones", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVTRATipoReversion {
+            get {
+                return ResourceManager.GetString("LblINVTRATipoReversion", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVVentasBarRestaurante {
+            get {
+                return ResourceManager.GetString("LblINVVentasBarRestaurante", resourceCulture);
+            }
+        }
+        
+        internal static string LblINVVentasRestaurante {
+            get {
+                return ResourceManager.GetString("LblINVVentasRestaurante", resourceCulture);
             }
         }
     }
