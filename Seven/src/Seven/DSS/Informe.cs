@@ -84,10 +84,10 @@ namespace Seven.DSS
                 "<OutputFormat>EMF</OutputFormat>" + 
                 "<PageWidth>" + @String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F2}", (pageSettings.IsLandscape ? pageSettings.PaperSize.Height : pageSettings.PaperSize.Width) / 100.0) + "in</PageWidth>" + 
                 "<PageHeight>" + @String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F2}", (pageSettings.IsLandscape ? pageSettings.PaperSize.Width : pageSettings.PaperSize.Height) / 100.0) + "in</PageHeight>" + 
-                "<MarginTop>" + @String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F2}", (double)(pageSettings.Margins.Top / 100.0)) + "in</MarginTop>" + 
-                "<MarginLeft>" + @String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F2}", (double)(pageSettings.Margins.Left / 100.0)) + "in</MarginLeft>" + 
-                "<MarginRight>" + @String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F2}", (double)(pageSettings.Margins.Right / 100.0)) + "in</MarginRight>" +
-                "<MarginBottom>" + @String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F2}", (double)(pageSettings.Margins.Bottom / 100.0)) + "in</MarginBottom>" +
+                "<MarginTop>" + @String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F2}", pageSettings.Margins.Top / 100.0) + "in</MarginTop>" + 
+                "<MarginLeft>" + @String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F2}", pageSettings.Margins.Left / 100.0) + "in</MarginLeft>" + 
+                "<MarginRight>" + @String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F2}", pageSettings.Margins.Right / 100.0) + "in</MarginRight>" +
+                "<MarginBottom>" + @String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F2}", pageSettings.Margins.Bottom / 100.0) + "in</MarginBottom>" +
                 "</DeviceInfo>";
 
             

@@ -116,7 +116,7 @@ namespace Seven.DSS {
                                 // The stored rate is the reciprocal of the looked-up rate. For
                                 // example, a looked-up rate of 36.5 is stored as about 0.0274. It
                                 // is set only together with a default currency.
-                                ThisCache.AccTasa = (float)1 / Logica.ConsultarTasaMonedaAcc(ThisCache.AccEmpresa, ThisCache.AccMoneda,identidad);
+                                ThisCache.AccTasa = 1 / Logica.ConsultarTasaMonedaAcc(ThisCache.AccEmpresa, ThisCache.AccMoneda,identidad);
                             }
                         } catch (Exception) { }
 

@@ -93,7 +93,7 @@ namespace Seven.DSS {
                             // An empty table throws and leaves both values at 0.
                             if (ThisCache.FrontMoneda == 0) {
                                 ThisCache.FrontMoneda = Int32.Parse(tabla.Rows[0]["id_mone"].ToString());
-                                ThisCache.FrontTasa = (float)1 / Logica.ConsultarTasaMonedaFront(ThisCache.FrontMoneda, identidad);
+                                ThisCache.FrontTasa = 1 / Logica.ConsultarTasaMonedaFront(ThisCache.FrontMoneda, identidad);
                             }
                         } catch (Exception) { }
                         try {
