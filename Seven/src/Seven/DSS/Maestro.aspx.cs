@@ -2483,8 +2483,7 @@ namespace Seven.DSS
                     objett.impresora_cheq = impresora_cheq;
                     objett.impresora_fact = impresora_fact;
                     objett.impresora_rec = impresora_rec;
-                    int result = -1;
-                    result = Logica.PutConfiguracionUsuario(objett, id);
+                    int result = Logica.PutConfiguracionUsuario(objett, id);
                     return (result != int.MinValue + 1 ? result.ToString() : L.ERR("LblGENUserNotAuthorized"));
                 }
                 else
@@ -2624,8 +2623,7 @@ namespace Seven.DSS
                     objett.tipo_impresora = Int32.Parse(tipo_impresora);
                     objett.id_papel = Int32.Parse(id_papel);
                     objett.eliminado = (Int32.Parse(Eliminado) == 1 ? true : false);
-                    int result = -1;
-                    result = Logica.PutImpresoras(objett, id);
+                    int result = Logica.PutImpresoras(objett, id);
                     return (result != int.MinValue + 1 ? result.ToString() : L.ERR("LblGENUserNotAuthorized"));
                 }
                 else
