@@ -58,14 +58,14 @@ namespace Seven.DSS
         {
             try
             {
-                string DefaultC = "";
+                string UsrC = "";
                 string UserC = "";
                 string DataS = "";
                 string IpS = "";
 
                 if (Request.Cookies[Parametros.COOKIE_USR] != null)
                 {
-                    DefaultC = Request.Cookies[Parametros.COOKIE_USR].Value;
+                    UsrC = Request.Cookies[Parametros.COOKIE_USR].Value;
                 }
                 if (Request.Cookies[Parametros.COOKIE_NOM] != null)
                 {
@@ -84,16 +84,16 @@ namespace Seven.DSS
                     // The identity is built from the decrypted cookies before the session check.
                     // Missing or undecryptable cookies throw here and end in the outer handler,
                     // which redirects to Inicio.aspx?m=1 rather than m=3.
-                    Identidad Ident = new Identidad(int.Parse(Enigma.Desencriptar(DefaultC)), Enigma.Desencriptar(UserC), int.Parse(Enigma.Desencriptar(DataS)), Request.ServerVariables["REMOTE_ADDR"]);
+                    Identidad Ident = new Identidad(int.Parse(Enigma.Desencriptar(UsrC)), Enigma.Desencriptar(UserC), int.Parse(Enigma.Desencriptar(DataS)), Request.ServerVariables["REMOTE_ADDR"]);
 
                     // 100003 is passed as-is to the session check.
-                    if (Seguridad.VerificarSesion(DefaultC, UserC, 100003, DataS, IpS))
+                    if (Seguridad.VerificarSesion(UsrC, UserC, 100003, DataS, IpS))
                     {
-                        Cache Cache = MainCache.GetCache(int.Parse(Globals.Enigma.Desencriptar(DefaultC)));
+                        Cache Cache = MainCache.GetCache(int.Parse(Globals.Enigma.Desencriptar(UsrC)));
 
                         // The same cookie values are written back with a fresh expiry, which
                         // extends the session on every page view.
-                        Response.Cookies[Parametros.COOKIE_USR].Value = DefaultC;
+                        Response.Cookies[Parametros.COOKIE_USR].Value = UsrC;
                         Response.Cookies[Parametros.COOKIE_NOM].Value = UserC;
                         Response.Cookies[Parametros.COOKIE_DAT].Value = DataS;
 

@@ -84,7 +84,7 @@ namespace Seven.DSS
                         Response.Cookies[Seven.DSS.Globals.Parametros.COOKIE_NOM].Expires = Seguridad.TiempoSesion();
                         Response.Cookies[Seven.DSS.Globals.Parametros.COOKIE_DAT].Expires = Seguridad.TiempoSesion();
 
-                        DataTable Fn;
+                        DataTable TablaMonedas;
 
                         // SetLanguage issues a non-ending redirect, so the rest of this method
                         // still runs for this request. An unparsable gl value is ignored.
@@ -131,7 +131,7 @@ namespace Seven.DSS
 
                         // The currency list is read once and reused below to resolve the currency
                         // code for the title.
-                        Fn = Logica.ConsultarComboSevenFrontMonedas(I);
+                        TablaMonedas = Logica.ConsultarComboSevenFrontMonedas(I);
                         try
                         {
                             // When no currency is chosen yet, the first row becomes the default.
@@ -140,7 +140,7 @@ namespace Seven.DSS
                             // catch and leaves the cache as it was.
                             if (C.FrontMoneda == 0)
                             {
-                                C.FrontMoneda = int.Parse(Fn.Rows[0]["id_mone"].ToString());
+                                C.FrontMoneda = int.Parse(TablaMonedas.Rows[0]["id_mone"].ToString());
                                 C.FrontTasa = (1 / Logica.ConsultarTasaMonedaFront(C.FrontMoneda, I));
                             }
                         }
@@ -194,7 +194,7 @@ namespace Seven.DSS
                             {
                                 // The currency code is shown in parentheses, for example " (USD)".
                                 // It stays empty if the id is not in the list.
-                                foreach (System.Data.DataRow Dr in Fn.Rows)
+                                foreach (System.Data.DataRow Dr in TablaMonedas.Rows)
                                 {
                                     if (int.Parse(Dr["id_mone"].ToString()) == C.FrontMoneda) { Moneda = " (" + Dr["cod_mone"].ToString() + ")"; }
                                 }
@@ -204,11 +204,11 @@ namespace Seven.DSS
                             Usuario = "Todos";
                             if (C.FrontUsuario > 0)
                             {
-                                foreach (DataRow Ba in Logica.GetUsuariosFront(I).Rows)
+                                foreach (DataRow FilaUsuario in Logica.GetUsuariosFront(I).Rows)
                                 {
-                                    if (int.Parse(Ba["id_oper"].ToString()) == C.FrontUsuario)
+                                    if (int.Parse(FilaUsuario["id_oper"].ToString()) == C.FrontUsuario)
                                     {
-                                        Usuario = ((Ba["nombre"].ToString()).TrimEnd());
+                                        Usuario = ((FilaUsuario["nombre"].ToString()).TrimEnd());
                                     }
                                 }
                             }

@@ -2266,16 +2266,16 @@ namespace Seven.DSS
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
                     DataTable ds = Logica.GetTipoHabitacionesCombo(id);
-                    DataTable e2m = new DataTable();
-                    e2m.Columns.Add(new DataColumn("tipo_hab"));
+                    DataTable codigos = new DataTable();
+                    codigos.Columns.Add(new DataColumn("tipo_hab"));
 
                     foreach (DataRow row in ds.Rows)
                     {
-                        DataRow Newrow = e2m.NewRow();
+                        DataRow Newrow = codigos.NewRow();
                         Newrow["tipo_hab"] = row["tipo_hab"].ToString().Trim();
-                        e2m.Rows.Add(Newrow);
+                        codigos.Rows.Add(Newrow);
                     }
-                    return jqGridGenie.DataTableToJQGridJSON(e2m);
+                    return jqGridGenie.DataTableToJQGridJSON(codigos);
                 }
                 else
                 {
@@ -2333,18 +2333,18 @@ namespace Seven.DSS
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
                     DataTable ds = Logica.GetTipoHabitacionesCombo(id);
-                    DataTable e2m = new DataTable();
-                    e2m.Columns.Add(new DataColumn("id_thab"));
-                    e2m.Columns.Add(new DataColumn("tipo_hab"));
+                    DataTable codigos = new DataTable();
+                    codigos.Columns.Add(new DataColumn("id_thab"));
+                    codigos.Columns.Add(new DataColumn("tipo_hab"));
 
                     foreach (DataRow row in ds.Rows)
                     {
-                        DataRow Newrow = e2m.NewRow();
+                        DataRow Newrow = codigos.NewRow();
                         Newrow["id_thab"] = row["id_thab"];
                         Newrow["tipo_hab"] = row["tipo_hab"].ToString().Trim();
-                        e2m.Rows.Add(Newrow);
+                        codigos.Rows.Add(Newrow);
                     }
-                    return jqGridGenie.DataTableToJQGridJSON(e2m);
+                    return jqGridGenie.DataTableToJQGridJSON(codigos);
                 }
                 else
                 {
@@ -2406,16 +2406,16 @@ namespace Seven.DSS
                 {
                     DataTable ds = Logica.GetTipoCobrosCombo(0, 0, id);
 
-                    DataTable e2m = new DataTable();
-                    e2m.Columns.Add(new DataColumn("cod_tcob"));
+                    DataTable codigos = new DataTable();
+                    codigos.Columns.Add(new DataColumn("cod_tcob"));
 
                     foreach (DataRow row in ds.Rows)
                     {
-                        DataRow Newrow = e2m.NewRow();
+                        DataRow Newrow = codigos.NewRow();
                         Newrow["cod_tcob"] = row["cod_tcob"].ToString().Trim();
-                        e2m.Rows.Add(Newrow);
+                        codigos.Rows.Add(Newrow);
                     }
-                    return jqGridGenie.DataTableToJQGridJSON(e2m);
+                    return jqGridGenie.DataTableToJQGridJSON(codigos);
                 }
                 else
                 {

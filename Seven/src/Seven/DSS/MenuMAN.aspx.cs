@@ -54,7 +54,7 @@ namespace Seven.DSS
 
                 // Each value stays empty when its cookie is absent, so VerificarSesion receives
                 // empty strings rather than null.
-                String Uid = String.Empty, Uname = String.Empty, Udef = String.Empty, Uala = String.Empty;
+                String Uid = String.Empty, Uname = String.Empty, Udat = String.Empty, Uip = String.Empty;
 
                 //Recuperar Cookies
                 if (Request.Cookies[Parametros.COOKIE_USR] != null)
@@ -67,14 +67,14 @@ namespace Seven.DSS
                 }
                 if (Request.Cookies[Parametros.COOKIE_DAT] != null)
                 {
-                    Udef = Request.Cookies[Parametros.COOKIE_DAT].Value;
+                    Udat = Request.Cookies[Parametros.COOKIE_DAT].Value;
                 }
 
                 #endregion
 
                 // The client address is encrypted to match the form in which it is checked along
                 // with the session cookies.
-                Uala = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
+                Uip = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
 
                 // A value other than 1 means the management module is switched off, and every user
                 // is sent to the error page.
@@ -82,19 +82,19 @@ namespace Seven.DSS
 
                 if (Activo == 1)
                 {
-                    if (Seguridad.VerificarSesion(Uid, Uname, 1, Udef, Uala))
+                    if (Seguridad.VerificarSesion(Uid, Uname, 1, Udat, Uip))
                     {
 
                         // The cookie values are decrypted only after VerificarSesion accepts them;
                         // int.Parse throws if a decrypted id is not numeric, and the catch then
                         // sends the user back to the start page.
-                        Identidad iden = new Identidad(int.Parse(Enigma.Desencriptar(Uid)), Enigma.Desencriptar(Uname), int.Parse(Enigma.Desencriptar(Udef)), Request.ServerVariables["REMOTE_ADDR"]);
+                        Identidad iden = new Identidad(int.Parse(Enigma.Desencriptar(Uid)), Enigma.Desencriptar(Uname), int.Parse(Enigma.Desencriptar(Udat)), Request.ServerVariables["REMOTE_ADDR"]);
 
                         // Writing the cookies again with a new expiry gives a sliding session:
                         // every page load pushes the timeout forward.
                         Response.Cookies[Parametros.COOKIE_USR].Value = Uid;
                         Response.Cookies[Parametros.COOKIE_NOM].Value = Uname;
-                        Response.Cookies[Parametros.COOKIE_DAT].Value = Udef;
+                        Response.Cookies[Parametros.COOKIE_DAT].Value = Udat;
                         Response.Cookies[Parametros.COOKIE_USR].Expires = Seven.DSS.Business.Seguridad.TiempoSesion();
                         Response.Cookies[Parametros.COOKIE_NOM].Expires = Seven.DSS.Business.Seguridad.TiempoSesion();
                         Response.Cookies[Parametros.COOKIE_DAT].Expires = Seven.DSS.Business.Seguridad.TiempoSesion();

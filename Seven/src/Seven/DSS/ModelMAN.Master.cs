@@ -41,7 +41,7 @@ namespace Seven.DSS
             #region Verificación de Sesión
             #region Recuperación de Cookies
 
-            String Uid = String.Empty, Uname = String.Empty, Udef = String.Empty, Uala = String.Empty;
+            String Uid = String.Empty, Uname = String.Empty, Udat = String.Empty, Uip = String.Empty;
 
             //Recuperar Cookies
             if (Request.Cookies[Parametros.COOKIE_USR] != null)
@@ -54,12 +54,12 @@ namespace Seven.DSS
             }
             if (Request.Cookies[Parametros.COOKIE_DAT] != null)
             {
-                Udef = Request.Cookies[Parametros.COOKIE_DAT].Value;
+                Udat = Request.Cookies[Parametros.COOKIE_DAT].Value;
             }
 
             #endregion
 
-            Uala = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
+            Uip = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
 
             int Activo = Seguridad.CargarConfiguracionManagement();
 
@@ -67,10 +67,10 @@ namespace Seven.DSS
             {
                 // A rejected session redirects with true, which ends the response, unlike the
                 // other redirects in this handler.
-                if (Seguridad.VerificarSesion(Uid, Uname, 1, Udef, Uala))
+                if (Seguridad.VerificarSesion(Uid, Uname, 1, Udat, Uip))
                 {
                     
-                    Identidad iden = new Identidad(int.Parse(Enigma.Desencriptar(Uid)), Enigma.Desencriptar(Uname), int.Parse(Enigma.Desencriptar(Udef)), Request.ServerVariables["REMOTE_ADDR"]);
+                    Identidad iden = new Identidad(int.Parse(Enigma.Desencriptar(Uid)), Enigma.Desencriptar(Uname), int.Parse(Enigma.Desencriptar(Udat)), Request.ServerVariables["REMOTE_ADDR"]);
                    
                     System.Collections.Specialized.NameValueCollection Controles = Request.Form;
                     // Posted accordion settings come as numbered fields hidAcco0, hidAcco1 and so

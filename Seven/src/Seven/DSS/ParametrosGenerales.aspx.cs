@@ -47,16 +47,16 @@ namespace Seven.DSS
         protected void Page_Load(object sender, EventArgs e)
         {
             // This flag is never changed, so the catch below always redirects to Inicio.aspx?m=1.
-            bool TintoDelVerano=true;
+            bool RedirigirAInicio=true;
             try
             {
-                string Neg = "";
+                string Usr = "";
                 string Nom = "";
                 string Dat = "";
                 string Dir = "";
                 if (Request.Cookies[Parametros.COOKIE_USR] != null)
                 {
-                    Neg = Request.Cookies[Parametros.COOKIE_USR].Value;
+                    Usr = Request.Cookies[Parametros.COOKIE_USR].Value;
                 }
                 if (Request.Cookies[Parametros.COOKIE_NOM] != null)
                 {
@@ -72,11 +72,11 @@ namespace Seven.DSS
                 {
                     // 100500 is passed where the master pages pass 1. Failing this check sends the
                     // user to Inicio, not Login.
-                    if (Seguridad.VerificarSesion(Neg, Nom, 100500, Dat, Dir))
+                    if (Seguridad.VerificarSesion(Usr, Nom, 100500, Dat, Dir))
                     {
-                        Identidad IdenUser = new Identidad(int.Parse(Enigma.Desencriptar(Neg)), Enigma.Desencriptar(Nom), int.Parse(Enigma.Desencriptar(Dat)), Request.ServerVariables["REMOTE_ADDR"]);
+                        Identidad IdenUser = new Identidad(int.Parse(Enigma.Desencriptar(Usr)), Enigma.Desencriptar(Nom), int.Parse(Enigma.Desencriptar(Dat)), Request.ServerVariables["REMOTE_ADDR"]);
                         //Se actualiza las cookies
-                        Response.Cookies[Parametros.COOKIE_USR].Value = Neg;
+                        Response.Cookies[Parametros.COOKIE_USR].Value = Usr;
                         // Cookie values are written back unchanged. Only the expiry is renewed
                         // with TiempoSesion, which extends the session on each visit.
                         Response.Cookies[Parametros.COOKIE_NOM].Value = Nom;
@@ -222,7 +222,7 @@ namespace Seven.DSS
                 {
                 }
 
-                if (!TintoDelVerano)
+                if (!RedirigirAInicio)
                 {
                     Response.Redirect("ParametrosGenerales.aspx?m=10", false);
                 }

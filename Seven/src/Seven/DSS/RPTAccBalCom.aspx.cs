@@ -204,12 +204,12 @@ namespace Seven.DSS
             aCookie.Value = Parametros.GetLanguage(iLanguage);
             Response.SetCookie(aCookie);
 
-            String tru = System.Web.HttpContext.Current.Request.Url.ToString();
-            if (tru.Contains("?"))
+            String url = System.Web.HttpContext.Current.Request.Url.ToString();
+            if (url.Contains("?"))
             {
-                tru = tru.Substring(0, tru.IndexOf("?"));
+                url = url.Substring(0, url.IndexOf("?"));
             }
-            Response.Redirect(tru, false);
+            Response.Redirect(url, false);
         }
 
         public void Localize()

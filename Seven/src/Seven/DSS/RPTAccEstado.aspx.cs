@@ -32,28 +32,28 @@ namespace Seven.DSS {
             try {
                 // Each value stays empty when its cookie is absent. An empty value then fails to
                 // parse below and lands in the outer catch, which redirects to the start page.
-                String First_Value = "", Second_Value = "", Third_Value = "", Remote_User = "";
-                if (Request.Cookies[Parametros.COOKIE_USR] != null) First_Value = Request.Cookies[Parametros.COOKIE_USR].Value;
-                if (Request.Cookies[Parametros.COOKIE_NOM] != null) Second_Value = Request.Cookies[Parametros.COOKIE_NOM].Value;
-                if (Request.Cookies[Parametros.COOKIE_DAT] != null) Third_Value = Request.Cookies[Parametros.COOKIE_DAT].Value;
+                String Usuario = "", Nombre = "", Datos = "", IP = "";
+                if (Request.Cookies[Parametros.COOKIE_USR] != null) Usuario = Request.Cookies[Parametros.COOKIE_USR].Value;
+                if (Request.Cookies[Parametros.COOKIE_NOM] != null) Nombre = Request.Cookies[Parametros.COOKIE_NOM].Value;
+                if (Request.Cookies[Parametros.COOKIE_DAT] != null) Datos = Request.Cookies[Parametros.COOKIE_DAT].Value;
                 // The client address is encrypted so it can be compared with the encrypted values
                 // stored for the session.
-                Remote_User = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
+                IP = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
                 if (Seguridad.CargarConfiguracionManagement() == 1) {
                     // The user id and the third value must decrypt to integers; otherwise
                     // Int32.Parse throws and the outer catch handles the request.
-                    Identidad identidad = new Identidad(Int32.Parse(Enigma.Desencriptar(First_Value)), Enigma.Desencriptar(Second_Value), Int32.Parse(Enigma.Desencriptar(Third_Value)), Request.ServerVariables["REMOTE_ADDR"]);
+                    Identidad identidad = new Identidad(Int32.Parse(Enigma.Desencriptar(Usuario)), Enigma.Desencriptar(Nombre), Int32.Parse(Enigma.Desencriptar(Datos)), Request.ServerVariables["REMOTE_ADDR"]);
                     // 100001 is the code this page passes to the session check; each report page
                     // passes its own.
-                    if (Seguridad.VerificarSesion(First_Value, Second_Value, 100001, Third_Value, Remote_User)) {
+                    if (Seguridad.VerificarSesion(Usuario, Nombre, 100001, Datos, IP)) {
                         // The per-user cache is keyed by the decrypted user id and holds the
                         // selections that persist between requests.
-                        Cache ThisCache = MainCache.GetCache(Int32.Parse(Enigma.Desencriptar(First_Value)));
+                        Cache ThisCache = MainCache.GetCache(Int32.Parse(Enigma.Desencriptar(Usuario)));
                         // Writing the same values back with a fresh expiry gives a sliding session
                         // that lasts as long as pages keep loading.
-                        Response.Cookies[Parametros.COOKIE_USR].Value = First_Value;
-                        Response.Cookies[Parametros.COOKIE_NOM].Value = Second_Value;
-                        Response.Cookies[Parametros.COOKIE_DAT].Value = Third_Value;
+                        Response.Cookies[Parametros.COOKIE_USR].Value = Usuario;
+                        Response.Cookies[Parametros.COOKIE_NOM].Value = Nombre;
+                        Response.Cookies[Parametros.COOKIE_DAT].Value = Datos;
                         Response.Cookies[Parametros.COOKIE_USR].Expires = Seguridad.TiempoSesion();
                         Response.Cookies[Parametros.COOKIE_NOM].Expires = Seguridad.TiempoSesion();
                         Response.Cookies[Parametros.COOKIE_DAT].Expires = Seguridad.TiempoSesion();

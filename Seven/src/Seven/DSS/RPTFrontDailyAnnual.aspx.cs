@@ -37,25 +37,25 @@ namespace Seven.DSS
             try
             {
                 String Usuario = "";
-                String Clave = "";
+                String Nombre = "";
                 String Dsource = "";
                 String cIP = "";
                 if (Request.Cookies[Parametros.COOKIE_USR] != null) { Usuario = Request.Cookies[Parametros.COOKIE_USR].Value; }
-                if (Request.Cookies[Parametros.COOKIE_NOM] != null) { Clave = Request.Cookies[Parametros.COOKIE_NOM].Value; }
+                if (Request.Cookies[Parametros.COOKIE_NOM] != null) { Nombre = Request.Cookies[Parametros.COOKIE_NOM].Value; }
                 if (Request.Cookies[Parametros.COOKIE_DAT] != null) { Dsource = Request.Cookies[Parametros.COOKIE_DAT].Value; }
                 cIP = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
 
 
                 if (Seguridad.CargarConfiguracionManagement() == 1)
                 {
-                    Identidad usuario = new Identidad(Int32.Parse(Enigma.Desencriptar(Usuario)), Enigma.Desencriptar(Clave),
+                    Identidad usuario = new Identidad(Int32.Parse(Enigma.Desencriptar(Usuario)), Enigma.Desencriptar(Nombre),
                         Int32.Parse(Enigma.Desencriptar(Dsource)), Request.ServerVariables["REMOTE_ADDR"]);
 
-                    if (Seguridad.VerificarSesion(Usuario, Clave, 100103, Dsource, cIP))
+                    if (Seguridad.VerificarSesion(Usuario, Nombre, 100103, Dsource, cIP))
                     {
                         Seven.DSS.Objects.Cache cache = MainCache.GetCache(Int32.Parse(Enigma.Desencriptar(Usuario)));
                         Response.Cookies[Parametros.COOKIE_USR].Value = Usuario;
-                        Response.Cookies[Parametros.COOKIE_NOM].Value = Clave;
+                        Response.Cookies[Parametros.COOKIE_NOM].Value = Nombre;
                         Response.Cookies[Parametros.COOKIE_DAT].Value = Dsource;
                         Response.Cookies[Parametros.COOKIE_USR].Expires = Seguridad.TiempoSesion();
                         Response.Cookies[Parametros.COOKIE_NOM].Expires = Seguridad.TiempoSesion();

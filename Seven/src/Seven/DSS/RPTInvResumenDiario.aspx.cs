@@ -43,7 +43,7 @@ namespace Seven.DSS
 
                 String Usr_Id = "";
                 String Usr_Nombre = "";
-                String IdTipoUsuario = "";
+                String Usr_Datos = "";
                 String UsrIP = "";
 
                 if (Request.Cookies[Parametros.COOKIE_USR] != null)
@@ -56,15 +56,15 @@ namespace Seven.DSS
                 }
                 if (Request.Cookies[Parametros.COOKIE_DAT] != null)
                 {
-                    IdTipoUsuario = Request.Cookies[Parametros.COOKIE_DAT].Value;
+                    Usr_Datos = Request.Cookies[Parametros.COOKIE_DAT].Value;
                 }
                 // The session check gets the encrypted address; Identidad gets the plain one.
                 UsrIP = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
                 if (Seguridad.CargarConfiguracionManagement() == 1)
                 {
-                    Identidad IdUsr = new Identidad(Int32.Parse(Enigma.Desencriptar(Usr_Id)), Enigma.Desencriptar(Usr_Nombre), Int32.Parse(Enigma.Desencriptar(IdTipoUsuario)), Request.ServerVariables["REMOTE_ADDR"].ToString());
+                    Identidad IdUsr = new Identidad(Int32.Parse(Enigma.Desencriptar(Usr_Id)), Enigma.Desencriptar(Usr_Nombre), Int32.Parse(Enigma.Desencriptar(Usr_Datos)), Request.ServerVariables["REMOTE_ADDR"].ToString());
                     // 100210 is this page's code for the session check.
-                    if (Seguridad.VerificarSesion(Usr_Id, Usr_Nombre, 100210, IdTipoUsuario, UsrIP))
+                    if (Seguridad.VerificarSesion(Usr_Id, Usr_Nombre, 100210, Usr_Datos, UsrIP))
                     {
                         Cache objCache = MainCache.GetCache(Int32.Parse(Enigma.Desencriptar(Usr_Id)));
 
@@ -72,7 +72,7 @@ namespace Seven.DSS
                         // allowed load.
                         Response.Cookies[Parametros.COOKIE_USR].Value = Usr_Id;
                         Response.Cookies[Parametros.COOKIE_NOM].Value = Usr_Nombre;
-                        Response.Cookies[Parametros.COOKIE_DAT].Value = IdTipoUsuario;
+                        Response.Cookies[Parametros.COOKIE_DAT].Value = Usr_Datos;
                         Response.Cookies[Parametros.COOKIE_USR].Expires = Seguridad.TiempoSesion();
                         Response.Cookies[Parametros.COOKIE_NOM].Expires = Seguridad.TiempoSesion();
                         Response.Cookies[Parametros.COOKIE_DAT].Expires = Seguridad.TiempoSesion();

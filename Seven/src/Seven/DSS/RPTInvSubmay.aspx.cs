@@ -26,21 +26,21 @@ namespace Seven.DSS {
         /// </summary>
         protected void Page_Load(object sender, EventArgs e) {
             try {
-                String First_Value = "", Second_Value = "", Third_Value = "", Remote_User = "";
-                if (Request.Cookies[Parametros.COOKIE_USR] != null) First_Value = Request.Cookies[Parametros.COOKIE_USR].Value;
-                if (Request.Cookies[Parametros.COOKIE_NOM] != null) Second_Value = Request.Cookies[Parametros.COOKIE_NOM].Value;
-                if (Request.Cookies[Parametros.COOKIE_DAT] != null) Third_Value = Request.Cookies[Parametros.COOKIE_DAT].Value;
-                Remote_User = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
+                String Usuario = "", Nombre = "", Datos = "", IP = "";
+                if (Request.Cookies[Parametros.COOKIE_USR] != null) Usuario = Request.Cookies[Parametros.COOKIE_USR].Value;
+                if (Request.Cookies[Parametros.COOKIE_NOM] != null) Nombre = Request.Cookies[Parametros.COOKIE_NOM].Value;
+                if (Request.Cookies[Parametros.COOKIE_DAT] != null) Datos = Request.Cookies[Parametros.COOKIE_DAT].Value;
+                IP = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
                 if (Seguridad.CargarConfiguracionManagement() == 1) {
-                    Identidad identidad = new Identidad(Int32.Parse(Enigma.Desencriptar(First_Value)), Enigma.Desencriptar(Second_Value), Int32.Parse(Enigma.Desencriptar(Third_Value)), Request.ServerVariables["REMOTE_ADDR"]);
+                    Identidad identidad = new Identidad(Int32.Parse(Enigma.Desencriptar(Usuario)), Enigma.Desencriptar(Nombre), Int32.Parse(Enigma.Desencriptar(Datos)), Request.ServerVariables["REMOTE_ADDR"]);
                     // 100202 is the code this page passes to the session check.
-                    if (Seguridad.VerificarSesion(First_Value, Second_Value, 100202, Third_Value, Remote_User)) {
-                        Cache ThisCache = MainCache.GetCache(Int32.Parse(Enigma.Desencriptar(First_Value)));
+                    if (Seguridad.VerificarSesion(Usuario, Nombre, 100202, Datos, IP)) {
+                        Cache ThisCache = MainCache.GetCache(Int32.Parse(Enigma.Desencriptar(Usuario)));
                         // The cookies are renewed with a fresh expiry so the session slides
                         // forward.
-                        Response.Cookies[Parametros.COOKIE_USR].Value = First_Value;
-                        Response.Cookies[Parametros.COOKIE_NOM].Value = Second_Value;
-                        Response.Cookies[Parametros.COOKIE_DAT].Value = Third_Value;
+                        Response.Cookies[Parametros.COOKIE_USR].Value = Usuario;
+                        Response.Cookies[Parametros.COOKIE_NOM].Value = Nombre;
+                        Response.Cookies[Parametros.COOKIE_DAT].Value = Datos;
                         Response.Cookies[Parametros.COOKIE_USR].Expires = Seguridad.TiempoSesion();
                         Response.Cookies[Parametros.COOKIE_NOM].Expires = Seguridad.TiempoSesion();
                         Response.Cookies[Parametros.COOKIE_DAT].Expires = Seguridad.TiempoSesion();

@@ -160,8 +160,8 @@ namespace Seven.DSS
                     exc.ThreadName = string.Empty;
                     exc.Message = ex.ToString();
 
-                    Logica L = new Logica();
-                    L.DataBaseLogError(exc);
+                    Logica logica = new Logica();
+                    logica.DataBaseLogError(exc);
                 }
                 catch { }
 
@@ -230,8 +230,8 @@ namespace Seven.DSS
                     exc.ThreadName = string.Empty;
                     exc.Message = ex.ToString();
 
-                    Logica L = new Logica();
-                    L.DataBaseLogError(exc);
+                    Logica logica = new Logica();
+                    logica.DataBaseLogError(exc);
                 }
                 catch { }
             }

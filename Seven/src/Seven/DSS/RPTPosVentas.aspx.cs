@@ -145,8 +145,8 @@ namespace Seven.DSS
                     exc.ThreadName = string.Empty;
                     exc.Message = ex.ToString();
 
-                    Logica L = new Logica();
-                    L.DataBaseLogError(exc);
+                    Logica logica = new Logica();
+                    logica.DataBaseLogError(exc);
                 }
                 catch { }
 
@@ -211,8 +211,8 @@ namespace Seven.DSS
                     exc.ThreadName = string.Empty;
                     exc.Message = ex.ToString();
 
-                    Logica L = new Logica();
-                    L.DataBaseLogError(exc);
+                    Logica logica = new Logica();
+                    logica.DataBaseLogError(exc);
                 }
                 catch { }
             }

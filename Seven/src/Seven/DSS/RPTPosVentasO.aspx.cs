@@ -198,8 +198,8 @@ namespace Seven.DSS
                     exc.ThreadName = string.Empty;
                     exc.Message = ex.ToString();
 
-                    Logica L = new Logica();
-                    L.DataBaseLogError(exc);
+                    Logica logica = new Logica();
+                    logica.DataBaseLogError(exc);
                 }
                 catch { }
 
@@ -269,8 +269,8 @@ namespace Seven.DSS
                     exc.ThreadName = string.Empty;
                     exc.Message = ex.ToString();
 
-                    Logica L = new Logica();
-                    L.DataBaseLogError(exc);
+                    Logica logica = new Logica();
+                    logica.DataBaseLogError(exc);
                 }
                 catch { }
             }
