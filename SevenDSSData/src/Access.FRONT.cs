@@ -21,11 +21,10 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataTable m_resultados = new System.Data.DataTable();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
                 // The using block disposes the connection even when Fill throws, so the explicit
                 // Close further down is only reached on success and the connection is still
                 // released on failure.
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     SqlCommand SQLComm = new SqlCommand("SELECT * FROM HOTERLOR");
                     SqlDataAdapter SQLAdap = new SqlDataAdapter();
@@ -58,8 +57,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataTable m_resultados = new System.Data.DataTable();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     // Only two columns come back, id_cardex and clave_cardex. A screen that binds
                     // this table can only use those two names.
@@ -90,8 +88,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataTable m_resultados = new System.Data.DataTable();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     // With SQL Server's default null handling, + gives NULL when siglas or
                     // nombre_empresa is NULL, so that row shows an empty label. A company with
@@ -123,8 +120,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataTable m_resultados = new System.Data.DataTable();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     // The inner join drops HOTECARD rows with no HOTECARP row, and it lists an
                     // id_cardex once for each matching HOTECARP row. The table prefix is needed on
@@ -155,8 +151,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataTable m_resultados = new System.Data.DataTable();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     SqlCommand SQLComm = new SqlCommand("SELECT * FROM SICLAMON WHERE eliminado = 0 ORDER BY cod_mone");
                     SqlDataAdapter SQLAdap = new SqlDataAdapter();
@@ -184,8 +179,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataTable m_resultados = new System.Data.DataTable();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     SqlCommand SQLComm = new SqlCommand("SELECT * FROM SICLAMON ORDER BY cod_mone");
                     SqlDataAdapter SQLAdap = new SqlDataAdapter();
@@ -215,8 +209,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataTable m_resultados = new System.Data.DataTable();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     SqlCommand SQLComm = new SqlCommand("SELECT * FROM HCRETARJ WHERE eliminado = 0 ORDER BY num_tarj");
                     SqlDataAdapter SQLAdap = new SqlDataAdapter();
@@ -243,8 +236,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataTable m_resultados = new System.Data.DataTable();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     SqlCommand SQLComm = new SqlCommand("SELECT * FROM HCRETARJ WHERE eliminado = 0 ORDER BY num_tarj DESC");
                     SqlDataAdapter SQLAdap = new SqlDataAdapter();
@@ -272,8 +264,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataTable m_resultados = new System.Data.DataTable();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     // The eliminado test is on fe, the folio, not on the type, so a folio whose
                     // type row is deleted is still listed.
@@ -299,8 +290,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataTable m_resultados = new System.Data.DataTable();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     SqlCommand SQLComm = new SqlCommand("SELECT fe.* FROM HCRETARJ fe INNER JOIN HCRETIPO tp ON fe.id_tipo = tp.id_tipo WHERE fe.eliminado = 0 AND tp.cuenta_casa = 0 ORDER BY fe.num_tarj DESC");
                     SqlDataAdapter SQLAdap = new SqlDataAdapter();
@@ -327,8 +317,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataTable m_resultados = new System.Data.DataTable();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     SqlCommand SQLComm = new SqlCommand("SELECT * FROM HCRETARJ ORDER BY num_tarj");
                     SqlDataAdapter SQLAdap = new SqlDataAdapter();
@@ -352,8 +341,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataTable m_resultados = new System.Data.DataTable();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     SqlCommand SQLComm = new SqlCommand("SELECT * FROM HCRETARJ ORDER BY num_tarj DESC");
                     SqlDataAdapter SQLAdap = new SqlDataAdapter();
@@ -380,8 +368,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataTable m_resultados = new System.Data.DataTable();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     SqlCommand SQLComm = new SqlCommand("SELECT fe.* FROM HCRETARJ fe INNER JOIN HCRETIPO tp ON fe.id_tipo = tp.id_tipo WHERE tp.cuenta_casa = 0 ORDER BY fe.num_tarj");
                     SqlDataAdapter SQLAdap = new SqlDataAdapter();
@@ -405,8 +392,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataTable m_resultados = new System.Data.DataTable();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     SqlCommand SQLComm = new SqlCommand("SELECT fe.* FROM HCRETARJ fe INNER JOIN HCRETIPO tp ON fe.id_tipo = tp.id_tipo WHERE tp.cuenta_casa = 0 ORDER BY fe.num_tarj DESC");
                     SqlDataAdapter SQLAdap = new SqlDataAdapter();
@@ -435,8 +421,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataSet m_resultados = new System.Data.DataSet();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     // EXEC passes these arguments by position, so this list must match the
                     // procedure's parameter order exactly. A new filter has to go in this string
@@ -535,8 +520,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataTable m_resultados = new System.Data.DataTable();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     // The order is positional here too. vFil_id_tarj and vFil_id_tarj2 are the two
                     // ends of the id_tarj filter.
@@ -572,8 +556,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataSet m_resultados = new System.Data.DataSet();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     // The arguments are positional, and Fil_ckin_anulado and Fil_salidas_hotelera
                     // are flags with no value beside them. The argument order must match the
@@ -630,8 +613,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataSet m_resultados = new System.Data.DataSet();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     // The arguments are positional, so their order must match the procedure.
                     SqlCommand SQLComm = new SqlCommand("EXEC [WFDK_HISTRepitentes_GetInfo] @Modo, @Fil_nombre, @Fil_perfil, @Fil_pasaporte, @Fil_fecha_ent, @vFil_fecha_ent, @vFil_fecha_ent2, @Fil_fecha_sal, @vFil_fecha_sal, @vFil_fecha_sal2, @Fil_estancias, @vFil_estancias");
@@ -674,8 +656,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataSet m_resultados = new System.Data.DataSet();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     SqlCommand SQLComm = new SqlCommand("EXEC [DSS_FRONT_NoShows] @fec_ini, @fec_fin");
                     SQLComm.Parameters.Add("@fec_ini", SqlDbType.Date).Value = fec_ini;
@@ -831,8 +812,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataTable m_resultados = new System.Data.DataTable();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     SqlCommand SQLComm = new SqlCommand(Consulta);
                     SqlDataAdapter SQLAdap = new SqlDataAdapter();
@@ -860,8 +840,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataTable m_resultados = new System.Data.DataTable();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     SqlCommand SQLComm = new SqlCommand("EXEC [WFDK_TipoCobro_GetCombo] @Modo, @id_mone");
                     SQLComm.Parameters.Add("@Modo", SqlDbType.Int).Value = Modo;
@@ -891,8 +870,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataSet m_resultados = new System.Data.DataSet();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     SqlCommand SQLComm = new SqlCommand("EXEC [DSS_FRONT_PlazosPrepagos] @Modo, @FecIni, @FecFin, @id_agen, @id_merc, @id_cont, @incl_pend, @incl_pend_hist");
                     SQLComm.Parameters.Add("@Modo", SqlDbType.Int).Value = Modo;
@@ -929,8 +907,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataSet m_resultados = new System.Data.DataSet();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     SqlCommand SQLComm = new SqlCommand("EXEC [DSS_FRONT_EstadisticasExplotacion] @fecha_desde, @fecha_hasta, @orden, @id_mone, @tasa, @Fil_id_agen, @vFil_id_agen, @Fil_id_merc, @vFil_id_merc, @Fil_id_thab, @vFil_id_thab, @Fil_id_uhab, @vFil_id_uhab, @Fil_id_cont, @vFil_id_cont, @Fil_directos, @detallar");
                     SQLComm.Parameters.Add("@fecha_desde", SqlDbType.Date).Value = fecha_desde;
@@ -976,8 +953,7 @@ namespace Seven.DSS.Data
             {
                 System.Data.DataSet m_resultados = new System.Data.DataSet();
 
-                String CONEXION_MSGLOBAL = Configuracion.CONEXION_FRONT(iden.U);
-                using (SqlConnection SQLCon = new SqlConnection(CONEXION_MSGLOBAL))
+                using (SqlConnection SQLCon = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U)))
                 {
                     SqlCommand SQLComm = new SqlCommand("EXEC [DSS_FRONT_HistoricoFolios] @modo, @fec_ini, @fec_fin, @empresa, @Fil_id_oper, @vFil_id_oper, @id_mone, @tasa, @agrup_mone");
                     SQLComm.Parameters.Add("@modo", SqlDbType.Int).Value = modo;

@@ -166,9 +166,7 @@ namespace Seven.DSS.Data
                     // This counts links from the data entry iden.D in module 3 to entries in
                     // module 1. Only the number of matches is used, not the rows.
                     SqlCommand cmd = new SqlCommand("SELECT COUNT(*) from Enlace_Datos EN INNER JOIN Datos DA ON EN.id_datos_origen = DA.id_datos INNER JOIN Datos DAA ON EN.id_datos_destino = DAA.id_datos WHERE EN.id_datos_origen = @id_datos AND DA.id_modulo = 3 AND DAA.id_modulo = 1");
-                    // A null iden.D is sent as DBNull. The comparison with NULL matches no row, so
-                    // the count comes back 0.
-                    cmd.Parameters.AddWithValue("@id_datos", (object)iden.D ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@id_datos", iden.D);
                     SqlDataAdapter adapt = new SqlDataAdapter();
                     adapt.SelectCommand = cmd;
                     cmd.Connection = conn;

@@ -533,12 +533,9 @@ namespace Seven.DSS.Data
                 par1.Value = DateTime.Now;
                 par1.Direction = ParameterDirection.Output;
 
-                SqlDataAdapter a = new SqlDataAdapter();
-                a.SelectCommand = cm;
                 cm.Connection = c;
                 c.Open();
-                // Only the output parameter matters here, so the adapter is never used to fill
-                // anything.
+                // Only the output parameter matters here.
                 cm.ExecuteNonQuery();
                 c.Close();
                 // Round-tripping through a string means the parse uses the current culture. A
@@ -626,7 +623,6 @@ namespace Seven.DSS.Data
                 // connection strings the last occurrence of a keyword wins, so this overrides any
                 // earlier value.
                 SqlConnection c = new SqlConnection(Configuracion.CONEXION_FRONT(iden.U) + "Connection Timeout=3000;");
-                int Timeout = c.ConnectionTimeout;
                 SqlCommand cm = new SqlCommand("EXEC DSS_FRONT_Daily @Modo, @Ano, @Moneda, @IdJuegoDatos, @IdDatos, @FechaPronost, @id_oper");
                 cm.Parameters.Add("@Modo", SqlDbType.Int).Value = Modo;
                 cm.Parameters.Add("@Ano", SqlDbType.Int).Value = Ano;

@@ -134,8 +134,6 @@ namespace Seven.DSS.Data
                             // The option logged is the same permission code that was checked
                             // above, so the log entry matches the action.
                             cmd.Parameters.Add("@Opcion", SqlDbType.Int).Value = 100501;
-                            SqlDataAdapter da = new SqlDataAdapter();
-                            da.SelectCommand = cmd;
                             cmd.Connection = cn;
                             cmd.ExecuteNonQuery();
                             cn.Close();
