@@ -79,7 +79,7 @@ namespace Seven.DSS.Business
             }
             else
             {
-                if (Data.Seguridad.VerficarPermiso(iden.U, Permiso) == 1)
+                if (Data.Seguridad.VerficarPermiso(iden.U, Permiso) == (int)Permisos.OK)
                 {
                     if (Data.Seguridad.EstablecerConfiguracion(iden) == 1)
                     {
@@ -113,7 +113,7 @@ namespace Seven.DSS.Business
             try
             {
                 Data.Seguridad.CargarConfiguracionManagement();
-                return 1;
+                return Constantes.PROCESO_TERMINADO_OK;
             }
             catch(Exception e)
             {
@@ -157,7 +157,7 @@ namespace Seven.DSS.Business
             }
             catch (Exception)
             {
-                return -1;
+                return (int)Errores.ERROR;
             }
         }
     }

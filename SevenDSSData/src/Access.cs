@@ -96,7 +96,7 @@ namespace Seven.DSS.Data
 
                 // Only a result of exactly 1 counts as granted. A result of 0 also sets the shared
                 // error text. Any other value returns -2147483647 without setting a message.
-                if (ok_p == 1)
+                if (ok_p == (int)Permisos.OK)
                 {
                     Cache m_cache = MainCache.GetCache(iden.U);
 
@@ -167,7 +167,7 @@ namespace Seven.DSS.Data
                         throw;
                     }
                 }
-                else if (ok_p == 0) { Seven.DSS.Globals.Memoria.Error = "Usuario no autorizado para realizar la acción"; }
+                else if (ok_p == (int)Permisos.NO) { Seven.DSS.Globals.Memoria.Error = "Usuario no autorizado para realizar la acción"; }
 
                 return id_retorno;
             }
@@ -222,7 +222,7 @@ namespace Seven.DSS.Data
                 // returns either the parsed Id or -2147483647.
                 int id_retorno = -1;
 
-                if (ok_p == 1)
+                if (ok_p == (int)Permisos.OK)
                 {
                     try
                     {
@@ -1033,7 +1033,7 @@ namespace Seven.DSS.Data
                 int ok_p = Seguridad.VerficarPermiso(iden.U, 100501);
                 int id_retorno = -2147483647;
 
-                if (ok_p == 1)
+                if (ok_p == (int)Permisos.OK)
                 {
                     SqlConnection cn = new SqlConnection(Configuracion.CONEXION_MAIN(iden.U));
                     cn.Open();
@@ -1065,7 +1065,7 @@ namespace Seven.DSS.Data
                         throw;
                     }
                 }
-                else if (ok_p == 0) { Seven.DSS.Globals.Memoria.Error = "Usuario no autorizado para realizar la acción"; }
+                else if (ok_p == (int)Permisos.NO) { Seven.DSS.Globals.Memoria.Error = "Usuario no autorizado para realizar la acción"; }
 
                 return id_retorno;
             }
@@ -1087,7 +1087,7 @@ namespace Seven.DSS.Data
                 int ok_p = Seguridad.VerficarPermiso(iden.U, 100501);
                 int id_retorno = -2147483647;
 
-                if (ok_p == 1)
+                if (ok_p == (int)Permisos.OK)
                 {
                     SqlConnection cn = new SqlConnection(Configuracion.CONEXION_MAIN(iden.U));
                     cn.Open();
@@ -1116,7 +1116,7 @@ namespace Seven.DSS.Data
                         throw;
                     }
                 }
-                else if (ok_p == 0) { Seven.DSS.Globals.Memoria.Error = "Usuario no autorizado para realizar la acción"; }
+                else if (ok_p == (int)Permisos.NO) { Seven.DSS.Globals.Memoria.Error = "Usuario no autorizado para realizar la acción"; }
 
                 return id_retorno;
             }
