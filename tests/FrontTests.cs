@@ -18,18 +18,18 @@ namespace Tests
         static readonly string Hace90 = DateTime.Today.AddDays(-90).ToString("yyyy-MM-dd");
 
         readonly CookieContainer galletas = new CookieContainer();
-        readonly HttpClient c;
+        readonly HttpClient cliente;
 
         public FrontTests()
         {
-            c = SitioTests.Cliente(galletas);
-            SitioTests.Entrar(c, "admin", "admin123", 1);
+            cliente = SitioTests.Cliente(galletas);
+            SitioTests.Entrar(cliente, "admin", "admin123", 1);
         }
 
         /// <summary>Posts the page's filters (form fields a=1&amp;b=2); answers its report table.</summary>
         string Informe(string pagina, string campos)
         {
-            string html = c.PostAsync(pagina, new StringContent(campos, Encoding.UTF8, "application/x-www-form-urlencoded")).Result.Content.ReadAsStringAsync().Result;
+            string html = cliente.PostAsync(pagina, new StringContent(campos, Encoding.UTF8, "application/x-www-form-urlencoded")).Result.Content.ReadAsStringAsync().Result;
             Match tabla = Regex.Match(html, "<table class=\"informe\">.*?</table>", RegexOptions.Singleline);
             Assert.True(tabla.Success, html);
             return tabla.Value;
@@ -43,7 +43,7 @@ namespace Tests
         /// <summary>Calls a service operation of the session; answers its "d".</summary>
         string Operacion(string op, string parametros)
         {
-            return SitioTests.Operacion(c, galletas, op, "Inicio.aspx", parametros);
+            return SitioTests.Operacion(cliente, galletas, op, "Inicio.aspx", parametros);
         }
 
         static int Registros(string rejilla)
@@ -128,9 +128,9 @@ namespace Tests
         {
             string url = "CHARTFrontDailyAnnual.aspx?f=" + Hoy + "&y=";
 
-            string dolares = c.GetStringAsync(url + DateTime.Today.Year + "&d=1&o=0").Result;
-            string cordobas = c.GetStringAsync(url + DateTime.Today.Year + "&d=2&o=2").Result;
-            string anterior = c.GetStringAsync(url + (DateTime.Today.Year - 1) + "&d=1&o=0").Result;
+            string dolares = cliente.GetStringAsync(url + DateTime.Today.Year + "&d=1&o=0").Result;
+            string cordobas = cliente.GetStringAsync(url + DateTime.Today.Year + "&d=2&o=2").Result;
+            string anterior = cliente.GetStringAsync(url + (DateTime.Today.Year - 1) + "&d=1&o=0").Result;
             Func<string, string> linea = html => Regex.Match(html, @"var line1 = \[\['Ene', \d+\].*?\];").Value;
 
             Assert.Contains("title: '" + DateTime.Today.Year + " (USD) - Todos'", dolares);

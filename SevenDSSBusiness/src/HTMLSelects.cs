@@ -180,12 +180,12 @@ namespace Seven.DSS.Business
 
             DataRow Nuevo = NewC.NewRow();
 
-            foreach (DataRow AgenteVenta in ConsultarMonedas.Rows)
+            foreach (DataRow Moneda in ConsultarMonedas.Rows)
             {
                 Nuevo = NewC.NewRow();
-                Nuevo["id_mone"] = AgenteVenta["id_mone"];
-                Nuevo["cod_mone"] = AgenteVenta["cod_mone"];
-                Nuevo["desc_mone"] = AgenteVenta["desc_mone"];
+                Nuevo["id_mone"] = Moneda["id_mone"];
+                Nuevo["cod_mone"] = Moneda["cod_mone"];
+                Nuevo["desc_mone"] = Moneda["desc_mone"];
                 NewC.Rows.Add(Nuevo);
             }
 
@@ -206,12 +206,12 @@ namespace Seven.DSS.Business
 
             DataRow Nuevo = NewC.NewRow();
 
-            foreach (DataRow AgenteVenta in ConsultarMonedas.Rows)
+            foreach (DataRow Moneda in ConsultarMonedas.Rows)
             {
                 Nuevo = NewC.NewRow();
-                Nuevo["id_mone"] = AgenteVenta["id_mone"];
-                Nuevo["cod_mone"] = AgenteVenta["cod_mone"];
-                Nuevo["desc_mone"] = AgenteVenta["desc_mone"];
+                Nuevo["id_mone"] = Moneda["id_mone"];
+                Nuevo["cod_mone"] = Moneda["cod_mone"];
+                Nuevo["desc_mone"] = Moneda["desc_mone"];
                 NewC.Rows.Add(Nuevo);
             }
 
@@ -232,12 +232,12 @@ namespace Seven.DSS.Business
 
             DataRow Nuevo = NewC.NewRow();
 
-            foreach (DataRow AgenteVenta in ConsultarMonedas.Rows)
+            foreach (DataRow Moneda in ConsultarMonedas.Rows)
             {
                 Nuevo = NewC.NewRow();
-                Nuevo["id_mone"] = AgenteVenta["id_mone"];
-                Nuevo["cod_mone"] = AgenteVenta["cod_mone"];
-                Nuevo["desc_mone"] = AgenteVenta["desc_mone"];
+                Nuevo["id_mone"] = Moneda["id_mone"];
+                Nuevo["cod_mone"] = Moneda["cod_mone"];
+                Nuevo["desc_mone"] = Moneda["desc_mone"];
                 NewC.Rows.Add(Nuevo);
             }
 
@@ -380,7 +380,7 @@ namespace Seven.DSS.Business
 
         public static string TipoCuentas(string sellink, int Elegir, string Identificador, Identidad iden)
         {
-            DataTable Empresas = Logica.ConsultarTipoCuentas(iden);
+            DataTable TiposCuenta = Logica.ConsultarTipoCuentas(iden);
 
             DataTable NewC = new DataTable();
             NewC.Columns.Add(new DataColumn("id_tcta"));
@@ -395,12 +395,12 @@ namespace Seven.DSS.Business
             Nuevo["desc_tcta"] = "[Todas]";
             NewC.Rows.Add(Nuevo);
 
-            foreach (DataRow Empresa in Empresas.Rows)
+            foreach (DataRow TipoCuenta in TiposCuenta.Rows)
             {
                 Nuevo = NewC.NewRow();
-                Nuevo["id_tcta"] = Empresa["id_tcta"];
-                Nuevo["cod_tcta"] = Empresa["cod_tcta"];
-                Nuevo["desc_tcta"] = Empresa["desc_tcta"];
+                Nuevo["id_tcta"] = TipoCuenta["id_tcta"];
+                Nuevo["cod_tcta"] = TipoCuenta["cod_tcta"];
+                Nuevo["desc_tcta"] = TipoCuenta["desc_tcta"];
                 NewC.Rows.Add(Nuevo);
             }
 
@@ -2721,7 +2721,7 @@ namespace Seven.DSS.Business
 
         public static string Opciones(int id_app)
         {
-            DataTable Aplicaciones = Logica.GetOpciones(id_app);
+            DataTable ListaOpciones = Logica.GetOpciones(id_app);
             
             DataTable NewC = new DataTable();
             NewC.Columns.Add(new DataColumn("id_opc"));
@@ -2733,11 +2733,11 @@ namespace Seven.DSS.Business
             Nuevo["desc_opc"] = "[Todos]";
             NewC.Rows.Add(Nuevo);
 
-            foreach (DataRow App in Aplicaciones.Rows)
+            foreach (DataRow Opcion in ListaOpciones.Rows)
             {
                 Nuevo = NewC.NewRow();
-                Nuevo["id_opc"] = App["id_opc"];
-                Nuevo["desc_opc"] = App["desc_opc"];
+                Nuevo["id_opc"] = Opcion["id_opc"];
+                Nuevo["desc_opc"] = Opcion["desc_opc"];
                 NewC.Rows.Add(Nuevo);
             }
 

@@ -1038,10 +1038,10 @@ namespace Seven.DSS.Business
                 throw;
             }
         }
-        public static DataSet RepHistoricoFolios(int modo, DateTime fec_ini, DateTime fec_fin, String empresa, HistoricoFoliosFiltro elemento2, int id_mone, float tasa, Boolean agrup_mone,Identidad iden) {
+        public static DataSet RepHistoricoFolios(int modo, DateTime fec_ini, DateTime fec_fin, String empresa, HistoricoFoliosFiltro elemento, int id_mone, float tasa, Boolean agrup_mone,Identidad iden) {
             try
             {
-                return Access.RepHistoricoFolios(modo, fec_ini, fec_fin, empresa, elemento2, id_mone, tasa, agrup_mone,iden);
+                return Access.RepHistoricoFolios(modo, fec_ini, fec_fin, empresa, elemento, id_mone, tasa, agrup_mone,iden);
             }
             catch
             {
@@ -1790,11 +1790,11 @@ namespace Seven.DSS.Business
             }
         }
         //Grid API´S
-        public static DataTable GetArticulosGrid_POS(String elemento, String Opcion, Boolean Eliminado,Identidad iden)
+        public static DataTable GetArticulosGrid_POS(String ArtBusqueda, String Opcion, Boolean Eliminado,Identidad iden)
         {
             try
             {
-                return Access.GetArticulosGrid_POS(elemento, Opcion, Eliminado,iden);
+                return Access.GetArticulosGrid_POS(ArtBusqueda, Opcion, Eliminado,iden);
             }
             catch
             {

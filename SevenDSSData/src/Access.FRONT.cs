@@ -947,7 +947,7 @@ namespace Seven.DSS.Data
         /// Folio history of the accounting company empresa (the value of AccEmpresas), converted at
         /// tasa into id_mone, optionally grouped by currency.
         /// </summary>
-        public static System.Data.DataSet RepHistoricoFolios(int modo, DateTime fec_ini, DateTime fec_fin, String empresa, HistoricoFoliosFiltro elemento2, int id_mone, float tasa, Boolean agrup_mone, Identidad iden)
+        public static System.Data.DataSet RepHistoricoFolios(int modo, DateTime fec_ini, DateTime fec_fin, String empresa, HistoricoFoliosFiltro elemento, int id_mone, float tasa, Boolean agrup_mone, Identidad iden)
         {
             try
             {
@@ -960,8 +960,8 @@ namespace Seven.DSS.Data
                     SQLComm.Parameters.Add("@fec_ini", SqlDbType.Date).Value = fec_ini;
                     SQLComm.Parameters.Add("@fec_fin", SqlDbType.Date).Value = fec_fin;
                     SQLComm.Parameters.Add("@empresa", SqlDbType.VarChar, 50).Value = empresa;
-                    SQLComm.Parameters.Add("@Fil_id_oper", SqlDbType.Bit).Value = elemento2.Fil_id_oper;
-                    SQLComm.Parameters.Add("@vFil_id_oper", SqlDbType.Int).Value = elemento2.vFil_id_oper;
+                    SQLComm.Parameters.Add("@Fil_id_oper", SqlDbType.Bit).Value = elemento.Fil_id_oper;
+                    SQLComm.Parameters.Add("@vFil_id_oper", SqlDbType.Int).Value = elemento.vFil_id_oper;
                     SQLComm.Parameters.Add("@id_mone", SqlDbType.Int).Value = id_mone;
                     SQLComm.Parameters.Add("@tasa", SqlDbType.Float).Value = tasa;
                     SQLComm.Parameters.Add("@agrup_mone", SqlDbType.Bit).Value = agrup_mone;

@@ -783,7 +783,7 @@ namespace Seven.DSS.Data
         /// Feeds the item grid. The search text, option and deleted flag are passed straight to
         /// WPOSS_Articulo_GetGrid.
         /// </summary>
-        public static DataTable GetArticulosGrid_POS(string elemento, string Opcion, Boolean Eliminado, Identidad iden)
+        public static DataTable GetArticulosGrid_POS(string ArtBusqueda, string Opcion, Boolean Eliminado, Identidad iden)
         {
             try
             {
@@ -792,7 +792,7 @@ namespace Seven.DSS.Data
                 SqlCommand cmd = new SqlCommand("EXEC [WPOSS_Articulo_GetGrid] @descripcion,@Opcion, @Eliminado");
                 // Search text longer than 100 characters is cut to its first 100 before it is
                 // sent.
-                cmd.Parameters.Add("@descripcion", SqlDbType.VarChar, 100).Value = elemento;
+                cmd.Parameters.Add("@descripcion", SqlDbType.VarChar, 100).Value = ArtBusqueda;
                 // Opcion is cut at 50 characters.
                 cmd.Parameters.Add("@Opcion", SqlDbType.VarChar, 50).Value = Opcion;
                 // Eliminado is sent as a bit, 1 or 0, for the procedure to choose deleted or
