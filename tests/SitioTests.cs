@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -8,6 +9,8 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Text.RegularExpressions;
+using Seven.DSS.Business;
+using Seven.DSS.Globals;
 using Xunit;
 
 namespace Seven.Tests
@@ -98,6 +101,22 @@ namespace Seven.Tests
 
             Assert.Equal("/Login.aspx?m=3", r.RequestMessage.RequestUri.PathAndQuery);
             Assert.Contains("Usuario no autorizado", r.Content.ReadAsStringAsync().Result);
+
+            // A report page sends it there too, and writes no error to the log.
+            int antes = ErroresAnotados();
+            r = Cliente(new CookieContainer()).GetAsync("RPTInvConsumos.aspx").Result;
+            Assert.Equal("/Login.aspx?m=3", r.RequestMessage.RequestUri.PathAndQuery);
+            Assert.Equal(antes, ErroresAnotados());
+        }
+
+        static int ErroresAnotados()
+        {
+            Assert.Equal(1, Seguridad.CargarConfiguracionManagement());
+            using (SqlConnection cn = new SqlConnection(Configuracion.CONEXION_MAN()))
+            {
+                cn.Open();
+                return (int)new SqlCommand("SELECT COUNT(*) FROM Log", cn).ExecuteScalar();
+            }
         }
 
         [Fact]
@@ -180,6 +199,7 @@ namespace Seven.Tests
             Assert.Contains("<a href=\"Inicio.aspx\">", con);
             Assert.DoesNotContain("<a href=", sin);
             Assert.Contains("SevenMsgError", sin);
+            Assert.Contains("La sesión del usuario no es válida", sin);
         }
     }
 }

@@ -81,14 +81,10 @@ namespace Seven.DSS
 
                 if (Seguridad.CargarConfiguracionManagement() == 1)
                 {
-                    // The identity is built from the decrypted cookies before the session check.
-                    // Missing or undecryptable cookies throw here and end in the outer handler,
-                    // which redirects to Inicio.aspx?m=1 rather than m=3.
-                    Identidad Ident = new Identidad(int.Parse(Enigma.Desencriptar(UsrC)), Enigma.Desencriptar(UserC), int.Parse(Enigma.Desencriptar(DataS)), Request.ServerVariables["REMOTE_ADDR"]);
-
                     // 100003 is passed as-is to the session check.
                     if (Seguridad.VerificarSesion(UsrC, UserC, 100003, DataS, IpS))
                     {
+                        Identidad Ident = new Identidad(int.Parse(Enigma.Desencriptar(UsrC)), Enigma.Desencriptar(UserC), int.Parse(Enigma.Desencriptar(DataS)), Request.ServerVariables["REMOTE_ADDR"]);
                         Cache Cache = MainCache.GetCache(int.Parse(Globals.Enigma.Desencriptar(UsrC)));
 
                         // The same cookie values are written back with a fresh expiry, which

@@ -58,18 +58,14 @@ namespace Seven.DSS
                 if (Seven.DSS.Business.Seguridad.CargarConfiguracionManagement() == 1)
                 {
 
-                    // The identity is built before the session check, so a missing or unparsable
-                    // cookie makes int.Parse throw here. That exception goes to the outer catch,
-                    // which redirects to Inicio.aspx?m=1, not to the m=3 session-failure page.
-                    Identidad I = new Identidad(int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(Cookie_USR)),
-                        Seven.DSS.Globals.Enigma.Desencriptar(Cookie_NOM),
-                        int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(Cookie_DAT)),
-                        Request.ServerVariables["REMOTE_ADDR"]);
-
                     // 100104 is the access code passed for this page. A failed check redirects to
                     // Inicio.aspx?m=3.
                     if (Seven.DSS.Business.Seguridad.VerificarSesion(Cookie_USR, Cookie_NOM, 100104, Cookie_DAT, IPAddress))
                     {
+                        Identidad I = new Identidad(int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(Cookie_USR)),
+                            Seven.DSS.Globals.Enigma.Desencriptar(Cookie_NOM),
+                            int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(Cookie_DAT)),
+                            Request.ServerVariables["REMOTE_ADDR"]);
 
                         // The cache is keyed by the decrypted user id. Chart filters written to C
                         // below persist across requests for that user.

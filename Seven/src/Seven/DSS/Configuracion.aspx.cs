@@ -66,15 +66,11 @@ namespace Seven.DSS
 
                 if (Seguridad.CargarConfiguracionManagement() == 1)
                 {
-                    // The identity is built before the session check, so a missing or malformed
-                    // cookie makes Int32.Parse throw. The outer catch then redirects to
-                    // Inicio.aspx?m=1 rather than to the unauthorised route.
-                    Identidad CurrentUser = new Identidad(Int32.Parse(Enigma.Desencriptar(Acceso)), Enigma.Desencriptar(Nombre), Int32.Parse(Enigma.Desencriptar(Datos)), Request.ServerVariables["REMOTE_ADDR"]);
-
                     // 100500 is the access level required for this settings page; failing it goes
                     // to Inicio.aspx?m=3.
                     if (Seguridad.VerificarSesion(Acceso, Nombre, 100500, Datos, IP))
                     {
+                        Identidad CurrentUser = new Identidad(Int32.Parse(Enigma.Desencriptar(Acceso)), Enigma.Desencriptar(Nombre), Int32.Parse(Enigma.Desencriptar(Datos)), Request.ServerVariables["REMOTE_ADDR"]);
                         Cache cache = MainCache.GetCache(Int32.Parse(Enigma.Desencriptar(Acceso)));
 
                         // Re-issuing the cookies with a new expiry keeps the session sliding while

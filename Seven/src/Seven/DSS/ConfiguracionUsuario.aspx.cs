@@ -54,8 +54,8 @@ namespace Seven.DSS
 
                 if (Seven.DSS.Business.Seguridad.CargarConfiguracionManagement() == 1)
                 {
-                    // 100502 is the access code passed for this page. Unlike the chart page, the
-                    // identity is only built after this check succeeds.
+                    // 100502 is the access code passed for this page; the identity is only built
+                    // after this check succeeds.
                     if (Seven.DSS.Business.Seguridad.VerificarSesion(Cookie_USR, Cookie_NOM, 100502, Cookie_DAT, IPAddress))
                     {
 

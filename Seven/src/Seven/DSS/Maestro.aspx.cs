@@ -37,14 +37,13 @@ namespace Seven.DSS
         {
             try
             {
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     string SubDirectory = "src=\"";
                     if (Int32.Parse(SubDir) == 1)
                     {
@@ -116,14 +115,14 @@ namespace Seven.DSS
         {
             try
             {
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
                 string SubDirectory;
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     SubDirectory = "src=\"";
                     if (Int32.Parse(SubDir) == 1)
                     {
@@ -190,18 +189,17 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
                 // Establecer Cultura de Trabajo
                 var thisCulture = new CultureInfo(LangCode);
 
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     #region opciones de carga
                     DataTable ds = Seven.DSS.Business.Logica.GetMenu(0, 0, LangCode, id);
                     return jqGridGenie.DataTableToJQGridJSON(ds);
@@ -256,18 +254,17 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
                 // Establecer Cultura de Trabajo
                 var thisCulture = new CultureInfo(LangCode);
 
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     DataTable ds = Seven.DSS.Business.Logica.GetMenu(1, id.U, LangCode, id);
                     return jqGridGenie.DataTableToJQGridJSON(ds);
                 }
@@ -380,15 +377,14 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     #region declaración de variables
 
                     DateTime tI = DateTime.Today;
@@ -468,15 +464,14 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     #region opciones de carga
                     float Valor = 1.00f / (Logica.ConsultarTasaMoneda(Int32.Parse(IdMoneda), id));
                     return Valor.ToString();
@@ -527,15 +522,14 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     #region opciones de carga
                     float Valor = (Logica.ConsultarTasaMonedaFront(Int32.Parse(IdMoneda), id));
                     return Valor.ToString();
@@ -586,15 +580,14 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     #region opciones de carga
                     float Valor = (Logica.ConsultarTasaMonedaAcc(
                         Int32.Parse(IdEmpresa),
@@ -648,15 +641,14 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     #region opciones de carga
                     return HTMLSelects.Periodos(Int32.Parse(IdPeriodo), "", Int32.Parse(Elegir), "", id);
                     #endregion
@@ -709,15 +701,14 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     #region opciones de carga
                     return HTMLSelects.PeriodosTodo(Int32.Parse(IdPeriodo), "", Int32.Parse(Elegir), "", id);
                     #endregion
@@ -770,15 +761,14 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     #region opciones de carga
                     return Tablas.PlanCuentasCuXEd(
                        Int32.Parse(Pagina),
@@ -839,15 +829,14 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     #region opciones de carga
                     bool FixedBank = false;
                     if (Int32.Parse(LibroBancos) == 1) { FixedBank = true; }
@@ -911,13 +900,13 @@ namespace Seven.DSS
         {
             try
             {
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     Cache cache = MainCache.GetCache(id.U);
                     return Tablas.EstadoInv(cache.IdDatosINV, cache.InvEjercicio, id);
                 }
@@ -969,17 +958,16 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
 
 
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     Boolean Deleted = false;
                     try
                     {
@@ -1034,17 +1022,16 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
 
 
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     Boolean Deleted = false;
                     try
                     {
@@ -1100,17 +1087,16 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
 
 
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     Boolean Deleted = false;
                     return jqGridGenie.DataTableToJQGridJSON(Logica.GetArticulosGrid_INV(ArtBusqueda, Opcion, Deleted, id));
                 }
@@ -1163,17 +1149,16 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
 
 
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     Boolean Deleted = false;
                     try
                     {
@@ -1230,17 +1215,16 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
 
 
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     return jqGridGenie.DataTableToJQGridJSON(Logica.GetProveedor(id));
                 }
                 else
@@ -1292,17 +1276,16 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
 
 
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     return jqGridGenie.DataTableToJQGridJSON(Logica.GetMonReferencia(false, id));
                 }
                 else
@@ -1353,17 +1336,16 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
 
 
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     Boolean Deleted = false;
                     return jqGridGenie.DataTableToJQGridJSON(Logica.GetArticulosGrid_POS(ArtBusqueda, Opcion, Deleted, id));
                 }
@@ -1417,17 +1399,16 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
 
 
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     #region opciones de carga
                     return HTMLSelects.Aplicaciones(Int32.Parse(IdModulo), "", Int32.Parse(Elegir), "", id);
                     #endregion
@@ -1677,13 +1658,13 @@ namespace Seven.DSS
             try
             {
                 // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     Objects.HISTHabitacion Filter = new Objects.HISTHabitacion(
                         false, 0, 0,
                         false, DateTime.Now, DateTime.Now,
@@ -1924,13 +1905,13 @@ namespace Seven.DSS
             try
             {
                 // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     Objects.HISTFolioExterno Filter = new Objects.HISTFolioExterno(false, 0, 0, false, "");
 
                     #region Filtros FOLIOS EXTERNOS
@@ -2011,13 +1992,13 @@ namespace Seven.DSS
             try
             {
                 // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     Objects.HISTCliente Filter = new Objects.HISTCliente(
                         false, "",
                         false, 0,
@@ -2157,13 +2138,13 @@ namespace Seven.DSS
             try
             {
                 // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     Objects.HISTRepitente Filter = new Objects.HISTRepitente(
                         false,
                         false,
@@ -2258,13 +2239,13 @@ namespace Seven.DSS
             try
             {
                 // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     DataTable ds = Logica.GetTipoHabitacionesCombo(id);
                     DataTable codigos = new DataTable();
                     codigos.Columns.Add(new DataColumn("tipo_hab"));
@@ -2325,13 +2306,13 @@ namespace Seven.DSS
             try
             {
                 // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     DataTable ds = Logica.GetTipoHabitacionesCombo(id);
                     DataTable codigos = new DataTable();
                     codigos.Columns.Add(new DataColumn("id_thab"));
@@ -2397,13 +2378,13 @@ namespace Seven.DSS
             try
             {
                 // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     DataTable ds = Logica.GetTipoCobrosCombo(0, 0, id);
 
                     DataTable codigos = new DataTable();
@@ -2466,17 +2447,16 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
 
 
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     var objett = new Seven.DSS.Objects.ConfigUsuario();
                     objett.IdOperador = id.U;
                     objett.impresora = impresora;
@@ -2534,13 +2514,13 @@ namespace Seven.DSS
             try
             {
                 // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     return jqGridGenie.DataTableToJQGridJSON(Logica.GetImpresoras(id)).
                     Replace("LblGENFactura", L.LBL("LblGENFactura")).
                     Replace("LblGENRecibo", L.LBL("LblGENRecibo")).
@@ -2605,17 +2585,16 @@ namespace Seven.DSS
         {
             try
             {
-                // Identificar usuario
-                var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
-                                       Enigma.Desencriptar(N),
-                                       Int32.Parse(Enigma.Desencriptar(D)),
-                                       Enigma.Desencriptar(I));
-
 
 
                 int management_enabled = Seguridad.CargarConfiguracionManagement();
                 if (management_enabled == 1 && Seguridad.VerificarSesion(U, N, 1, D, I))
                 {
+                    // Identificar usuario
+                    var id = new Identidad(Int32.Parse(Enigma.Desencriptar(U)),
+                                           Enigma.Desencriptar(N),
+                                           Int32.Parse(Enigma.Desencriptar(D)),
+                                           Enigma.Desencriptar(I));
                     Objects.Impresora objett = new Objects.Impresora();
                     try { objett.id_repo = Int32.Parse(id_repo); }
                     catch { objett.id_repo = 0; }

@@ -42,15 +42,11 @@ namespace Seven.DSS
 
                 if (Seguridad.CargarConfiguracionManagement() == 1)
                 {
-                    // Built before the session check, so a missing or undecodable cookie throws
-                    // here and lands in the outer catch, which redirects to Inicio.aspx?m=1 rather
-                    // than ?m=3.
-                    Identidad identidad = new Identidad(int.Parse(Enigma.Desencriptar(user)), Enigma.Desencriptar(user_name), int.Parse(Enigma.Desencriptar(negocio_id)), Request.ServerVariables["REMOTE_ADDR"]);
-
                     // Cookies are passed still encrypted, along with the encrypted client address;
                     // 100007 is this page's own code, distinct from the other report pages.
                     if (Seguridad.VerificarSesion(user, user_name, 100007, negocio_id, ip))
                     {
+                        Identidad identidad = new Identidad(int.Parse(Enigma.Desencriptar(user)), Enigma.Desencriptar(user_name), int.Parse(Enigma.Desencriptar(negocio_id)), Request.ServerVariables["REMOTE_ADDR"]);
                         Cache _cache = MainCache.GetCache(int.Parse(Enigma.Desencriptar(user)));
 
                         // Writing the same values back with a fresh expiry renews the session on

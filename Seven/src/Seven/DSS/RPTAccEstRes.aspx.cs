@@ -52,17 +52,13 @@ namespace Seven.DSS
 
                 if (oCargarConfiguracionManagement == 1)
                 {
-                    // Built before the session check, so a missing or undecryptable user or data
-                    // cookie throws here. The outer catch then logs it and sends the user to
-                    // Inicio.aspx?m=1.
-                    var identidad = new Identidad
-                                        (int.Parse(Enigma.Desencriptar(TkUsr)), Enigma.Desencriptar(TkNom),
-                                            int.Parse(Enigma.Desencriptar(TkDat)), Request.ServerVariables["REMOTE_ADDR"]);
-
                     // 100002 is the access code passed for this page; users who fail the check are
                     // sent to Inicio.aspx with message 3.
                     if (Seguridad.VerificarSesion(TkUsr, TkNom, 100002, TkDat, TkIp))
                     {
+                        var identidad = new Identidad
+                                            (int.Parse(Enigma.Desencriptar(TkUsr)), Enigma.Desencriptar(TkNom),
+                                                int.Parse(Enigma.Desencriptar(TkDat)), Request.ServerVariables["REMOTE_ADDR"]);
                         Cache oCache = MainCache.GetCache(int.Parse(Enigma.Desencriptar(TkUsr)));
 
                         // The session cookies are written back with a fresh expiry on every

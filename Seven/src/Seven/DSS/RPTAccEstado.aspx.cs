@@ -40,12 +40,10 @@ namespace Seven.DSS {
                 // stored for the session.
                 IP = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
                 if (Seguridad.CargarConfiguracionManagement() == 1) {
-                    // The user id and the third value must decrypt to integers; otherwise
-                    // Int32.Parse throws and the outer catch handles the request.
-                    Identidad identidad = new Identidad(Int32.Parse(Enigma.Desencriptar(Usuario)), Enigma.Desencriptar(Nombre), Int32.Parse(Enigma.Desencriptar(Datos)), Request.ServerVariables["REMOTE_ADDR"]);
                     // 100001 is the code this page passes to the session check; each report page
                     // passes its own.
                     if (Seguridad.VerificarSesion(Usuario, Nombre, 100001, Datos, IP)) {
+                        Identidad identidad = new Identidad(Int32.Parse(Enigma.Desencriptar(Usuario)), Enigma.Desencriptar(Nombre), Int32.Parse(Enigma.Desencriptar(Datos)), Request.ServerVariables["REMOTE_ADDR"]);
                         // The per-user cache is keyed by the decrypted user id and holds the
                         // selections that persist between requests.
                         Cache ThisCache = MainCache.GetCache(Int32.Parse(Enigma.Desencriptar(Usuario)));

@@ -41,11 +41,10 @@ namespace Seven.DSS
 
                 if (Seguridad.CargarConfiguracionManagement() == 1)
                 {
-                    Identidad identidad = new Identidad(int.Parse(Enigma.Desencriptar(user)), Enigma.Desencriptar(user_name), int.Parse(Enigma.Desencriptar(negocio_id)), Request.ServerVariables["REMOTE_ADDR"]);
-
                     // 100005 is this page's code for the session check.
                     if (Seguridad.VerificarSesion(user, user_name, 100005, negocio_id, ip))
                     {
+                        Identidad identidad = new Identidad(int.Parse(Enigma.Desencriptar(user)), Enigma.Desencriptar(user_name), int.Parse(Enigma.Desencriptar(negocio_id)), Request.ServerVariables["REMOTE_ADDR"]);
                         Cache _cache = MainCache.GetCache(int.Parse(Enigma.Desencriptar(user)));
 
                         Response.Cookies[Parametros.COOKIE_USR].Value = user;

@@ -57,16 +57,12 @@ namespace Seven.DSS
 
                 if (Seven.DSS.Business.Seguridad.CargarConfiguracionManagement() == 1)
                 {
-                    // The identity is built before the session check, so a cookie that does not
-                    // decrypt to an integer throws here rather than returning false from
-                    // VerificarSesion.
-                    Seven.DSS.Objects.Identidad IdentidadCliente =
-                     new Seven.DSS.Objects.Identidad(int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(UsuarioSesion)), Seven.DSS.Globals.Enigma.Desencriptar(UsuarioNombre), int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(UsuarioDatos)), Request.ServerVariables["REMOTE_ADDR"]);
-
                     // The numeric argument is this page's identifier for the check. Each report
                     // page passes its own.
                     if (Seven.DSS.Business.Seguridad.VerificarSesion(UsuarioSesion, UsuarioNombre, 100106, UsuarioDatos, ClienteIP))
                     {
+                        Seven.DSS.Objects.Identidad IdentidadCliente =
+                         new Seven.DSS.Objects.Identidad(int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(UsuarioSesion)), Seven.DSS.Globals.Enigma.Desencriptar(UsuarioNombre), int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(UsuarioDatos)), Request.ServerVariables["REMOTE_ADDR"]);
                         Seven.DSS.Objects.Cache m_Cache = Seven.DSS.Objects.MainCache.GetCache(int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(UsuarioSesion)));
 
                         // Writing the same values back with a new expiry renews the session on

@@ -48,11 +48,10 @@ namespace Seven.DSS
 
                 if (Seguridad.CargarConfiguracionManagement() == 1)
                 {
-                    Identidad usuario = new Identidad(Int32.Parse(Enigma.Desencriptar(Usuario)), Enigma.Desencriptar(Nombre),
-                        Int32.Parse(Enigma.Desencriptar(Dsource)), Request.ServerVariables["REMOTE_ADDR"]);
-
                     if (Seguridad.VerificarSesion(Usuario, Nombre, 100103, Dsource, cIP))
                     {
+                        Identidad usuario = new Identidad(Int32.Parse(Enigma.Desencriptar(Usuario)), Enigma.Desencriptar(Nombre),
+                            Int32.Parse(Enigma.Desencriptar(Dsource)), Request.ServerVariables["REMOTE_ADDR"]);
                         Seven.DSS.Objects.Cache cache = MainCache.GetCache(Int32.Parse(Enigma.Desencriptar(Usuario)));
                         Response.Cookies[Parametros.COOKIE_USR].Value = Usuario;
                         Response.Cookies[Parametros.COOKIE_NOM].Value = Nombre;

@@ -56,13 +56,11 @@ namespace Seven.DSS
                 ipr = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
                 if (Seven.DSS.Business.Seguridad.CargarConfiguracionManagement() == 1)
                 {
-                    // Throws when a cookie is missing (an empty string fails int.Parse); the outer
-                    // catch then logs the error and sends the user to Inicio.aspx?m=1.
-                    Seven.DSS.Objects.Identidad ident = new Seven.DSS.Objects.Identidad(int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(usr)), Seven.DSS.Globals.Enigma.Desencriptar(name), int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(dat)), Request.ServerVariables["REMOTE_ADDR"]);
                     // 100101 is the permission code for this page; the sibling pages pass their
                     // own codes.
                     if (Seven.DSS.Business.Seguridad.VerificarSesion(usr, name, 100101, dat, ipr))
                     {
+                        Seven.DSS.Objects.Identidad ident = new Seven.DSS.Objects.Identidad(int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(usr)), Seven.DSS.Globals.Enigma.Desencriptar(name), int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(dat)), Request.ServerVariables["REMOTE_ADDR"]);
                         // Cookie renewal and filter loading run only on the first GET; postbacks
                         // keep the values already rendered.
                         if (!IsPostBack)

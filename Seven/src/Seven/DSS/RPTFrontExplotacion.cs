@@ -50,10 +50,10 @@ namespace Seven.DSS
                 ipr = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
                 if (Seven.DSS.Business.Seguridad.CargarConfiguracionManagement() == 1)
                 {
-                    Seven.DSS.Objects.Identidad ident = new Seven.DSS.Objects.Identidad(int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(usr)), Seven.DSS.Globals.Enigma.Desencriptar(name), int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(dat)), Request.ServerVariables["REMOTE_ADDR"]);
                     // 100105 is this page's permission code for VerificarSesion.
                     if (Seven.DSS.Business.Seguridad.VerificarSesion(usr, name, 100105, dat, ipr))
                     {
+                        Seven.DSS.Objects.Identidad ident = new Seven.DSS.Objects.Identidad(int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(usr)), Seven.DSS.Globals.Enigma.Desencriptar(name), int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(dat)), Request.ServerVariables["REMOTE_ADDR"]);
                         if (!IsPostBack)
                         {
                             Cache cache = MainCache.GetCache(int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(usr)));

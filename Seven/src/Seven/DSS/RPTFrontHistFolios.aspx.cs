@@ -61,12 +61,10 @@ namespace Seven.DSS
                 cCID = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
                 if (Seguridad.CargarConfiguracionManagement() == (int)Enumeraciones.CodigoError.CONSULTA_OK)
                 {
-                    // The ids are parsed from the decrypted cookies before the permission check,
-                    // so a tampered or unreadable cookie fails here with an exception.
-                    Identidad oIdentidad = new Identidad(int.Parse(Enigma.Desencriptar(cIDU)), Enigma.Desencriptar(cIDN), int.Parse(Enigma.Desencriptar(cIDS)), Request.ServerVariables["REMOTE_ADDR"]);
                     // The permission is checked against menu id 100109.
                     if (Seguridad.VerificarSesion(cIDU, cIDN, 100109, cIDS, cCID))
                     {
+                        Identidad oIdentidad = new Identidad(int.Parse(Enigma.Desencriptar(cIDU)), Enigma.Desencriptar(cIDN), int.Parse(Enigma.Desencriptar(cIDS)), Request.ServerVariables["REMOTE_ADDR"]);
                         Cache oCache = MainCache.GetCache(Int32.Parse(Enigma.Desencriptar(cIDU)));
                         // Rewriting the cookies with a new expiry from TiempoSesion slides the
                         // session forward on every valid page load.

@@ -42,10 +42,9 @@ namespace Seven.DSS
                 cCID = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
                 if (Seguridad.CargarConfiguracionManagement() == (int)Enumeraciones.CodigoError.CONSULTA_OK)
                 {
-                    // Unreadable cookie values throw here, before the permission check.
-                    Identidad oIdentidad = new Identidad(int.Parse(Enigma.Desencriptar(cIDU)), Enigma.Desencriptar(cIDN), int.Parse(Enigma.Desencriptar(cIDS)), Request.ServerVariables["REMOTE_ADDR"]);
                     if (Seguridad.VerificarSesion(cIDU, cIDN, Parametros.MENU_RPT_CONS_06, cIDS, cCID))
                     {
+                        Identidad oIdentidad = new Identidad(int.Parse(Enigma.Desencriptar(cIDU)), Enigma.Desencriptar(cIDN), int.Parse(Enigma.Desencriptar(cIDS)), Request.ServerVariables["REMOTE_ADDR"]);
                         Cache oCache = MainCache.GetCache(Int32.Parse(Enigma.Desencriptar(cIDU)));
                         DateTime mfecha_hotelera;
                         // Refreshing expiry on each valid load keeps the session sliding.

@@ -42,10 +42,10 @@ namespace Seven.DSS
                 ipr = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
                 if (Seven.DSS.Business.Seguridad.CargarConfiguracionManagement() == 1)
                 {
-                    Seven.DSS.Objects.Identidad ident = new Seven.DSS.Objects.Identidad(int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(usr)), Seven.DSS.Globals.Enigma.Desencriptar(name), int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(dat)), Request.ServerVariables["REMOTE_ADDR"]);
                     // 100102 is this page's permission code.
                     if (Seven.DSS.Business.Seguridad.VerificarSesion(usr, name, 100102, dat, ipr))
                     {
+                        Seven.DSS.Objects.Identidad ident = new Seven.DSS.Objects.Identidad(int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(usr)), Seven.DSS.Globals.Enigma.Desencriptar(name), int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(dat)), Request.ServerVariables["REMOTE_ADDR"]);
                         // Unlike the other two pages this runs on every request, postbacks
                         // included, so cookies are renewed and the database switch is applied each
                         // time.

@@ -68,11 +68,11 @@ namespace Seven.DSS
                 UsrIP = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
                 if (Seguridad.CargarConfiguracionManagement() == 1)
                 {
-                    Identidad IdUsr = new Identidad(Int32.Parse(Enigma.Desencriptar(Usr_Id)), Enigma.Desencriptar(Usr_Nombre), Int32.Parse(Enigma.Desencriptar(Usr_Datos)), Request.ServerVariables["REMOTE_ADDR"].ToString());
                     // 100211 is this page's code; the four report pages differ here and in what
                     // they load.
                     if (Seguridad.VerificarSesion(Usr_Id, Usr_Nombre, 100211, Usr_Datos, UsrIP))
                     {
+                        Identidad IdUsr = new Identidad(Int32.Parse(Enigma.Desencriptar(Usr_Id)), Enigma.Desencriptar(Usr_Nombre), Int32.Parse(Enigma.Desencriptar(Usr_Datos)), Request.ServerVariables["REMOTE_ADDR"].ToString());
                         Cache objCache = MainCache.GetCache(Int32.Parse(Enigma.Desencriptar(Usr_Id)));
 
                         // Writing the cookies back with a fresh expiry slides the session forward

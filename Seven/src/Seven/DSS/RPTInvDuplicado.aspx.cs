@@ -69,10 +69,10 @@ namespace Seven.DSS
                 UsrIP = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
                 if (Seguridad.CargarConfiguracionManagement() == 1)
                 {
-                    Identidad IdUsr = new Identidad(Int32.Parse(Enigma.Desencriptar(Usr_Id)), Enigma.Desencriptar(Usr_Nombre), Int32.Parse(Enigma.Desencriptar(Usr_Datos)), Request.ServerVariables["REMOTE_ADDR"].ToString());
                     // 100207 is this page's code in the session check.
                     if (Seguridad.VerificarSesion(Usr_Id, Usr_Nombre, 100207, Usr_Datos, UsrIP))
                     {
+                        Identidad IdUsr = new Identidad(Int32.Parse(Enigma.Desencriptar(Usr_Id)), Enigma.Desencriptar(Usr_Nombre), Int32.Parse(Enigma.Desencriptar(Usr_Datos)), Request.ServerVariables["REMOTE_ADDR"].ToString());
                         Cache objCache = MainCache.GetCache(Int32.Parse(Enigma.Desencriptar(Usr_Id)));
 
                         // The cookies are reissued with a new expiry, so each allowed load extends

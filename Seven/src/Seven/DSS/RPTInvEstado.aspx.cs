@@ -50,12 +50,11 @@ namespace Seven.DSS
 
                 if (Seven.DSS.Business.Seguridad.CargarConfiguracionManagement() == 1)
                 {
-                    Seven.DSS.Objects.Identidad IdentidadCliente =
-                     new Seven.DSS.Objects.Identidad(int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(UsuarioSesion)), Seven.DSS.Globals.Enigma.Desencriptar(UsuarioNombre), int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(UsuarioDatos)), Request.ServerVariables["REMOTE_ADDR"]);
-
                     // This page's own identifier is passed to the session check.
                     if (Seven.DSS.Business.Seguridad.VerificarSesion(UsuarioSesion, UsuarioNombre, 100201, UsuarioDatos, ClienteIP))
                     {
+                        Seven.DSS.Objects.Identidad IdentidadCliente =
+                         new Seven.DSS.Objects.Identidad(int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(UsuarioSesion)), Seven.DSS.Globals.Enigma.Desencriptar(UsuarioNombre), int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(UsuarioDatos)), Request.ServerVariables["REMOTE_ADDR"]);
                         Seven.DSS.Objects.Cache m_Cache = Seven.DSS.Objects.MainCache.GetCache(int.Parse(Seven.DSS.Globals.Enigma.Desencriptar(UsuarioSesion)));
 
                         // The same cookie values are written back with a renewed expiry.

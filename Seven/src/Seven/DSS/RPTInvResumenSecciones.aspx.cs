@@ -38,9 +38,9 @@ namespace Seven.DSS
                 int ManagementConfi = Seguridad.CargarConfiguracionManagement();
                 if (ManagementConfi == 1)
                 {
-                    Identidad managementIdentidad = new Identidad(int.Parse(Enigma.Desencriptar(_TokenUser)), Enigma.Desencriptar(_UserName), int.Parse(Enigma.Desencriptar(_Key)), Request.ServerVariables["REMOTE_ADDR"]);
                     if (Seguridad.VerificarSesion(_TokenUser, _UserName, 100215, _Key, _Token)) //Verifica la Sesion y la cookie
                     {
+                        Identidad managementIdentidad = new Identidad(int.Parse(Enigma.Desencriptar(_TokenUser)), Enigma.Desencriptar(_UserName), int.Parse(Enigma.Desencriptar(_Key)), Request.ServerVariables["REMOTE_ADDR"]);
                         Cache _Cache = MainCache.GetCache(int.Parse(Enigma.Desencriptar(_TokenUser)));
                         Response.Cookies[Parametros.COOKIE_USR].Value = _TokenUser;
                         Response.Cookies[Parametros.COOKIE_NOM].Value = _UserName;

@@ -57,10 +57,10 @@ namespace Seven.DSS
                 {
                     //Evalua la sesion del usuario
                     //"RoleCode 100205 -> RPT Inv Submayor"
-                    Objects.Identidad Identidad = new Objects.Identidad(int.Parse(Globals.Enigma.Desencriptar(RawUsr)), Globals.Enigma.Desencriptar(RawNom), int.Parse(Globals.Enigma.Desencriptar(RawSec)), Request.ServerVariables["REMOTE_ADDR"]);
                     //Evalua la sesion del usuario
                     if (Business.Seguridad.VerificarSesion(RawUsr, RawNom, 100205, RawSec, RawAdr) == true)
                     {
+                        Objects.Identidad Identidad = new Objects.Identidad(int.Parse(Globals.Enigma.Desencriptar(RawUsr)), Globals.Enigma.Desencriptar(RawNom), int.Parse(Globals.Enigma.Desencriptar(RawSec)), Request.ServerVariables["REMOTE_ADDR"]);
                         //Cache
                         Objects.Cache Cache = Objects.MainCache.GetCache(int.Parse(Globals.Enigma.Desencriptar(RawUsr)));
                         //Cache

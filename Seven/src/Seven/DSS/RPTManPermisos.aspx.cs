@@ -42,11 +42,9 @@ namespace Seven.DSS
                 cCID = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
                 if (Seguridad.CargarConfiguracionManagement() == (int)Enumeraciones.CodigoError.CONSULTA_OK)
                 {
-                    // Cookies that cannot be decrypted or parsed fail here, before the permission
-                    // check.
-                    Identidad oIdentidad = new Identidad(int.Parse(Enigma.Desencriptar(cIDU)), Enigma.Desencriptar(cIDN), int.Parse(Enigma.Desencriptar(cIDS)), Request.ServerVariables["REMOTE_ADDR"]);
                     if (Seguridad.VerificarSesion(cIDU, cIDN, Parametros.MENU_RPT_MAN_01, cIDS, cCID))
                     {
+                        Identidad oIdentidad = new Identidad(int.Parse(Enigma.Desencriptar(cIDU)), Enigma.Desencriptar(cIDN), int.Parse(Enigma.Desencriptar(cIDS)), Request.ServerVariables["REMOTE_ADDR"]);
                         Cache oCache = MainCache.GetCache(Int32.Parse(Enigma.Desencriptar(cIDU)));
                         // Re-sending the cookies with a new expiry slides the session forward.
                         Response.Cookies[Parametros.COOKIE_USR].Value = cIDU;

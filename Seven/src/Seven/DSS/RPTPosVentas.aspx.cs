@@ -41,12 +41,10 @@ namespace Seven.DSS
                 if (Seguridad.CargarConfiguracionManagement() == Seven.DSS.Globals.Constantes.PROCESO_TERMINADO_OK)
                 {
                     Identidad ID;
-                    // Missing or empty session cookies make this parse fail, and the outer catch
-                    // redirects to Inicio.aspx?m=1.
-                    ID = new Identidad(int.Parse(Enigma.Desencriptar(Usr)), Enigma.Desencriptar(Nom), int.Parse(Enigma.Desencriptar(Cod)), Request.ServerVariables["REMOTE_ADDR"]);
 
                     if (Seguridad.VerificarSesion(Usr, Nom, 100301, Cod, IP))
                     {
+                        ID = new Identidad(int.Parse(Enigma.Desencriptar(Usr)), Enigma.Desencriptar(Nom), int.Parse(Enigma.Desencriptar(Cod)), Request.ServerVariables["REMOTE_ADDR"]);
                         Cache obj = MainCache.GetCache(int.Parse(Enigma.Desencriptar(Usr)));
 
                         // Rewriting the session cookies with a new expiry extends the session on

@@ -52,12 +52,10 @@ namespace Seven.DSS
                 if (Seguridad.CargarConfiguracionManagement() == Seven.DSS.Globals.Constantes.PROCESO_TERMINADO_OK)
                 {
                     Identidad ID;
-                    // Empty or missing cookies make int.Parse throw; the outer catch then logs the
-                    // error and redirects to Inicio.aspx?m=1.
-                    ID = new Identidad(int.Parse(Enigma.Desencriptar(Usr)), Enigma.Desencriptar(Nom), int.Parse(Enigma.Desencriptar(Cod)), Request.ServerVariables["REMOTE_ADDR"]);
 
                     if (Seguridad.VerificarSesion(Usr, Nom, 100301, Cod, IP))
                     {
+                        ID = new Identidad(int.Parse(Enigma.Desencriptar(Usr)), Enigma.Desencriptar(Nom), int.Parse(Enigma.Desencriptar(Cod)), Request.ServerVariables["REMOTE_ADDR"]);
                         Cache obj = MainCache.GetCache(int.Parse(Enigma.Desencriptar(Usr)));
 
                         // Re-issuing the cookies with a fresh expiry keeps the session alive while

@@ -70,14 +70,14 @@ namespace Seven.DSS
                 if (Seguridad.CargarConfiguracionManagement() == 1)
                 {
                     //-----------------------------------------------------------------
-                    // Se crea identidad para obtener la estructura del hotel
-                    //-----------------------------------------------------------------
-                    Identidad objIdentidad = new Identidad(int.Parse(Enigma.Desencriptar(cusr)), Enigma.Desencriptar(cnam), int.Parse(Enigma.Desencriptar(cdat)), Request.ServerVariables["REMOTE_ADDR"]);
-                    //-----------------------------------------------------------------
                     // Se verifica la sesión (que sea válida)
                     //-----------------------------------------------------------------
                     if (Seguridad.VerificarSesion(cusr, cnam, 100217, cdat, cuip))
                     {
+                        //-----------------------------------------------------------------
+                        // Se crea identidad para obtener la estructura del hotel
+                        //-----------------------------------------------------------------
+                        Identidad objIdentidad = new Identidad(int.Parse(Enigma.Desencriptar(cusr)), Enigma.Desencriptar(cnam), int.Parse(Enigma.Desencriptar(cdat)), Request.ServerVariables["REMOTE_ADDR"]);
                         //-----------------------------------------------------------------
                         // Se obtiene cache
                         //-----------------------------------------------------------------

@@ -50,14 +50,11 @@ namespace Seven.DSS
                     sesion = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
                     if (Seguridad.CargarConfiguracionManagement() == 1)
                     {
-                        // Built before the session is verified, so a missing or tampered cookie
-                        // makes int.Parse throw here and the outer catch sends the user to
-                        // Inicio.aspx?m=1 rather than m=3.
-                        Identidad cuenta = new Identidad(int.Parse(Enigma.Desencriptar(Usuario)), Enigma.Desencriptar(Nombre), int.Parse(Enigma.Desencriptar(Datos)), Request.ServerVariables["REMOTE_ADDR"]);
                         // 100004 is the permission code this page passes to VerificarSesion; the
                         // other pages pass their own.
                         if (Seguridad.VerificarSesion(Usuario, Nombre, 100004, Datos, sesion))
                         {                            
+                            Identidad cuenta = new Identidad(int.Parse(Enigma.Desencriptar(Usuario)), Enigma.Desencriptar(Nombre), int.Parse(Enigma.Desencriptar(Datos)), Request.ServerVariables["REMOTE_ADDR"]);
                             Seven.DSS.Objects.Cache cacheObject = MainCache.GetCache(int.Parse(Enigma.Desencriptar(Usuario)));
                             // Agregar refresco al Login
                             Response.Cookies[Parametros.COOKIE_USR].Value = Usuario;

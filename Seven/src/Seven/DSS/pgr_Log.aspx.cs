@@ -34,11 +34,11 @@ namespace Seven.DSS
                 sesion = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
                 if (Seguridad.CargarConfiguracionManagement() == 1)
                 {
-                    Identidad cuenta = new Identidad(int.Parse(Enigma.Desencriptar(Usuario)), Enigma.Desencriptar(Nombre), int.Parse(Enigma.Desencriptar(Datos)), Request.ServerVariables["REMOTE_ADDR"]);
                     // This page checks permission code 100401; apart from the shared login and
                     // language steps it does no work of its own.
                     if (Seguridad.VerificarSesion(Usuario, Nombre, 100401, Datos, sesion))
                     {
+                        Identidad cuenta = new Identidad(int.Parse(Enigma.Desencriptar(Usuario)), Enigma.Desencriptar(Nombre), int.Parse(Enigma.Desencriptar(Datos)), Request.ServerVariables["REMOTE_ADDR"]);
                         // Fetched but not used on this page.
                         Seven.DSS.Objects.Cache cacheObject = MainCache.GetCache(int.Parse(Enigma.Desencriptar(Usuario)));
                         // Agregar refresco al Login

@@ -40,10 +40,10 @@ namespace Seven.DSS
                 sesion = Enigma.Encriptar(Request.ServerVariables["REMOTE_ADDR"]);
                 if (Seguridad.CargarConfiguracionManagement() == 1)
                 {
-                    Identidad cuenta = new Identidad(int.Parse(Enigma.Desencriptar(Usuario)), Enigma.Desencriptar(Nombre), int.Parse(Enigma.Desencriptar(Datos)), Request.ServerVariables["REMOTE_ADDR"]);
                     // This page checks permission code 1.
                     if (Seguridad.VerificarSesion(Usuario, Nombre, 1, Datos, sesion))
                     {
+                        Identidad cuenta = new Identidad(int.Parse(Enigma.Desencriptar(Usuario)), Enigma.Desencriptar(Nombre), int.Parse(Enigma.Desencriptar(Datos)), Request.ServerVariables["REMOTE_ADDR"]);
                         Seven.DSS.Objects.Cache cacheObject = MainCache.GetCache(int.Parse(Enigma.Desencriptar(Usuario)));
                         // Agregar refresco al Login
                         Response.Cookies[Parametros.COOKIE_USR].Value = Usuario;
