@@ -26,7 +26,7 @@ namespace Tests
                 Enigma.Encriptar(Datos.ToString()), Enigma.Encriptar("127.0.0.1"));
         }
 
-        static object Valor(string Sql, string Nota)
+        internal static object Valor(string Sql, string Nota)
         {
             using (SqlConnection cn = new SqlConnection(Configuracion.CONEXION_MAN()))
             {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -10,7 +9,7 @@ using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Text.RegularExpressions;
 using Seven.DSS.Business;
-using Seven.DSS.Globals;
+using Tests;
 using Xunit;
 
 namespace Seven.Tests
@@ -112,11 +111,7 @@ namespace Seven.Tests
         static int ErroresAnotados()
         {
             Assert.Equal(1, Seguridad.CargarConfiguracionManagement());
-            using (SqlConnection cn = new SqlConnection(Configuracion.CONEXION_MAN()))
-            {
-                cn.Open();
-                return (int)new SqlCommand("SELECT COUNT(*) FROM Log", cn).ExecuteScalar();
-            }
+            return (int)SeguridadTests.Valor("SELECT COUNT(*) FROM Log", null);
         }
 
         [Fact]
